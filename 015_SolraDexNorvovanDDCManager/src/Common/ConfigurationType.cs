@@ -1,0 +1,14 @@
+using System.Runtime.Serialization.Json;
+
+namespace SolraDex.Norvovan.DDCManager.Common
+{
+    public enum ConfigurationType
+    {
+        UNKNOWN = 0,
+        NOT_PA,
+        TEST_NOT_PA,
+        PA,
+        TEST_PA,
+        DEMO_NOT_PA,
+    }
+}

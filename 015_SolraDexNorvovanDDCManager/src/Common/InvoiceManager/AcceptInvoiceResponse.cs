@@ -1,0 +1,10 @@
+using System.Runtime.Serialization;
+
+namespace SolraDex.Norvovan.DDCManager.Common.InvoiceManager
+{
+    [DataContract]
+    public class AcceptInvoiceResponse : InvoiceResponseBaseClass
+    {
+
+    }
+}

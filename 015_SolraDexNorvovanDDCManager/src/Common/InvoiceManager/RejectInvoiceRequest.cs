@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace SolraDex.Norvovan.DDCManager.Common.InvoiceManager
+{
+    [DataContract]
+    public class RejectInvoiceRequest : InvoiceRequestBaseClass
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine
+{
+    using System.Runtime.Serialization;
+
+    [DataContract]
+    public class ConstantToDbFieldConfiguration : ImportFieldMappingDefinition<ConstantDataConfiguration>
+
+    {
+
+    }
+}

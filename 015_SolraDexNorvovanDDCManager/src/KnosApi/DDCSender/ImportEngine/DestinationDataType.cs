@@ -1,0 +1,25 @@
+using System.Runtime.Serialization;
+
+namespace SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine
+{
+    [DataContract]
+    public enum DestinationDataType
+    {
+        [EnumMember]
+        NotAvailable = 0,
+        [EnumMember]
+        Boolean = 1,
+        [EnumMember]
+        Numeric = 2,
+        [EnumMember]
+        String = 3,
+        [EnumMember]
+        Decimal = 4,
+        [EnumMember]
+        DateTime = 5,
+        [EnumMember]
+        LongString = 6,
+        [EnumMember]
+        ObjectType = 7
+    }
+}

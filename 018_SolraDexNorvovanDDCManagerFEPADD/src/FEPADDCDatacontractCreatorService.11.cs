@@ -1,0 +1,272 @@
+using System;
+using SolraDex.Norvovan.DDCManager.Common;
+using SolraDex.Norvovan.DDCManager.Common.Configuration.Base;
+using SolraDex.Norvovan.DDCManager.Common.Exceptions;
+using SolraDex.Norvovan.DDCManager.Common.Globalization;
+using SolraDex.Norvovan.DDCManager.Common.Model;
+using SolraDex.Norvovan.DDCManager.Common.Utils;
+using SolraDex.Norvovan.DDCManager.Common.Workers;
+using SolraDex.Norvovan.DDCManager.KnownSchemas;
+using SolraDex.Norvovan.DDCManager.KnownSchemas.Schema0121;
+using SolraDex.Norvovan.DDCManager.KnownSchemas.SchemaFESem0101;
+using SolraDex.Norvovan.DDCManager.WCF.DDCSender.CscUpload.FileTransfer;
+using SolraDex.Norvovan.DDCManager.WCF.DDCSender.FepaCscSyncro.FileTransfer;
+using SolraDex.Norvovan.DDCManager.WCF.DDCSender.IndexCsc.DmpFileTransfer;
+
+#pragma warning disable 1591
+
+namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
+{
+    public partial class FEPADDCDatacontractCreatorService : WorkerBase
+    {
+        private static object lockObject = new object();
+        private static FEPADDCDatacontractCreatorService _current = null;
+
+        public static class Events
+        {
+            public static readonly string AVVIO_LETTURA_METADATI_DA_DOCUMENTO_FEPA = "AVVIO_LETTURA_METADATI_DA_DOCUMENTO_FEPA";
+            public static readonly string ERRORE_LETTURA_METADATI_DA_INDICE = "ERRORE_LETTURA_METADATI_DA_INDICE";
+            public static readonly string ERRORE_ESTRAZIONE_INFORMAZIONI_FILE_DOCUMENTO = "ERRORE_ESTRAZIONE_INFORMAZIONI_FILE_DOCUMENTO";
+            public static readonly string LETTURA_METADATI_DA_INDICE_COMPLETATA = "LETTURA_METADATI_DA_INDICE_COMPLETATA";
+            public static readonly string AVVIO_ESTRAZIONE_INFORMAZIONI_FILE_DOCUMENTO = "AVVIO_ESTRAZIONE_INFORMAZIONI_FILE_DOCUMENTO";
+        }
+
+        private string EstraiRiferimento(dynamic metadataDocument)
+        {
+            return string.Format("Paese:{0} Codice:{1} ProgressivoInvio:{2}",
+                metadataDocument.FatturaElettronicaHeader.DatiTrasmissione.IdTrasmittente.IdPaese,
+                metadataDocument.FatturaElettronicaHeader.DatiTrasmissione.IdTrasmittente.IdCodice,
+                metadataDocument.FatturaElettronicaHeader.DatiTrasmissione.ProgressivoInvio
+                );
+        }
+
+        private UploadTypedPdIInputDC CreateEmptyDataContract(JobUnit currentJob)
+        {
+            return new UploadTypedPdIInputDC()
+            {
+                SoggettoTitolare = new SoggettoDC()
+            };
+        }
+
+        #region Function ConvertFEPATypeToNonFepaDDCType
+        private int ConvertFEPATypeToNonFepaDDCType(JobUnit sourceJob, bool isFepa, bool isLotto, KnownSchemas.Schema0100.TipoDocumentoType tipoDocumentoType)
+        {
+            if (sourceJob.IsActiveCicle)
+            {
+                if (isFepa)
+                {
+                    if (isLotto) return 1003;
+                    else return 1001;
+                }
+                else
+                {
+                    switch (tipoDocumentoType)
+                    {
+                        case KnownSchemas.Schema0100.TipoDocumentoType.TD04:
+                        case KnownSchemas.Schema0100.TipoDocumentoType.TD05:
+                            return 2002;
+
+                        case KnownSchemas.Schema0100.TipoDocumentoType.TD01:
+                        case KnownSchemas.Schema0100.TipoDocumentoType.TD02:
+                        case KnownSchemas.Schema0100.TipoDocumentoType.TD03:
+                        case KnownSchemas.Schema0100.TipoDocumentoType.TD06:
+                        default:
+                            return 2001;
+                    }
+                }
+            }
+            else
+            {
+                if (isFepa)
+                {
+                    if (isLotto) return 1004;
+                    else return 1002;
+                }
+                else
+                {
+                    switch (tipoDocumentoType)
+                    {
+                        case KnownSchemas.Schema0100.TipoDocumentoType.TD04:
+                        case KnownSchemas.Schema0100.TipoDocumentoType.TD05:
+                            return 2004;
+
+                        case KnownSchemas.Schema0100.TipoDocumentoType.TD01:
+                        case KnownSchemas.Schema0100.TipoDocumentoType.TD02:
+                        case KnownSchemas.Schema0100.TipoDocumentoType.TD03:
+                        case KnownSchemas.Schema0100.TipoDocumentoType.TD06:
+                        default:
+                            return 2003;
+                    }
+                }
+            }
+        }
+
+        private int ConvertFEPATypeToNonFepaDDCType(JobUnit sourceJob, bool isFepa, bool isLotto, KnownSchemas.Schema0101.TipoDocumentoType tipoDocumentoType)
+        {
+            if (sourceJob.IsActiveCicle)
+            {
+                if (isFepa)
+                {
+                    if (!isLotto) return 1001;
+                    else return 1003;
+                }
+                else
+                {
+                    switch (tipoDocumentoType)
+                    {
+                        case KnownSchemas.Schema0101.TipoDocumentoType.TD04:
+                        case KnownSchemas.Schema0101.TipoDocumentoType.TD05:
+                            return 2002;
+
+                        case KnownSchemas.Schema0101.TipoDocumentoType.TD01:
+                        case KnownSchemas.Schema0101.TipoDocumentoType.TD02:
+                        case KnownSchemas.Schema0101.TipoDocumentoType.TD03:
+                        case KnownSchemas.Schema0101.TipoDocumentoType.TD06:
+                            return 2001;
+                    }
+                }
+            }
+            else
+            {
+                if (isFepa)
+                {
+                    if (!isLotto) return 1002;
+                    else return 1004;
+                }
+                else
+                {
+                    switch (tipoDocumentoType)
+                    {
+                        case KnownSchemas.Schema0101.TipoDocumentoType.TD04:
+                        case KnownSchemas.Schema0101.TipoDocumentoType.TD05:
+                            return 2004;
+
+                        case KnownSchemas.Schema0101.TipoDocumentoType.TD01:
+                        case KnownSchemas.Schema0101.TipoDocumentoType.TD02:
+                        case KnownSchemas.Schema0101.TipoDocumentoType.TD03:
+                        case KnownSchemas.Schema0101.TipoDocumentoType.TD06:
+                            return 2003;
+                    }
+                }
+            }
+
+            throw new Exception("Impossibile determinare il tipo documento");
+        }
+
+        private int ConvertFEPATypeToNonFepaDDCType(JobUnit sourceJob, bool isFepa, bool isLotto, Schema0121.TipoDocumentoType tipoDocumentoType, bool emessoDaCessionario)
+        {
+            if (sourceJob.IsActiveCicle)
+            {
+                if (isFepa)
+                {
+                    if (isLotto) return 1003;
+                    else
+                    {
+                        if (emessoDaCessionario) return 1006;
+                        else return 1001;
+                    }
+                }
+                else
+                {
+                    switch (tipoDocumentoType)
+                    {
+                        case Schema0121.TipoDocumentoType.TD04:
+                        case Schema0121.TipoDocumentoType.TD05:
+                            return 2002;
+
+                        case Schema0121.TipoDocumentoType.TD01:
+                        case Schema0121.TipoDocumentoType.TD02:
+                        case Schema0121.TipoDocumentoType.TD03:
+                        case Schema0121.TipoDocumentoType.TD06:
+                        default:
+                            return 2001;
+                    }
+                }
+            }
+            else
+            {
+                if (isFepa)
+                {
+                    if (isLotto) return 1004;
+                    else return 1002;
+                }
+                else
+                {
+                    switch (tipoDocumentoType)
+                    {
+                        case Schema0121.TipoDocumentoType.TD04:
+                        case Schema0121.TipoDocumentoType.TD05:
+                            return 2004;
+
+                        case Schema0121.TipoDocumentoType.TD01:
+                        case Schema0121.TipoDocumentoType.TD02:
+                        case Schema0121.TipoDocumentoType.TD03:
+                        case Schema0121.TipoDocumentoType.TD06:
+                        default:
+                            return 2003;
+                    }
+                }
+            }
+        }
+
+        private int ConvertFEPATypeToNonFepaDDCType(JobUnit sourceJob, bool isFepa, bool isLotto, SchemaFESem0101.TipoDocumentoType tipoDocumentoType, bool emessoDaCessionario)
+        {
+            if (sourceJob.IsActiveCicle)
+            {
+                if (isFepa)
+                {
+                    if (isLotto) return 1003;
+                    else
+                    {
+                        if (emessoDaCessionario) return 1006;
+                        else return 1001;
+                    }
+                }
+                else
+                {
+                    switch (tipoDocumentoType)
+                    {
+                        case SchemaFESem0101.TipoDocumentoType.TD01:
+                            return 2001;
+
+                        case SchemaFESem0101.TipoDocumentoType.TD04:
+                        case SchemaFESem0101.TipoDocumentoType.TD05:
+                            return 2002;
+                    }
+                }
+            }
+            else
+            {
+                if (isFepa)
+                {
+                    if (isLotto) return 1004;
+                    else return 1002;
+                }
+                else
+                {
+                    switch (tipoDocumentoType)
+                    {
+                        case SchemaFESem0101.TipoDocumentoType.TD01:
+                            return 2003;
+
+                        case SchemaFESem0101.TipoDocumentoType.TD04:
+                        case SchemaFESem0101.TipoDocumentoType.TD05:
+                            return 2004;
+                    }
+                }
+            }
+
+            throw new Exception("Impossibile determinare il tipo documento");
+        }
+        #endregion
+
+        private  PdIDocumentType ConvertFEPATypeToPdiType(JobUnit sourceJob, string tipoDocumentoType)
+        {
+            tipoDocumentoType = tipoDocumentoType.Replace('-', '_');
+
+            PdIDocumentType result;
+            if (Enum.TryParse(tipoDocumentoType, true, out result)) return result;
+            else throw new Exception("Impossibile determinare il tipo documento");
+        }
+    }
+}

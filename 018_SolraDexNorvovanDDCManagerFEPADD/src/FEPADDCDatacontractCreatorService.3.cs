@@ -1,0 +1,110 @@
+namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
+{
+    #region UsingDirectives
+
+    using System.Linq;
+    using SolraDex.Norvovan.DDCManager.Common.Builders;
+    using SolraDex.Norvovan.DDCManager.Common.Model;
+    using SolraDex.Norvovan.DDCManager.Common.Workers;
+    using SolraDex.Norvovan.DDCManager.KnownSchemas.Common;
+    using SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces;
+    using SolraDex.Norvovan.DDCManager.WCF.DDCSender.CscUpload.FileTransfer;
+
+    #endregion UsingDirectives
+
+    /// <summary>
+    /// A worker that takes a FEPA document as input and returns a serialized PdIxxxDC structure
+    /// as output.
+    /// </summary>
+    public partial class FEPADDCDatacontractCreatorService : WorkerBase
+    {
+        #region PRIVATE METHODS
+
+
+        /// <summary>
+        /// Creates the data contract from the source XML file.
+        /// </summary>
+        /// <param name="sourceJob">The source job.</param>
+        /// <param name="metadataDocument">The metadata doc.</param>
+        /// <param name="emessoDaCessionario">Whether the document was issued by the buyer.</param>
+        /// <returns>UploadTypedPdIInputDC.</returns>
+        private UploadTypedPdIInputDC CreateDataContractFrom01_XX(JobUnit sourceJob, dynamic metadataDocument, bool emessoDaCessionario = false)
+        {
+            var disData = CreateEmptyDataContract(sourceJob);
+
+            int typeofDocument = ConvertFEPATypeToNonFepaDDCType(sourceJob, (bool)(metadataDocument.FatturaElettronicaHeader.DatiTrasmissione.CodiceDestinatario != IMPORT_METADATA_IPA_CODE), (bool)(metadataDocument.FatturaElettronicaBody.Length > 1), metadataDocument.FatturaElettronicaBody[0].DatiGenerali.DatiGeneraliDocumento.TipoDocumento, emessoDaCessionario);
+
+            disData.SoggettoTitolare = new SoggettoDC();
+
+            IFEPADatiAnagrafici FEPADatiAnagrafici = null;
+
+            switch (typeofDocument)
+            {
+                case 1001:
+
+                    disData.PdIBase = CreatePdI1001DC(sourceJob, metadataDocument);
+                    FEPADatiAnagrafici = metadataDocument.FatturaElettronicaHeader.CedentePrestatore.DatiAnagrafici;
+                    
+                    break;
+                case 1003:
+
+                    disData.PdIBase = CreatePdI1003DC(sourceJob, metadataDocument);
+                    FEPADatiAnagrafici = metadataDocument.FatturaElettronicaHeader.CedentePrestatore.DatiAnagrafici;
+                    break;
+                case 2001:
+
+                    disData.PdIBase = CreatePdI2001DC(sourceJob, metadataDocument);
+                    FEPADatiAnagrafici = metadataDocument.FatturaElettronicaHeader.CedentePrestatore.DatiAnagrafici;
+                    break;
+                case 2002:
+
+                    disData.PdIBase = CreatePdI2002DC(sourceJob, metadataDocument);
+                    FEPADatiAnagrafici = metadataDocument.FatturaElettronicaHeader.CedentePrestatore.DatiAnagrafici;
+                    break;
+                case 1002:
+
+                    disData.PdIBase = CreatePdI1002DC(sourceJob, metadataDocument);
+                    FEPADatiAnagrafici = metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici;
+                    break;
+                case 2003:
+
+                    disData.PdIBase = CreatePdI2003DC(sourceJob, metadataDocument);
+                    FEPADatiAnagrafici = metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici;
+                    break;
+                case 2004:
+
+                    disData.PdIBase = CreatePdI2004DC(sourceJob, metadataDocument);
+                    FEPADatiAnagrafici = metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici;
+                    break;
+                case 1006:
+
+                    disData.PdIBase = CreatePdI1006DC(sourceJob, metadataDocument);
+                    FEPADatiAnagrafici = metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici;
+                    break;
+
+                case 1004:
+                    break;
+                case 1005:
+                    break;
+            }
+
+
+
+
+
+            disData.SoggettoTitolare.IdPaese = FEPADatiAnagrafici.EstraiIdPaese();
+            disData.SoggettoTitolare.PartitaIVA = FEPADatiAnagrafici.EstraiPartitaIva();
+            disData.SoggettoTitolare.CodiceFiscale = FEPADatiAnagrafici.EstraiCodiceFiscale(CodiceFiscaleMode.PersonaFisica);
+            disData.SoggettoTitolare.Nome = FEPADatiAnagrafici.EstraiNome();
+            disData.SoggettoTitolare.Cognome = FEPADatiAnagrafici.EstraiCognome();
+            disData.SoggettoTitolare.Denominazione = FEPADatiAnagrafici.EstraiDenominazione();
+
+
+
+            return disData;
+        }
+        
+
+        #endregion PRIVATE METHODS
+    }
+}

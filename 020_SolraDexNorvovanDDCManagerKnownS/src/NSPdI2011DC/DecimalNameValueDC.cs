@@ -1,0 +1,49 @@
+namespace SolraDex.Norvovan.DDCManager.KnownSchemas.IndiceDDC_0200.NSPdI2011DC
+{
+  using System.Xml.Serialization;
+
+  using System;
+
+  
+  [System.CodeDom.Compiler.GeneratedCodeAttribute("SolraDex.CCT.XsdGenerator", "4.5.0.0")]
+  [System.SerializableAttribute()]
+  [System.Diagnostics.DebuggerStepThroughAttribute()]
+  [System.ComponentModel.DesignerCategoryAttribute("code")]
+  [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solradex.it/CS/PdIIndex/PdI2011DC/v1.0")]
+  [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.solradex.it/CS/PdIIndex/PdI2011DC/v1.0", IsNullable=true)]
+  public class DecimalNameValueDC {
+      
+    private ExtensionDataObject extensionDataField;
+      
+    private string nameField;
+      
+    private decimal valueField;
+
+    public ExtensionDataObject ExtensionData {
+      get {
+        return this.extensionDataField;
+      }
+      set {
+        this.extensionDataField = value;
+      }
+    }
+
+    public string Name {
+      get {
+        return this.nameField;
+      }
+      set {
+        this.nameField = value;
+      }
+    }
+
+    public decimal Value {
+      get {
+        return this.valueField;
+      }
+      set {
+        this.valueField = value;
+      }
+    }
+  }
+}

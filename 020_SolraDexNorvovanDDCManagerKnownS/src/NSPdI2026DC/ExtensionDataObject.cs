@@ -1,0 +1,19 @@
+using System;
+using System.Activities;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using SolraDex.Norvovan.DDCManager.KnownSchemas;
+using SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces;
+
+namespace SolraDex.Norvovan.DDCManager.KnownSchemas.IndiceDDC_0200.NSPdI2026DC
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("SolraDex.CCT.XsdGenerator", "4.5.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solradex.it/CS/PdIIndex/PdI2026DC/v1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.solradex.it/CS/PdIIndex/PdI2026DC/v1.0", IsNullable=true)]
+    public partial class ExtensionDataObject {
+    }
+}

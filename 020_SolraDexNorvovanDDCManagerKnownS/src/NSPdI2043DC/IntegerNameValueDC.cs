@@ -1,0 +1,59 @@
+using System.Xml.Serialization;
+
+namespace SolraDex.Norvovan.DDCManager.KnownSchemas.IndiceDDC_0200.NSPdI2043DC
+{
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("SolraDex.CCT.XsdGenerator", "4.5.0.0")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.solradex.it/CS/PdIIndex/PdI2043DC/v1.0")]
+	[System.Xml.Serialization.XmlRootAttribute(Namespace = "http://www.solradex.it/CS/PdIIndex/PdI2043DC/v1.0", IsNullable = true)]
+	public class IntegerNameValueDC
+	{
+
+		private ExtensionDataObject extensionDataField;
+
+		private string nameField;
+
+		private int valueField;
+
+		[System.Xml.Serialization.XmlElementAttribute()]
+		public ExtensionDataObject ExtensionData
+		{
+			get
+			{
+				return this.extensionDataField;
+			}
+			set
+			{
+				this.extensionDataField = value;
+			}
+		}
+
+		[System.Xml.Serialization.XmlElementAttribute()]
+		public string Name
+		{
+			get
+			{
+				return this.nameField;
+			}
+			set
+			{
+				this.nameField = value;
+			}
+		}
+
+		[System.Xml.Serialization.XmlElementAttribute()]
+		public int Value
+		{
+			get
+			{
+				return this.valueField;
+			}
+			set
+			{
+				this.valueField = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,15 @@
+namespace SolraDex.Norvovan.DDCManager.KnownSchemas.IndiceDDC_0200.NSPdI2054DC
+{
+    using System.Xml.Serialization;
+    using System.CodeDom.Compiler;
+    using SolraDex.Norvovan.DDCManager.KnownSchemas.IndiceDDC_0200.NSPdI2054DC;
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("SolraDex.CCT.XsdGenerator", "4.5.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solradex.it/CS/PdIIndex/PdI2054DC/v1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.solradex.it/CS/PdIIndex/PdI2054DC/v1.0", IsNullable=false)]
+    public enum HashType {
+            /// <remarks/>
+            SHA256,
+        }
+}

@@ -1,0 +1,11 @@
+namespace SolraDex.Norvovan.DDCManager.KnownSchemas.IndiceDDC_0200.NSPdI2098DC {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("SolraDex.CCT.XsdGenerator", "4.5.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solradex.it/CS/PdIIndex/PdI2098DC/v1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.solradex.it/CS/PdIIndex/PdI2098DC/v1.0", IsNullable=false)]
+    public enum HashType {
+        SHA256,
+    }
+}

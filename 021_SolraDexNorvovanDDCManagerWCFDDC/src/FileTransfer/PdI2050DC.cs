@@ -1,0 +1,106 @@
+namespace SolraDex.Norvovan.DDCManager.WCF.DDCSender.CscUpload.FileTransfer {
+    using System.Runtime.Serialization;
+    using System;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PdI2050DC", Namespace="http://www.solradex.com/CS/2015/11")]
+    [System.SerializableAttribute()]
+    public class PdI2050DC : PdIBase {
+        
+        private int AnnoRichiestaField;
+        
+        [System.Runtime.Serialization.OptionalField()]
+        private System.Nullable<System.DateTime> DataTrasmissioneField;
+        
+        private PdIFileType FileTypeField;
+        
+        [System.Runtime.Serialization.OptionalField()]
+        private string ProtocolloEntratelFisconlineField;
+        
+        [System.Runtime.Serialization.OptionalField()]
+        private string SoggettoImpostaField;
+        
+        [System.Runtime.Serialization.OptionalField()]
+        private string TipoRichiestaField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true, EmitDefaultValue=false)]
+        public int AnnoRichiesta {
+            get {
+                return this.AnnoRichiestaField;
+            }
+            set {
+                if ((this.AnnoRichiestaField.Equals(value) != true)) {
+                    this.AnnoRichiestaField = value;
+                    this.RaisePropertyChanged("AnnoRichiesta");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> DataTrasmissione {
+            get {
+                return this.DataTrasmissioneField;
+            }
+            set {
+                if ((this.DataTrasmissioneField.Equals(value) != true)) {
+                    this.DataTrasmissioneField = value;
+                    this.RaisePropertyChanged("DataTrasmissione");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public PdIFileType FileType {
+            get {
+                return this.FileTypeField;
+            }
+            set {
+                if ((this.FileTypeField.Equals(value) != true)) {
+                    this.FileTypeField = value;
+                    this.RaisePropertyChanged("FileType");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ProtocolloEntratelFisconline {
+            get {
+                return this.ProtocolloEntratelFisconlineField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ProtocolloEntratelFisconlineField, value) != true)) {
+                    this.ProtocolloEntratelFisconlineField = value;
+                    this.RaisePropertyChanged("ProtocolloEntratelFisconline");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string SoggettoImposta {
+            get {
+                return this.SoggettoImpostaField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.SoggettoImpostaField, value) != true)) {
+                    this.SoggettoImpostaField = value;
+                    this.RaisePropertyChanged("SoggettoImposta");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string TipoRichiesta {
+            get {
+                return this.TipoRichiestaField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.TipoRichiestaField, value) != true)) {
+                    this.TipoRichiestaField = value;
+                    this.RaisePropertyChanged("TipoRichiesta");
+                }
+            }
+        }
+    }
+}

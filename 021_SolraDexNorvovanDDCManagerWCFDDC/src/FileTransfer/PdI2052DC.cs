@@ -1,0 +1,122 @@
+namespace SolraDex.Norvovan.DDCManager.WCF.DDCSender.CscUpload.FileTransfer {
+    using System.Runtime.Serialization;
+    using System;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PdI2052DC", Namespace="http://www.solradex.com/CS/2015/11")]
+    [System.SerializableAttribute()]
+    public class PdI2052DC : PdIBase {
+        
+        [System.Runtime.Serialization.OptionalField()]
+        private System.Nullable<System.DateTime> DataSottoscrizioneDSUField;
+        
+        [System.Runtime.Serialization.OptionalField()]
+        private System.Nullable<System.DateTime> DataTrasmissioneField;
+        
+        [System.Runtime.Serialization.OptionalField()]
+        private string Dichiarante_CodiceFiscaleField;
+        
+        [System.Runtime.Serialization.OptionalField()]
+        private string Dichiarante_CognomeNomeField;
+        
+        private PdIFileType FileTypeField;
+        
+        private int PeriodoRiferimentoAnnoField;
+        
+        [System.Runtime.Serialization.OptionalField()]
+        private string TipoField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> DataSottoscrizioneDSU {
+            get {
+                return this.DataSottoscrizioneDSUField;
+            }
+            set {
+                if ((this.DataSottoscrizioneDSUField.Equals(value) != true)) {
+                    this.DataSottoscrizioneDSUField = value;
+                    this.RaisePropertyChanged("DataSottoscrizioneDSU");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> DataTrasmissione {
+            get {
+                return this.DataTrasmissioneField;
+            }
+            set {
+                if ((this.DataTrasmissioneField.Equals(value) != true)) {
+                    this.DataTrasmissioneField = value;
+                    this.RaisePropertyChanged("DataTrasmissione");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Dichiarante_CodiceFiscale {
+            get {
+                return this.Dichiarante_CodiceFiscaleField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.Dichiarante_CodiceFiscaleField, value) != true)) {
+                    this.Dichiarante_CodiceFiscaleField = value;
+                    this.RaisePropertyChanged("Dichiarante_CodiceFiscale");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Dichiarante_CognomeNome {
+            get {
+                return this.Dichiarante_CognomeNomeField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.Dichiarante_CognomeNomeField, value) != true)) {
+                    this.Dichiarante_CognomeNomeField = value;
+                    this.RaisePropertyChanged("Dichiarante_CognomeNome");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public PdIFileType FileType {
+            get {
+                return this.FileTypeField;
+            }
+            set {
+                if ((this.FileTypeField.Equals(value) != true)) {
+                    this.FileTypeField = value;
+                    this.RaisePropertyChanged("FileType");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true, EmitDefaultValue=false)]
+        public int PeriodoRiferimentoAnno {
+            get {
+                return this.PeriodoRiferimentoAnnoField;
+            }
+            set {
+                if ((this.PeriodoRiferimentoAnnoField.Equals(value) != true)) {
+                    this.PeriodoRiferimentoAnnoField = value;
+                    this.RaisePropertyChanged("PeriodoRiferimentoAnno");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Tipo {
+            get {
+                return this.TipoField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.TipoField, value) != true)) {
+                    this.TipoField = value;
+                    this.RaisePropertyChanged("Tipo");
+                }
+            }
+        }
+    }
+}

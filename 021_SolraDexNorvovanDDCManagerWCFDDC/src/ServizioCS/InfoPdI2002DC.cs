@@ -1,0 +1,107 @@
+namespace SolraDex.Norvovan.DDCManager.WCF.DDCSender.CscUpload.ServizioCS {
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Serializable()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="InfoPdI2002DC", Namespace="http://www.solradex.com/CS/2015/11")]
+    public class InfoPdI2002DC : SolraDex.Norvovan.DDCManager.WCF.DDCSender.CscUpload.ServizioCS.InfoTypedPdIDC {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string CodiceDestinatarioField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.DateTime DataEmissioneField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string NumeroNotaField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int PeriodoImpostaField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string SezionaleField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string TipoField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CodiceDestinatario {
+            get {
+                return this.CodiceDestinatarioField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CodiceDestinatarioField, value) != true)) {
+                    this.CodiceDestinatarioField = value;
+                    this.RaisePropertyChanged("CodiceDestinatario");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime DataEmissione {
+            get {
+                return this.DataEmissioneField;
+            }
+            set {
+                if ((this.DataEmissioneField.Equals(value) != true)) {
+                    this.DataEmissioneField = value;
+                    this.RaisePropertyChanged("DataEmissione");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string NumeroNota {
+            get {
+                return this.NumeroNotaField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.NumeroNotaField, value) != true)) {
+                    this.NumeroNotaField = value;
+                    this.RaisePropertyChanged("NumeroNota");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int PeriodoImposta {
+            get {
+                return this.PeriodoImpostaField;
+            }
+            set {
+                if ((this.PeriodoImpostaField.Equals(value) != true)) {
+                    this.PeriodoImpostaField = value;
+                    this.RaisePropertyChanged("PeriodoImposta");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Sezionale {
+            get {
+                return this.SezionaleField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.SezionaleField, value) != true)) {
+                    this.SezionaleField = value;
+                    this.RaisePropertyChanged("Sezionale");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Tipo {
+            get {
+                return this.TipoField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.TipoField, value) != true)) {
+                    this.TipoField = value;
+                    this.RaisePropertyChanged("Tipo");
+                }
+            }
+        }
+    }
+}

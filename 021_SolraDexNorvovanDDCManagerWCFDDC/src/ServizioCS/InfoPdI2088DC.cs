@@ -1,0 +1,150 @@
+namespace SolraDex.Norvovan.DDCManager.WCF.DDCSender.CscUpload.ServizioCS
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="InfoPdI2088DC", Namespace="http://www.solradex.com/CS/2018/12")]
+    public class InfoPdI2088DC : InfoTypedPdIDC
+    {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.DateTime DataDocumentoField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DenominazioneCognomeNomeDeleganteField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string IntermediarioFiscaleDelegatoField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string NumeroProgressivoField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string PartitaIvaDeleganteField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int PeriodoRiferimentoAnnoField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string TipoField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime DataDocumento
+        {
+            get
+            {
+                return this.DataDocumentoField;
+            }
+            set
+            {
+                if ((this.DataDocumentoField.Equals(value) != true))
+                {
+                    this.DataDocumentoField = value;
+                    this.RaisePropertyChanged("DataDocumento");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string DenominazioneCognomeNomeDelegante
+        {
+            get
+            {
+                return this.DenominazioneCognomeNomeDeleganteField;
+            }
+            set
+            {
+                if ((object.ReferenceEquals(this.DenominazioneCognomeNomeDeleganteField, value) != true))
+                {
+                    this.DenominazioneCognomeNomeDeleganteField = value;
+                    this.RaisePropertyChanged("DenominazioneCognomeNomeDelegante");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string IntermediarioFiscaleDelegato
+        {
+            get
+            {
+                return this.IntermediarioFiscaleDelegatoField;
+            }
+            set
+            {
+                if ((object.ReferenceEquals(this.IntermediarioFiscaleDelegatoField, value) != true))
+                {
+                    this.IntermediarioFiscaleDelegatoField = value;
+                    this.RaisePropertyChanged("IntermediarioFiscaleDelegato");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string NumeroProgressivo
+        {
+            get
+            {
+                return this.NumeroProgressivoField;
+            }
+            set
+            {
+                if ((object.ReferenceEquals(this.NumeroProgressivoField, value) != true))
+                {
+                    this.NumeroProgressivoField = value;
+                    this.RaisePropertyChanged("NumeroProgressivo");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string PartitaIvaDelegante
+        {
+            get
+            {
+                return this.PartitaIvaDeleganteField;
+            }
+            set
+            {
+                if ((object.ReferenceEquals(this.PartitaIvaDeleganteField, value) != true))
+                {
+                    this.PartitaIvaDeleganteField = value;
+                    this.RaisePropertyChanged("PartitaIvaDelegante");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int PeriodoRiferimentoAnno
+        {
+            get
+            {
+                return this.PeriodoRiferimentoAnnoField;
+            }
+            set
+            {
+                if ((this.PeriodoRiferimentoAnnoField.Equals(value) != true))
+                {
+                    this.PeriodoRiferimentoAnnoField = value;
+                    this.RaisePropertyChanged("PeriodoRiferimentoAnno");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Tipo
+        {
+            get
+            {
+                return this.TipoField;
+            }
+            set
+            {
+                if ((object.ReferenceEquals(this.TipoField, value) != true))
+                {
+                    this.TipoField = value;
+                    this.RaisePropertyChanged("Tipo");
+                }
+            }
+        }
+    }
+}

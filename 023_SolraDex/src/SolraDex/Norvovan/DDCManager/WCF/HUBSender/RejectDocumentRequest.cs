@@ -1,0 +1,9 @@
+namespace SolraDex.Norvovan.DDCManager.WCF.HUBSender
+{
+    public class RejectDocumentRequest : HesitateDocumentRequest
+    {
+        public RejectDocumentRequest()
+        {
+        }
+    }
+}
