@@ -1,0 +1,8 @@
+using System;
+
+namespace SolraDex.Norvovan.DDCManager.Common.Model
+{
+    public class JobUnit
+    {
+    }
+}
