@@ -128,7 +128,7 @@ namespace SolraDex.Norvovan.DirectoryHelper.InstanceManager
 			LogService.Current.InitializeService("SolraDex.Knos.AppDomainEngineManager",
 			  ConfigurationBaseClass.GetLogPath(), 5, 3,
 			  "%d [%2%t] %-5p %m%n");
-			LogService.Current.SetLogLevel(LogLevel.DEBUG);
+			LogService.Current.SetLogLevel(LogLevel.Debug);
 			LogService.Current.Info("Inizializzazione servizio di log gestione domini completato");
 		}
 	}

@@ -51,7 +51,7 @@ namespace SolraDex.Norvovan.DirectoryHelper.InstanceManager
 				host = new ServiceHost(typeof(AppDomainEngineService), GetBaseAddress("AppDomainEngineService", AppConfiguration.AppDomainEngineServiceChannelPort));
 				ServiceMetadataBehavior smd = new ServiceMetadataBehavior();
 				smd.HttpGetEnabled = true;
-				smd.MetadataExporter.PolicyVersion = PolicyVersion.Policy15;
+				try { new Action(() => smd.MetadataExporter.PolicyVersion = PolicyVersion.Policy15)(); } catch (MissingMethodException) { } // Mono non ha PolicyVersion
 				host.Description.Behaviors.Add(smd);
 				host.Open();
 			}

@@ -1,12 +1,8 @@
 using System;
 using SolraDex.Norvovan.DDCManager.Common.Configuration;
 using SolraDex.Norvovan.DDCManager.Common.Events;
-using SolraDex.Norvovan.DDCManager.Common.Trace;
 using SolraDex.Norvovan.DDCManager.Common.Workers;
-using SolraDex.Norvovan.DDCManager.IdentificationService;
-using SolraDex.Norvovan.DDCManager.Storage.Common.Events;
 using SolraDex.Norvovan.DDCManager.Common;
-using SolraDex.Norvovan.DDCManager.Common.ErrorBoundary;
 
 namespace SolraDex.Norvovan.DDCManager
 {
@@ -97,7 +93,7 @@ namespace SolraDex.Norvovan.DDCManager
 
         private void OnJobMetadataDeserializedEvent(JobMetadataDeserializedArg obj)
         {
-            if (obj.JobUnit.JobMode == JobMode.GenericXmlMode)
+            if (obj.JobUnit.JobMode == JobMode.UploadToCsOnSite)
             {
                 if (obj.JobUnit.Metadata is Common.ImportEngine.IXmlDocumentImporterReader)
                 {
@@ -109,7 +105,7 @@ namespace SolraDex.Norvovan.DDCManager
                 }
 
             }
-            else if (obj.JobUnit.JobMode == JobMode.HUBFlow)
+            else if (obj.JobUnit.JobMode == JobMode.UploadToHub)
             {
                 HUB_DataContractCreateRequestEvent.RaiseEvent(new HUB_DataContractCreateRequestEventArg(obj.JobUnit));
             }
@@ -118,7 +114,7 @@ namespace SolraDex.Norvovan.DDCManager
                 if (obj.JobUnit.Metadata is KnownSchemas.Interfaces.IFatturaElettronicaType
                     || obj.JobUnit.Metadata is KnownSchemas.Interfaces.IFatturaElettronicaMessaggi)
                 {
-                    if (obj.JobUnit.JobMode == JobMode.FEPASenderOnly)
+                    if (obj.JobUnit.JobMode == JobMode.UploadToCs)
                         FEPA_CS_DataContractCreateRequestEvent.RaiseEvent(new FEPA_CS_DataContractCreateRequestArg(obj.JobUnit));
                     else
                     {
@@ -165,7 +161,7 @@ namespace SolraDex.Norvovan.DDCManager
         {
 
 
-            if (obj.JobUnit.JobMode == JobMode.FEPASenderOnly)
+            if (obj.JobUnit.JobMode == JobMode.UploadToCs)
                 DDCSendApplicationRequestEvent.RaiseEvent(new DDCSentApplicationCompletedArg(obj.JobUnit));
             else
                 throw new Exception("non dovrei essere qui...");
@@ -174,7 +170,7 @@ namespace SolraDex.Norvovan.DDCManager
 
         private void OnPdISpecializedDataContractCreateResponseEvent(PdISpecializedDataContractCreateResponseArg obj)
         {
-            if (obj.JobUnit.JobMode == JobMode.FEPASenderOnly)
+            if (obj.JobUnit.JobMode == JobMode.UploadToCs)
                 DDCSendApplicationRequestEvent.RaiseEvent(new DDCSentApplicationCompletedArg(obj.JobUnit));
             else
                 throw new Exception("non dovrei essere qui...");

@@ -146,6 +146,7 @@ namespace SolraDex.Norvovan.DDCManager.DataDecoder
                     }
                 }
 
+                obj.DataDecoderConfig.DecoderDataList.Clear();
                 OnDecodeGroupRequestEvent(obj);
             }
             catch (Exception exc)

@@ -20,7 +20,7 @@ namespace SolraDex.Norvovan.DDCManager.Common
         /// The match ignores case, so "invoice.xml.p7m" counts as signed; only the last extension
         /// is checked.
         /// </summary>
-        public static bool IsDigitalSigned(String fileName)
+        public static bool IsDigitalSigned(this String fileName)
         {
             string ext = Path.GetExtension(fileName);
             return P7M.Equals(ext, StringComparison.InvariantCultureIgnoreCase) ||

@@ -3,8 +3,8 @@ namespace SolraDex.Norvovan.DDCManager.KnownSchemas.IndiceDDC_0200.NSPdI2023DC {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solradex.example/CS/PdIIndex/PdI2023DC/v1.0")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.solradex.example/CS/PdIIndex/PdI2023DC/v1.0", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solradex.it/CS/PdIIndex/PdI2023DC/v1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.solradex.it/CS/PdIIndex/PdI2023DC/v1.0", IsNullable=true)]
     public class PdI2023DC : PdIBase {
         
         private string contribuenteField;

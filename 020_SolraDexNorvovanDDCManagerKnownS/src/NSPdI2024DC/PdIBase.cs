@@ -3,8 +3,8 @@ namespace SolraDex.Norvovan.DDCManager.KnownSchemas.IndiceDDC_0200.NSPdI2024DC {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solradex.example/CS/PdIIndex/PdI2024DC/v1.0")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.solradex.example/CS/PdIIndex/PdI2024DC/v1.0", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solradex.it/CS/PdIIndex/PdI2024DC/v1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.solradex.it/CS/PdIIndex/PdI2024DC/v1.0", IsNullable=true)]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PdI2024DC))]
     public class PdIBase : SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IMetadataDocument, SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IPdIBase {
         
@@ -199,8 +199,8 @@ namespace SolraDex.Norvovan.DDCManager.KnownSchemas.IndiceDDC_0200.NSPdI2024DC {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solradex.example/CS/PdIIndex/PdI2024DC/v1.0")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.solradex.example/CS/PdIIndex/PdI2024DC/v1.0", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solradex.it/CS/PdIIndex/PdI2024DC/v1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.solradex.it/CS/PdIIndex/PdI2024DC/v1.0", IsNullable=true)]
     public class ExtensionDataObject {
     }
     
@@ -208,8 +208,8 @@ namespace SolraDex.Norvovan.DDCManager.KnownSchemas.IndiceDDC_0200.NSPdI2024DC {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solradex.example/CS/PdIIndex/PdI2024DC/v1.0")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.solradex.example/CS/PdIIndex/PdI2024DC/v1.0", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solradex.it/CS/PdIIndex/PdI2024DC/v1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.solradex.it/CS/PdIIndex/PdI2024DC/v1.0", IsNullable=true)]
     public class DateTimeNameValueDC {
         
         private ExtensionDataObject extensionDataField;
@@ -248,8 +248,8 @@ namespace SolraDex.Norvovan.DDCManager.KnownSchemas.IndiceDDC_0200.NSPdI2024DC {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solradex.example/CS/PdIIndex/PdI2024DC/v1.0")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.solradex.example/CS/PdIIndex/PdI2024DC/v1.0", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solradex.it/CS/PdIIndex/PdI2024DC/v1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.solradex.it/CS/PdIIndex/PdI2024DC/v1.0", IsNullable=true)]
     public class DecimalNameValueDC {
         
         private ExtensionDataObject extensionDataField;
@@ -288,8 +288,8 @@ namespace SolraDex.Norvovan.DDCManager.KnownSchemas.IndiceDDC_0200.NSPdI2024DC {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solradex.example/CS/PdIIndex/PdI2024DC/v1.0")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.solradex.example/CS/PdIIndex/PdI2024DC/v1.0", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solradex.it/CS/PdIIndex/PdI2024DC/v1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.solradex.it/CS/PdIIndex/PdI2024DC/v1.0", IsNullable=true)]
     public class IntegerNameValueDC {
         
         private ExtensionDataObject extensionDataField;
@@ -328,8 +328,8 @@ namespace SolraDex.Norvovan.DDCManager.KnownSchemas.IndiceDDC_0200.NSPdI2024DC {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solradex.example/CS/PdIIndex/PdI2024DC/v1.0")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.solradex.example/CS/PdIIndex/PdI2024DC/v1.0", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solradex.it/CS/PdIIndex/PdI2024DC/v1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.solradex.it/CS/PdIIndex/PdI2024DC/v1.0", IsNullable=true)]
     public class NameValueDC {
         
         private ExtensionDataObject extensionDataField;

@@ -1,5 +1,4 @@
 using System;
-using System.Activities;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Xml.Serialization;

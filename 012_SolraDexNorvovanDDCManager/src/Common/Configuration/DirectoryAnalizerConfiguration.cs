@@ -64,7 +64,7 @@ namespace SolraDex.Norvovan.DDCManager.Common.Configuration
                     // Hub sync folders on the B2B, EMAIL, PEC and POSTEL channels are dropped from
                     // the loaded list. They are materialized first so the list is not changed
                     // while it is being enumerated.
-                    List<DirectoryConfig> directoryConfigToRemove = _current.Directories.Where(d => d.JobMode == JobMode.HUBSyncro && (d.HUBFlow == Common.HUBFlow.B2B || d.HUBFlow == Common.HUBFlow.EMAIL || d.HUBFlow == Common.HUBFlow.PEC || d.HUBFlow == Common.HUBFlow.POSTEL)).ToList();
+                    List<DirectoryConfig> directoryConfigToRemove = _current.Directories.Where(d => d.JobMode == JobMode.HUBSyncro && (d.HUBFlow == Common.Configuration.HUBFlow.B2B || d.HUBFlow == Common.Configuration.HUBFlow.EMAIL || d.HUBFlow == Common.Configuration.HUBFlow.PEC || d.HUBFlow == Common.Configuration.HUBFlow.POSTEL)).ToList();
                     foreach (var dc in directoryConfigToRemove)
                     {
                         _current.Directories.Remove(dc);

@@ -143,6 +143,11 @@ namespace SolraDex.Norvovan.DDCManager.Common.Configuration
         [DataMember]
         public List<HubFlowFilter> HubFlowFilters { get; set; }
 
+        public static HubFlowFilterConfiguration TryLoadConfiguration()
+        {
+            return TryLoadConfiguration<HubFlowFilterConfiguration>(HUB_FLOW_FILTER_CONFIGURATION_KEY);
+        }
+
         public HubFlowFilterConfiguration()
         {
             

@@ -18,6 +18,7 @@ using SolraDex.Norvovan.DDCManager.Common.Events.Errors;
 
 namespace SolraDex.Norvovan.DDCManager.Common.FileConverter
 {
+    using JobHistoryService = SolraDex.Norvovan.DDCManager.Common.Log.JobHistoryService;
     public class FileConverterService : WorkerBase
     {
         static object lockObject = new object();

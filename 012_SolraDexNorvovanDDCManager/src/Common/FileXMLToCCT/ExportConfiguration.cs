@@ -22,7 +22,7 @@ namespace SolraDex.Norvovan.DDCManager.Common.FileXMLToCCT
     [DataContract]
     [KnownType(typeof(XmlPathToIndexFieldConfiguration))]
     [KnownType(typeof(ConstantToIndexFieldConfiguration))]
-    [KnownType(typeof(XmlToFileConfiguration))]
+    [KnownType(typeof(ControlPanel.Communication.DataContract.FileXMLToCCT.XmlToFileConfiguration))]
     public class ExportConfiguration<ExportSourceT, cT> where ExportSourceT : ImportSource where cT : ExportFieldMappingDefBase
     {
         [DataMember]

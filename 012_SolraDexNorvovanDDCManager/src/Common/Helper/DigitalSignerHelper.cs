@@ -21,23 +21,23 @@ namespace SolraDex.Norvovan.DDCManager.Common.Helper
 
                 if (PDF_EXTENSION.Equals(fileExtension, StringComparison.InvariantCultureIgnoreCase) && allowPades)
                 {
-                    return SignatureStandard.PADES;
+                    return SignatureStandard.Pades;
                 }
                 else if (XML_EXTENSION.Equals(fileExtension, StringComparison.InvariantCultureIgnoreCase) && allowXades)
                 {
-                    return SignatureStandard.XADES;
+                    return SignatureStandard.Xades;
                 }
 
                 // CAdES is the fallback for any other file, for a disallowed standard, and for a
                 // missing extension.
-                return SignatureStandard.CADES;
+                return SignatureStandard.Cades;
             }
             catch (Exception ex)
             {
                 // Invalid path characters make GetExtension throw on .NET Framework; the error is
                 // logged and CAdES returned.
                 LogService.Current.Error(String.Format("Errore durante l'identificazione dello standard di firma utilizzabile per il file {0}", filename), ex);
-                return SignatureStandard.CADES;
+                return SignatureStandard.Cades;
             }
         }
     }

@@ -16,6 +16,7 @@ using SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine;
 
 namespace SolraDex.Norvovan.DDCManager.Common.ImportEngine
 {
+    using JobHistoryService = SolraDex.Norvovan.DDCManager.Common.Log.JobHistoryService;
     public class XmlMatchEngine
     {
         /// <summary>

@@ -208,9 +208,9 @@ namespace SolraDex.Norvovan.DDCManager.Common.Monitor
             }
             DirectoryActivityReport currentDirectoryList = this.GetCurrentDirectoryList(directoryId);
 
-            // NONE marks a poll with nothing found, which updates only the poll time and stores no
+            // DIRECTORY_POLL marks a poll with nothing found, which updates only the poll time and stores no
             // entry.
-            if (directoryActivity.Result == ActivityResult.NONE)
+            if (directoryActivity.Result == ActivityResult.DIRECTORY_POLL)
             {
                 currentDirectoryList.LastDirectoryPollTime = DateTime.Now;
                 return;

@@ -156,7 +156,8 @@ namespace SolraDex.Norvovan.DDCManager.Common.Notifier
 
             // A static, process-wide setting, so concurrent sends with different configurations
             // can interfere.
-            SmtpMail.SmtpServer = configuration.SmtpHost + ":" + configuration.Port.ToString();
+            // host only: the port goes in the smtpserverport field above (Mono cannot resolve "host:port")
+            SmtpMail.SmtpServer = configuration.SmtpHost;
             SmtpMail.Send(FSMailMessage);
         }
 

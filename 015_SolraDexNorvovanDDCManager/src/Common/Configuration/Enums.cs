@@ -54,7 +54,53 @@ namespace SolraDex.Norvovan.DDCManager.Common.Configuration
         IMPEXP,
         [EnumMember]
 
-        OCR
+        OCR,
+        [EnumMember]
+        HUBErrorFlow,
+        [EnumMember]
+        HUBErrorTransform,
+        [EnumMember]
+        UNKNOWN,
+        [EnumMember]
+        ESIGNAL_RECEIVED,
+        [EnumMember]
+        NOTIFY_ERROR_DOWNLOAD,
+        [EnumMember]
+        NOTIFY_EXPIRATION_ES,
+        [EnumMember]
+        NOTIFY_REJECT_ES,
+        [EnumMember]
+        RECAPITO_PREVENTIVO_MULTIMODALE,
+        [EnumMember]
+        Upload,
+        [EnumMember]
+        sUpload,
+        [EnumMember]
+        Uplod,
+        [EnumMember]
+        Uplod_WeHUB,
+        [EnumMember]
+        Notification,
+        [EnumMember]
+        NotificationReceive,
+        [EnumMember]
+        FromStudioToCompany,
+        [EnumMember]
+        Both,
+        [EnumMember]
+        FEPA,
+        [EnumMember]
+        CARCIRI_FEPA,
+        [EnumMember]
+        DOCUMENTI_CRITTOGRAFATI,
+        [EnumMember]
+        FEPA_CICLO_ATTIVO,
+        [EnumMember]
+        FEPA_CICLO_PASSIVO,
+        [EnumMember]
+        CARCIRI_FEPA_CICLO_ATTIVO,
+        [EnumMember]
+        CARCIRI_FEPA_CICLO_PASSIVO
     }
 
     [DataContract]

@@ -6,6 +6,7 @@ using System.Runtime.Serialization;
 using SolraDex.Norvovan.DDCManager.ControlPanel.Communication.DataContract.FileXMLToCCT;
 using SolraDex.Norvovan.DDCManager.Common.ExportEngine;
 using SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine;
+using XmlToFileConfiguration = SolraDex.Norvovan.DDCManager.ControlPanel.Communication.DataContract.FileXMLToCCT.XmlToFileConfiguration;
 
 namespace SolraDex.Norvovan.DDCManager.Common.FileXMLToCCT
 {

@@ -8,6 +8,7 @@ namespace SolraDex.Norvovan.DDCManager.Common.FileXMLToCCT
     using Configuration;
     using ExportEngine;
     using KnosApi.DDCSender.ImportEngine;
+    using XmlToFileConfiguration = ControlPanel.Communication.DataContract.FileXMLToCCT.XmlToFileConfiguration;
 
     [DataContract]
     public class XMLToCCTMappingConfig : ExportConfiguration<XmlImportSource, ExportFieldMappingDefBase>, INotifyPropertyChanged

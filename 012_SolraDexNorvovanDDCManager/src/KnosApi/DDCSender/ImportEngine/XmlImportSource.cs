@@ -1,5 +1,4 @@
 using System;
-using System.Xml.Schema;
 using System.IO;
 using System.Runtime.Serialization;
 using SolraDex.Norvovan.DDCManager.Common.FileConverter;

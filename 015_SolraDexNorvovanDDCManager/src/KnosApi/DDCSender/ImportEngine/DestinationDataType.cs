@@ -20,6 +20,19 @@ namespace SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine
         [EnumMember]
         LongString = 6,
         [EnumMember]
-        ObjectType = 7
+        ObjectType = 7,
+        [EnumMember]
+        Int = 8,
+        [EnumMember]
+        File = 9,
+        [EnumMember]
+        Html = 10,
+
+        // Altri nomi degli stessi tipi usati dai motori Knos (senza EnumMember: si serializza il nome principale)
+        Undefined = NotAvailable,
+        Number = Numeric,
+        Text = LongString,
+        ObjectId = ObjectType,
+        ObjectObject = ObjectType
     }
 }

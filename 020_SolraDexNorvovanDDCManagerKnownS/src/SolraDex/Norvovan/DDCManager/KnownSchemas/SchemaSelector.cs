@@ -129,7 +129,7 @@ namespace SolraDex.Norvovan.DDCManager.KnownSchemas
                     if (WellKnownXSD == null)
                     {
                         WellKnownXSD = new Dictionary<string, Type>();
-                        WellKnownXSD.Add("http://www.fatturapa.gov.it/sdi/messaggi/v1.0", typeof(SolraDex.Norvovan.DDCManager.KnownSchemas.MessaggiTypes_v1._1.MessageTypesSchemaSelector));
+                        WellKnownXSD.Add("http://www.fatturapa.gov.it/sdi/messaggi/v1.0", typeof(SolraDex.Norvovan.DDCManager.KnownSchemas.MessaggiTypes_v1_1.MessageTypesSchemaSelector));
                         WellKnownXSD.Add("http://www.fatturapa.gov.it/sdi/fatturapa/v1.0", typeof(SolraDex.Norvovan.DDCManager.KnownSchemas.Schema0100.FatturaElettronicaType));
                         WellKnownXSD.Add("http://www.fatturapa.gov.it/sdi/fatturapa/v1.1", typeof(SolraDex.Norvovan.DDCManager.KnownSchemas.Schema0101.FatturaElettronicaType));
                         WellKnownXSD.Add("http://ivaservizi.agenziaentrate.gov.it/docs/xsd/fatture/v1.2", typeof(SolraDex.Norvovan.DDCManager.KnownSchemas.Schema0121.FatturaElettronicaType));
@@ -150,8 +150,8 @@ namespace SolraDex.Norvovan.DDCManager.KnownSchemas
                         WellKnownXSL.Add("http://www.fatturapa.gov.it/sdi/fatturapa/v1.0", "SolraDex.Knos.DDCManager.KnownSchemas.Schema0100.fatturapa_v1.0.xsl");
                         WellKnownXSL.Add("http://www.fatturapa.gov.it/sdi/fatturapa/v1.1", "SolraDex.Knos.DDCManager.KnownSchemas.Schema0101.fatturapa_v1.1.xsl");
                         WellKnownXSL.Add("http://ivaservizi.agenziaentrate.gov.it/docs/xsd/fatture/v1.2", "SolraDex.Knos.DDCManager.KnownSchemas.Schema0102.fatturapa_v1.2.xsl");
-                        WellKnownXSL.Add("http://www.fatturapa.gov.it/sdi/messaggi/v1.0", typeof(SolraDex.Norvovan.DDCManager.KnownSchemas.MessaggiTypes_v1._1.MessageTypesSchemaSelector));
-                        WellKnownXSL.Add("http://ivaservizi.agenziaentrate.gov.it/docs/xsd/fattura/messaggi/v1.0", typeof(SolraDex.Norvovan.DDCManager.KnownSchemas.MessaggiTypes_v1._1.MessageTypesSchemaSelector));
+                        WellKnownXSL.Add("http://www.fatturapa.gov.it/sdi/messaggi/v1.0", typeof(SolraDex.Norvovan.DDCManager.KnownSchemas.MessaggiTypes_v1_1.MessageTypesSchemaSelector));
+                        WellKnownXSL.Add("http://ivaservizi.agenziaentrate.gov.it/docs/xsd/fattura/messaggi/v1.0", typeof(SolraDex.Norvovan.DDCManager.KnownSchemas.MessaggiTypes_v1_1.MessageTypesSchemaSelector));
                     }
                 }
             }

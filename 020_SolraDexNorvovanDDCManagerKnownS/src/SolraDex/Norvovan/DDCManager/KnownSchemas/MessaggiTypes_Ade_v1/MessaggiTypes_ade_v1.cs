@@ -1,6 +1,6 @@
 namespace SolraDex.Norvovan.DDCManager.KnownSchemas.MessaggiTypes_Ade_v1
 {
-    public class NotificaMancataConsegna_Type : SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IFatturaElettronicaMessaggi, SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IMetadataDocument
+    public partial class NotificaMancataConsegna_Type : SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IFatturaElettronicaMessaggi, SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IMetadataDocument
     {
         public System.Version SchemaVersion()
         {
@@ -8,7 +8,7 @@ namespace SolraDex.Norvovan.DDCManager.KnownSchemas.MessaggiTypes_Ade_v1
         }
     }
 
-    public class NotificaScarto_Type : SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IFatturaElettronicaMessaggi, SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IMetadataDocument
+    public partial class NotificaScarto_Type : SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IFatturaElettronicaMessaggi, SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IMetadataDocument
     {
         public System.Version SchemaVersion()
         {
@@ -16,7 +16,7 @@ namespace SolraDex.Norvovan.DDCManager.KnownSchemas.MessaggiTypes_Ade_v1
         }
     }
 
-    public class NotificaEsito_Type : SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IFatturaElettronicaMessaggi, SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IMetadataDocument
+    public partial class NotificaEsito_Type : SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IFatturaElettronicaMessaggi, SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IMetadataDocument
     {
         public System.Version SchemaVersion()
         {
@@ -24,7 +24,7 @@ namespace SolraDex.Norvovan.DDCManager.KnownSchemas.MessaggiTypes_Ade_v1
         }
     }
 
-    public class AttestazioneTrasmissioneFattura_Type : SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IFatturaElettronicaMessaggi, SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IMetadataDocument
+    public partial class AttestazioneTrasmissioneFattura_Type : SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IFatturaElettronicaMessaggi, SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IMetadataDocument
     {
         public System.Version SchemaVersion()
         {
@@ -32,7 +32,7 @@ namespace SolraDex.Norvovan.DDCManager.KnownSchemas.MessaggiTypes_Ade_v1
         }
     }
 
-    public class MetadatiInvioFile_Type : SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IFatturaElettronicaMessaggi, SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IMetadataDocument
+    public partial class MetadatiInvioFile_Type : SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IFatturaElettronicaMessaggi, SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IMetadataDocument
     {
         public System.Version SchemaVersion()
         {
@@ -40,7 +40,7 @@ namespace SolraDex.Norvovan.DDCManager.KnownSchemas.MessaggiTypes_Ade_v1
         }
     }
 
-    public class NotificaEsitoCommittente_Type : SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IFatturaElettronicaMessaggi, SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IMetadataDocument, SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.INotificaEsitoCommittenteMessaggio
+    public partial class NotificaEsitoCommittente_Type : SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IFatturaElettronicaMessaggi, SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IMetadataDocument, SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.INotificaEsitoCommittenteMessaggio
     {
         public System.Version SchemaVersion()
         {
@@ -48,7 +48,7 @@ namespace SolraDex.Norvovan.DDCManager.KnownSchemas.MessaggiTypes_Ade_v1
         }
     }
 
-    public class ScartoEsitoCommittente_Type : SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IFatturaElettronicaMessaggi, SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IMetadataDocument
+    public partial class ScartoEsitoCommittente_Type : SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IFatturaElettronicaMessaggi, SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IMetadataDocument
     {
         public System.Version SchemaVersion()
         {
@@ -56,7 +56,7 @@ namespace SolraDex.Norvovan.DDCManager.KnownSchemas.MessaggiTypes_Ade_v1
         }
     }
 
-    public class NotificaDecorrenzaTermini_Type : SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IFatturaElettronicaMessaggi, SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IMetadataDocument
+    public partial class NotificaDecorrenzaTermini_Type : SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IFatturaElettronicaMessaggi, SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces.IMetadataDocument
     {
         public System.Version SchemaVersion()
         {

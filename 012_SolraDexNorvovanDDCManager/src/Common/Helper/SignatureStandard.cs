@@ -1,0 +1,12 @@
+namespace SolraDex.Norvovan.DDCManager.Common.Helper
+{
+    /// <summary>
+    /// Standard di firma digitale applicabile a un file.
+    /// </summary>
+    public enum SignatureStandard
+    {
+        Cades,
+        Pades,
+        Xades
+    }
+}

@@ -1,0 +1,121 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.ServiceModel;
+using System.Threading;
+using SolraDex.Norvovan.DDCManager.Common.Configuration;
+using SolraDex.Norvovan.DirectoryHelper.InstanceManager;
+using SolraDex.Norvovan.DirectoryHelper.InstanceManager.Configuration;
+using Xunit;
+
+namespace Backend.Tests
+{
+    /// <summary>
+    /// Job 1 and 2: the host as a user starts it (mono InstanceManager.exe), its office-list service called over WCF as the launcher does.
+    /// </summary>
+    [Collection("machine")]
+    public class HostTests
+    {
+        static string Exe { get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SolraDex.Norvovan.DirectoryHelper.InstanceManager.exe"); } }
+        static string SettingsFile { get { return Path.Combine(ConfigRoot.Root, AppDomainConfiguration.KNOS_APP_DOMAIN_CONFIGURATION + ".xml"); } }
+
+        static Process StartHost()
+        {
+            var psi = new ProcessStartInfo("mono", "\"" + Exe + "\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            // a clean environment: the test host's Mono settings would change how the host loads its assemblies
+            string path = psi.EnvironmentVariables["PATH"];
+            psi.EnvironmentVariables.Clear();
+            psi.EnvironmentVariables["PATH"] = path;
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            var p = Process.Start(psi);
+            p.OutputDataReceived += (s, e) => { };
+            p.ErrorDataReceived += (s, e) => { };
+            p.BeginOutputReadLine();
+            p.BeginErrorReadLine();
+            return p;
+        }
+
+        static void StopHost(Process p)
+        {
+            Process.Start("kill", "-TERM " + p.Id).WaitForExit();
+            Assert.True(p.WaitForExit(60000), "the host did not stop on SIGTERM");
+        }
+
+        static IAppDomainConfigurationServices Connect()
+        {
+            var factory = new ChannelFactory<IAppDomainConfigurationServices>(new BasicHttpBinding(),
+                "http://localhost:" + AppConfiguration.AppDomainEngineServiceChannelPort + "/AppDomainEngineService");
+            var client = factory.CreateChannel();
+            for (int i = 0; ; i++)
+            {
+                try { client.GetAppDomainConfiguration(); return client; }
+                catch (Exception) when (i < 120) { Thread.Sleep(500); client = factory.CreateChannel(); }
+            }
+        }
+
+        static string OfficeLog(string code)
+        {
+            return Path.Combine(ConfigRoot.Root, ConfigurationBaseClass.APPLICATION_CONFIG_LOGDIR, code, "SolraDex.Norvovan.FEPAPassiveService.log");
+        }
+
+        static bool WaitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 120 && !condition(); i++) Thread.Sleep(500);
+            return condition();
+        }
+
+        static string ReadShared(string path)
+        {
+            using (var s = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (var r = new StreamReader(s)) return r.ReadToEnd();
+        }
+
+        [Fact]
+        public void HostStartsConfiguredOfficesServesTheOfficeListAndStopsOnSigterm()
+        {
+            using (new ConfigRoot(new[] { AppDomainConfiguration.KNOS_APP_DOMAIN_CONFIGURATION + ".xml", Path.Combine("_LOG", "SolraDex.Knos.AppDomainEngineManager.log") }, "UFFICIO_A", "UFFICIO_B", "UFFICIO_C"))
+            {
+                File.WriteAllText(SettingsFile,
+                    "<AppDomainConfiguration xmlns=\"http://schemas.datacontract.org/2004/07/SolraDex.Norvovan.DirectoryHelper.InstanceManager.Configuration\"><DomainList>" +
+                    "<AppDomainConfig><AutoStartControlPanel>false</AutoStartControlPanel><Code>UFFICIO_A</Code><Description>primo</Description><OfficeHexColor>#112233</OfficeHexColor>" +
+                    "<ServiceConfigurationId>NOT_PA</ServiceConfigurationId><ServiceManagerChannelPort>410</ServiceManagerChannelPort></AppDomainConfig></DomainList></AppDomainConfiguration>");
+                var host = StartHost();
+                try
+                {
+                    var service = Connect();
+                    Assert.True(File.Exists(Path.Combine(ConfigRoot.Root, "_LOG", "SolraDex.Knos.AppDomainEngineManager.log")));
+                    Assert.Equal(AppDomainStatusReport.AVVIATO, service.GetAppDomainStatus("UFFICIO_A").Message);
+                    Assert.True(WaitFor(() => File.Exists(OfficeLog("UFFICIO_A"))));
+                    Assert.True(File.Exists(Path.Combine(ConfigRoot.Root, "UFFICIO_A", "KNOS_SERVICE_REFERENCE_CONFIGURATION.xml")));
+
+                    // a new office: a port already taken is refused, a free one is accepted
+                    var taken = new AppDomainConfig { Code = "UFFICIO_B", Description = "secondo", OfficeHexColor = "#445566", ServiceConfigurationId = "TEST_NOT_PA", ServiceManagerChannelPort = 410 };
+                    Assert.NotEqual("OK", service.TestNewAppDomainConfiguration(taken));
+                    taken.ServiceManagerChannelPort = 411;
+                    Assert.Equal("OK", service.TestNewAppDomainConfiguration(taken));
+                    service.AddAppDomainConfiguration(taken);
+                    service.AddAppDomainConfiguration(new AppDomainConfig { Code = "UFFICIO_C", Description = "terzo", OfficeHexColor = "#778899", ServiceConfigurationId = "PA", ServiceManagerChannelPort = 412 });
+                    Assert.Equal(new[] { "UFFICIO_A", "UFFICIO_B", "UFFICIO_C" }, service.GetAppDomainConfiguration().DomainList.Select(d => d.Code));
+                    Assert.Contains("UFFICIO_C", File.ReadAllText(SettingsFile));
+
+                    Assert.Equal(AppDomainStatusReport.NON_AVVIATO, service.GetAppDomainStatus("UFFICIO_B").Message);
+                    Assert.Equal(AppDomainStatusReport.AVVIATO, service.StartAppDomain("UFFICIO_B").Message);
+                    Assert.True(WaitFor(() => File.Exists(OfficeLog("UFFICIO_B")) && ReadShared(OfficeLog("UFFICIO_B")).Contains("Inizializzazione servizio di log completato")));
+                    Assert.Equal(AppDomainStatusReport.NON_AVVIATO, service.StopAppDomain("UFFICIO_B").Message);
+
+                    service.ChangeAutoStartConfigurationOption("UFFICIO_C", true);
+                    Assert.True(AppDomainConfiguration.TryLoadConfiguration().DomainList.Single(d => d.Code == "UFFICIO_C").AutoStartControlPanel);
+                    Assert.Equal("OK", service.DeleteConfiguration("UFFICIO_C"));
+                    Assert.DoesNotContain("UFFICIO_C", File.ReadAllText(SettingsFile));
+                }
+                finally
+                {
+                    if (!host.HasExited) StopHost(host);
+                }
+                Assert.Equal(0, host.ExitCode);
+                Assert.Contains("Chiusura ufficio UFFICIO_A", ReadShared(Path.Combine(ConfigRoot.Root, "_LOG", "SolraDex.Knos.AppDomainEngineManager.log")));
+            }
+        }
+    }
+}
