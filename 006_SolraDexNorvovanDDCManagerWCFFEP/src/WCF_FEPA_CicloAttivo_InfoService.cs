@@ -10,12 +10,9 @@ using SolraDex.Norvovan.DDCManager.Common.Configuration;
 using SolraDex.Norvovan.DDCManager.Common.Workers;
 using SolraDex.Norvovan.DDCManager.WCF.FEPASender.ServizioFEPA;
 using SolraDex.Norvovan.DDCManager.Common.Exceptions;
-using SolraDex.Norvovan.DDCManager.Common.Logic;
-using SolraDex.Norvovan.DDCManager.Common.Configuration.Files;
 using SolraDex.Norvovan.DDCManager.Common.Model;
-using SolraDex.Norvovan.DDCManager.WCF.FEPASender.FEPA_KnosAutentication;
+using SolraDex.Norvovan.DDCManager.WCF.FEPASender.FEPA_NorvovanAutentication;
 using SolraDex.Norvovan.DDCManager.Common.Helper;
-using SolraDex.Norvovan.DDCManager.Common.Model.Enums;
 using SolraDex.Norvovan.DDCManager.WCF.FEPASender.FEPA_FileTransfer;
 
 
@@ -207,6 +204,7 @@ namespace SolraDex.Norvovan.DDCManager.WCF.FEPASender
                     }
                     catch (FaultException e)
                     {
+                        digestAuthDC = null;
                         LogService.Current.Error("OnSearchChangedStatusRequestEvent, Fault exception", e);
                     }
                     catch (Exception e)
@@ -311,6 +309,7 @@ namespace SolraDex.Norvovan.DDCManager.WCF.FEPASender
                     }
                     catch (FaultException e)
                     {
+                        digestAuthDC = null;
                         LogService.Current.Error("OnSearchChangedStatusRequestEvent, Fault exception", e);
                     }
                     catch (Exception e)

@@ -253,7 +253,7 @@ namespace PKNETLib
 	[ComImport]
 	[ClassInterface(ClassInterfaceType.None)]
 	[TypeLibType(2)]
-	public class TokenClass : IToken, Token, _ITokenEvents_Event
+	public partial class TokenClass : IToken, Token, _ITokenEvents_Event
 	{
 		[return: MarshalAs(UnmanagedType.Struct)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -286,7 +286,7 @@ namespace PKNETLib
 	[ComImport]
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("581084BD-4825-4655-89D4-B0368C5CAEF7")]
-	public class TokensClass : ITokens, Tokens, _ITokensEvents_Event
+	public partial class TokensClass : ITokens, Tokens, _ITokensEvents_Event
 	{
 		[return: MarshalAs(UnmanagedType.Struct)]
 		[DispId(1)]

@@ -2,12 +2,10 @@ using System;
 using SolraDex.Norvovan.DDCManager.WCF.HUBSender;
 using SolraDex.Norvovan.DDCManager.Common.Configuration;
 using SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces;
-using SolraDex.Norvovan.DDCManager.Common.Indexer;
 using SolraDex.Norvovan.DDCManager.Common.Events;
 using SolraDex.Norvovan.DDCManager.Common.Events.Errors;
 using SolraDex.Norvovan.DDCManager.Common.Log;
 using SolraDex.Norvovan.DDCManager.Common.Workers;
-using SolraDex.Norvovan.DDCManager.KnownSchemas.HUB.Notifications;
 using SolraDex.Norvovan.DDCManager.Common;
 using SolraDex.Norvovan.DDCManager.WCF.HUBSender.AlbenixWriteService;
 using SolraDex.Norvovan.DDCManager.KnownSchemas.HUB.Messages;
@@ -136,7 +134,7 @@ namespace SolraDex.Norvovan.HUBDDCCreator
                 }
 
                 HesitateDocumentRequest dc = null;
-                if (msg.Esito == EsitoCommittente_Type.Positivo)
+                if (msg.Esito == EsitoCommittente_Type.EC01)
                 {
                     dc = new SolraDex.Norvovan.DDCManager.WCF.HUBSender.AcceptDocumentRequest();
                 }

@@ -141,7 +141,7 @@ namespace SolraDex.Norvovan.DDCManager.IdentificationService
             s = XmlVersionHelper.VersionSafeMemoryStream(s);
             XmlDocument doc = null;
 
-            if (job.JobMode == JobMode.ImportMode)
+            if (job.JobMode == JobMode.UploadToCsOnSite)
             {
                 var importConfiguration = XmlMatchEngine.Current.FindXmlReaderConfig(indexFileName, ref s, out doc, job);
                 if ((importConfiguration != null) && (doc != null))
@@ -153,7 +153,7 @@ namespace SolraDex.Norvovan.DDCManager.IdentificationService
                     };
                 }
             }
-            else if (job.JobMode == JobMode.ElaborateMode)
+            else if (job.JobMode == JobMode.UploadToCs)
             {
                 XMLToCCTMappingConfig elaborateConfig = XmlMatchEngine.Current.FindXmlToCCTReaderConfig(indexFileName, ref s, out doc, job);
                 if ((elaborateConfig != null) && (doc != null))

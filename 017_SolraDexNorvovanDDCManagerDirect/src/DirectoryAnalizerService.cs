@@ -10,11 +10,9 @@ using SolraDex.Norvovan.DDCManager.Common.Model;
 using SolraDex.Norvovan.DDCManager.Common.Monitor;
 using SolraDex.Norvovan.DDCManager.Common.Notifier;
 using SolraDex.Norvovan.DDCManager.Common.Notifier.Templates;
-using SolraDex.Norvovan.DDCManager.Common.Utility;
 using SolraDex.Norvovan.DDCManager.Common.Workers;
 using SolraDex.Norvovan.DDCManager.Common.Helper;
 using SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces;
-using SolraDex.Norvovan.DDCManager.Common.Configuration.Items;
 
 namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
 {
@@ -166,7 +164,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                 obj.TestMessageResult = string.Format("Eccezione durante la creazione della directory gestione errori {0}", e);
             }
 
-            if (obj.DirectoryToTest.JobMode == JobMode.ConfirmAndStoreFlow)
+            if (obj.DirectoryToTest.JobMode == JobMode.UploadToCs)
             {
                 try
                 {
@@ -185,7 +183,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                 }
             }
 
-            if (obj.DirectoryToTest.JobMode == JobMode.ToSdICloud)
+            if (obj.DirectoryToTest.JobMode == JobMode.UploadToHub)
             {
                 if (obj.DirectoryToTest.HUBFlow == null)
                     obj.TestMessageResult = "Per l'upload verso Albenix deve essere valorizzato il flusso a cui il documento dovrà partecipare";
@@ -202,7 +200,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
             {
                 DirAnalizerJobIdentifier jobIdentifier = obj.JobUnit.JobIdentifier as DirAnalizerJobIdentifier;
 
-                MonitorService.Current.AddDirectoryActivity(Path.GetDirectoryName(jobIdentifier.SourceFullPath), ActivityResult.ERROR);
+                MonitorService.Current.AddDirectoryActivity(Path.GetDirectoryName(jobIdentifier.SourceFullPath), ActivityResult.FAILURE);
 
                 JobHistoryService.Current.AppendEventToJobHistory(true, obj.JobUnit, SERVICE_NAME, DirectoryAnalizerService.Events.JOB_ERROR, "Elaborazione e chiusura errore, valutare messaggi precedenti per individuare l'errore");
 
@@ -278,22 +276,22 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
             {
                 JobHistoryService.Current.AppendEventToJobHistory(true, obj.JobUnit, SERVICE_NAME, DirectoryAnalizerService.Events.JOB_COMPLETED, "Elaborazione completata con successo, elaborazione e chiusura attività");
                 DirAnalizerJobIdentifier jobIdentifier = obj.JobUnit.JobIdentifier as DirAnalizerJobIdentifier;
-                MonitorService.Current.AddDirectoryActivity(Path.GetDirectoryName(jobIdentifier.SourceFullPath), ActivityResult.COMPLETED);
+                MonitorService.Current.AddDirectoryActivity(Path.GetDirectoryName(jobIdentifier.SourceFullPath), ActivityResult.SUCCESS);
 
 
                 try
                 {
                     string completedDirectroy = null;
-                    if (obj.JobUnit.JobMode == JobMode.ConfirmAndStoreFlow)
+                    if (obj.JobUnit.JobMode == JobMode.UploadToCs)
                     {
                         if (obj.JobUnit.IsXMLFlow)
                             completedDirectroy = FileSystemHelper.EnsureDirectoryExist(Path.GetDirectoryName(jobIdentifier.SourceFullPath), SENT_TO_CS);
                         else
                             completedDirectroy = FileSystemHelper.EnsureDirectoryExist(Path.GetDirectoryName(jobIdentifier.SourceFullPath), ELABORATION_COMPLETE);
                     }
-                    else if (obj.JobUnit.JobMode == JobMode.FePaFlow)
+                    else if (obj.JobUnit.JobMode == JobMode.UploadToFEPA)
                         completedDirectroy = FileSystemHelper.EnsureDirectoryExist(Path.GetDirectoryName(jobIdentifier.SourceFullPath), SENT_TO_FEPA_SERVICE);
-                    else if (obj.JobUnit.JobMode == JobMode.DocumentsRepositoryOnSiteThirdPartyFlow)
+                    else if (obj.JobUnit.JobMode == JobMode.UploadToCsOnSite)
                     {
                         //devo mettere in una cartella diversa rispetto all'invio standard a cloud
                         if (obj.JobUnit.IsXMLFlow)
@@ -301,7 +299,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                         else
                             completedDirectroy = FileSystemHelper.EnsureDirectoryExist(Path.GetDirectoryName(jobIdentifier.SourceFullPath), ELABORATION_COMPLETE);
                     }
-                    else if (obj.JobUnit.JobMode == JobMode.ToSdICloud)
+                    else if (obj.JobUnit.JobMode == JobMode.UploadToHub)
                         completedDirectroy = FileSystemHelper.EnsureDirectoryExist(Path.GetDirectoryName(jobIdentifier.SourceFullPath), SENT_TO_ALBENIX);
 
                     var sourceRenamed = Path.ChangeExtension(jobIdentifier.SourceFullPath, ".completed");
@@ -486,7 +484,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
             try
             {
 
-                if (!NorvovanServiceConfiguration.GetIsConfigurationDone())
+                if (!KnosServiceConfiguration.GetIsConfigurationDone())
                 {
                     Log.I(@"Le elaborazioni sono bloccate, l'applicazione è appena stata installata e bisogna confermare la configurazione del portale selezionato. Avviare il pannello di controllo per confermare il portale e sbloccare le procedure");
                     looperTimer.Interval = LONG_INTERVAL;
@@ -515,7 +513,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
         {
             if (DirectoryAnalizerConfiguration.Current.Directories != null && DirectoryAnalizerConfiguration.Current.Directories.Count > 0)
             {
-                foreach (DirectoryConfig directory in DirectoryAnalizerConfiguration.Current.Directories.Where(d => d.JobMode == JobMode.FePaFlow || d.JobMode == JobMode.ConfirmAndStoreFlow || d.JobMode == JobMode.DocumentsRepositoryOnSiteThirdPartyFlow || d.JobMode == JobMode.ToSdICloud))
+                foreach (DirectoryConfig directory in DirectoryAnalizerConfiguration.Current.Directories.Where(d => d.JobMode == JobMode.UploadToFEPA || d.JobMode == JobMode.UploadToCs || d.JobMode == JobMode.UploadToCsOnSite || d.JobMode == JobMode.UploadToHub))
                 {
                     //a secondo della definizione del percorso estrae o una singola directory o se identificata come PartentDirectoryLooper estrae tutte le SubDirectory
                     bool doWork = true;
@@ -531,10 +529,10 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
 
         private void TryExtractSourceDocument(DirectoryConfig directory)
         {
-            if (directory.JobMode != JobMode.ConfirmAndStoreFlow && directory.JobMode != JobMode.FePaFlow && directory.JobMode != JobMode.DocumentsRepositoryOnSiteThirdPartyFlow && directory.JobMode != JobMode.ToSdICloud)
+            if (directory.JobMode != JobMode.UploadToCs && directory.JobMode != JobMode.UploadToFEPA && directory.JobMode != JobMode.UploadToCsOnSite && directory.JobMode != JobMode.UploadToHub)
                 return;
 
-            MonitorService.Current.AddDirectoryActivity(directory.DirectoryPath, ActivityResult.DISCOVERED);
+            MonitorService.Current.AddDirectoryActivity(directory.DirectoryPath, ActivityResult.DIRECTORY_POLL);
 
             PatternSearch[] patternSearchs = GetPatternSearch();
 
@@ -647,11 +645,11 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
             sameDirFilesCount = 0;
             if (filteredFound != null && filteredFound.Count > 0)
             {
-                if (directory.JobMode == JobMode.ConfirmAndStoreFlow)
+                if (directory.JobMode == JobMode.UploadToCs)
                 {
                     //preirmera di eseguire l'upload dei documenti verifico che il servizio di upload sia raggiungibile
-                    var norvovanServicesArg = new NorvovanRemoteCSServicesTestArg();
-                    NorvovanRemoteCSServicesTestEvent.RaiseEvent(norvovanServicesArg);
+                    var norvovanServicesArg = new KnosRemoteCSServicesTestArg();
+                    KnosRemoteCSServicesTestEvent.RaiseEvent(norvovanServicesArg);
 
                     if (!norvovanServicesArg.IsTestValidated)
                     {
@@ -661,15 +659,15 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                         return;
                     }
                 }
-                else if (directory.JobMode != JobMode.DocumentsRepositoryOnSiteThirdPartyFlow && directory.JobMode != JobMode.ToSdICloud)
+                else if (directory.JobMode != JobMode.UploadToCsOnSite && directory.JobMode != JobMode.UploadToHub)
                 {
                     //preirmera di eseguire l'upload dei documenti verifico che il servizio di upload sia raggiungibile
-                    var fepaArg = new NorvovanRemoteFE_ServicesTestArg();
+                    var fepaArg = new KnosRemoteFE_ServicesTestArg();
 
                     if (directory.IsCicloAttivo)
-                        NorvovanRemoteFE_CicloAttivo_ServicesTestEvent.RaiseEvent(fepaArg);
+                        KnosRemoteFE_CicloAttivo_ServicesTestEvent.RaiseEvent(fepaArg);
                     else
-                        NorvovanRemoteFE_CicloPassivo_ServicesTestEvent.RaiseEvent(fepaArg);
+                        KnosRemoteFE_CicloPassivo_ServicesTestEvent.RaiseEvent(fepaArg);
 
                     if (!fepaArg.IsTestValidated)
                     {
@@ -703,7 +701,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                             , directory.HUBOfficeCode
                             , directory.IsCicloAttivo
                             , directory.PrecompiledData
-                            , directory.NorvovanCompanyCode
+                            , directory.KnosCompanyCode
                             , directory.ApplyDigitalSignatureOnAttach
                             , directory.IsSourceToXmlConversionRequired
                             , directory.ForcedPIVAOnForeignEmptyDests
@@ -739,7 +737,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                             JobHistoryService.Current.AppendEventToJobHistory(true, acquiredWorkArg.JobUnit, SERVICE_NAME, DirectoryAnalizerService.Events.AVVIO_ELABORAZIONE_GRUPPO_FILE);
                             JobHistoryService.Current.FlushJobHistory(acquiredWorkArg.JobUnit, directory.DirectoryPath);
 
-                            MonitorService.Current.AddDirectoryActivity(directory.DirectoryPath, ActivityResult.ACCEPTED);
+                            MonitorService.Current.AddDirectoryActivity(directory.DirectoryPath, ActivityResult.FILE_FOUND);
                             AcquiredWorkEvent.RaiseEvent(acquiredWorkArg);
                             sameDirFilesCount++;
                         }
@@ -857,7 +855,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                 HubFlow = hubFlow,
                 IsActiveCicle = isActiveCicle,
                 IsPrecompiled = isPrecompiledDir,
-                NorvovanCompanyCode = norvovanCompanyCode,
+                KnosCompanyCode = norvovanCompanyCode,
                 Transmitter = hubReferenceOffice,
                 ForcedPIVAOnForeignEmptyDests = forcedPIVAOnForeignEmptyDests,
                 AlbenixSenderCode = albenixSenderCode
@@ -877,12 +875,12 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
             #region Soggetti
 
             job.Soggetti.SoggettoProduttore = new Soggetto();
-            job.Soggetti.SoggettoProduttore.IdPaese = NorvovanServiceConfiguration.Current.SoggettoConservazione_IdPaese;
-            job.Soggetti.SoggettoProduttore.PartitaIVA = NorvovanServiceConfiguration.Current.SoggettoConservazione_PartitaIva;
-            job.Soggetti.SoggettoProduttore.CodiceFiscale = NorvovanServiceConfiguration.Current.SoggettoConservazione_CodiceFiscale;
-            job.Soggetti.SoggettoProduttore.Denominazione = NorvovanServiceConfiguration.Current.SoggettoConservazione_Denominazione;
-            job.Soggetti.SoggettoProduttore.Nome = NorvovanServiceConfiguration.Current.SoggettoConservazione_Nome;
-            job.Soggetti.SoggettoProduttore.Cognome = NorvovanServiceConfiguration.Current.SoggettoConservazione_Cognome;
+            job.Soggetti.SoggettoProduttore.IdPaese = KnosServiceConfiguration.Current.SoggettoConservazione_IdPaese;
+            job.Soggetti.SoggettoProduttore.PartitaIVA = KnosServiceConfiguration.Current.SoggettoConservazione_PartitaIva;
+            job.Soggetti.SoggettoProduttore.CodiceFiscale = KnosServiceConfiguration.Current.SoggettoConservazione_CodiceFiscale;
+            job.Soggetti.SoggettoProduttore.Denominazione = KnosServiceConfiguration.Current.SoggettoConservazione_Denominazione;
+            job.Soggetti.SoggettoProduttore.Nome = KnosServiceConfiguration.Current.SoggettoConservazione_Nome;
+            job.Soggetti.SoggettoProduttore.Cognome = KnosServiceConfiguration.Current.SoggettoConservazione_Cognome;
 
             #endregion
 
@@ -904,7 +902,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                 {
                     if (DirectoryAnalizerConfiguration.Current.Directories != null && DirectoryAnalizerConfiguration.Current.Directories.Count > 0)
                     {
-                        foreach (DirectoryConfig directory in DirectoryAnalizerConfiguration.Current.Directories.Where(d => d.JobMode == JobMode.FePaFlow || d.JobMode == JobMode.ConfirmAndStoreFlow || d.JobMode == JobMode.DocumentsRepositoryOnSiteThirdPartyFlow || d.JobMode == JobMode.ToSdICloud))
+                        foreach (DirectoryConfig directory in DirectoryAnalizerConfiguration.Current.Directories.Where(d => d.JobMode == JobMode.UploadToFEPA || d.JobMode == JobMode.UploadToCs || d.JobMode == JobMode.UploadToCsOnSite || d.JobMode == JobMode.UploadToHub))
                         {
                             TryRecoverWorkingFiles(directory.DirectoryPath);
                             foreach (var dir in Directory.GetDirectories(directory.DirectoryPath))
@@ -1044,7 +1042,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
             totalAttachFound = null;
             deadFilesCount = 0;
 
-            if (directory.JobMode != JobMode.ToSdICloud && directory.JobMode != JobMode.ConfirmAndStoreFlow && directory.JobMode != JobMode.FePaFlow && directory.JobMode != JobMode.DocumentsRepositoryOnSiteThirdPartyFlow)
+            if (directory.JobMode != JobMode.UploadToHub && directory.JobMode != JobMode.UploadToCs && directory.JobMode != JobMode.UploadToFEPA && directory.JobMode != JobMode.UploadToCsOnSite)
                 return;
 
             #region CalcolaFilesTrovati

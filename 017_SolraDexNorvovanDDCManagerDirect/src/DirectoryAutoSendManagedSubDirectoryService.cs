@@ -59,7 +59,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
 
                 if (!KnosServiceConfiguration.GetIsConfigurationDone())
                 {
-                    Log.Log.I("Le elaborazioni sono bloccate, l'applicazione è appena stata installata e bisogna confermare la configurazione del portale selezionato. Avviare il pannello di controllo per confermare il portale e sbloccare le procedure");
+                    Common.Log.Log.I("Le elaborazioni sono bloccate, l'applicazione è appena stata installata e bisogna confermare la configurazione del portale selezionato. Avviare il pannello di controllo per confermare il portale e sbloccare le procedure");
                     looperTimer.Interval = LONG_INTERVAL;
                     return;
                 }
@@ -75,10 +75,10 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
         {
             if (DirectoryAnalizerConfiguration.Current.Directories != null && DirectoryAnalizerConfiguration.Current.Directories.Count() > 0)
             {
-                var directoryConsumer = DirectoryAnalizerConfiguration.Current.Directories.Where(d => (d.JobMode == JobMode.SyncSubDirectory && d.HUBFlow == HUBFlow.FromStudioToCompany) || d.HUBFlow == HUBFlow.Both);
+                var directoryConsumer = DirectoryAnalizerConfiguration.Current.Directories.Where(d => (d.JobMode == JobMode.UploadToHub && d.HUBFlow == HUBFlow.FromStudioToCompany) || d.HUBFlow == HUBFlow.Both);
                 if (directoryConsumer != null && directoryConsumer.Count() > 0)
                 {
-                    Log.Log.I("Avvio sincronizzazione directory clienti dello studio" + DateTime.Now.ToString());
+                    Common.Log.Log.I("Avvio sincronizzazione directory clienti dello studio" + DateTime.Now.ToString());
                     foreach (var dc in directoryConsumer)
                     {
                         TrySyncronizeDirectory(dc);
@@ -89,9 +89,9 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
 
         private void TrySyncronizeDirectory(DirectoryConfig dc)
         {
-            var connReq = new AlbenixRegistryManagedConnectionRequestArg();
-            connReq.Requester = dc.HUBOfficeCode;
-            AlbenixRegistryManagedConnectionRequest.RaiseEvent(connReq);
+            var connReq = new HubRegistryCompanyListRequestArg();
+            connReq.TempCompanyRequested = dc.HUBOfficeCode;
+            HubRegistryCompanyListRequestEvent.RaiseEvent(connReq);
 
             if (connReq.CompanyList != null)
             {

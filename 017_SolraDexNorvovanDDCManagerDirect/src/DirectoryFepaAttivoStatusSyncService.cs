@@ -107,7 +107,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
 
         private System.Timers.Timer looperTimer;
 
-        private DirectoryFepaAttivoStatusSyncService() : base(nameof(DirectoryKnosStatusSyncService))
+        private DirectoryFepaAttivoStatusSyncService() : base(nameof(DirectoryFepaAttivoStatusSyncService))
         {
         }
 
@@ -128,7 +128,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
 
             if (SyncronizedDirectory == null)
                 if (DirectoryAnalizerConfiguration.Current.Directories != null)
-                    SyncronizedDirectory = DirectoryAnalizerConfiguration.Current.Directories.Where(d => d.JobMode == JobMode.KnosDirectoryJobManager && d.IsCicloAttivo == true).FirstOrDefault();
+                    SyncronizedDirectory = DirectoryAnalizerConfiguration.Current.Directories.Where(d => d.JobMode == JobMode.FEPASyncro && d.IsCicloAttivo == true).FirstOrDefault();
 
             if (SyncronizedDirectory == null)
             {
@@ -518,7 +518,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
         {
             if (DirectoryAnalizerConfiguration.Current.Directories != null && DirectoryAnalizerConfiguration.Current.Directories.Count > 0)
             {
-                SyncronizedDirectory = DirectoryAnalizerConfiguration.Current.Directories.Where(d => d.JobMode == JobMode.KnosDirectoryJobManager && d.IsCicloAttivo == true).FirstOrDefault();
+                SyncronizedDirectory = DirectoryAnalizerConfiguration.Current.Directories.Where(d => d.JobMode == JobMode.FEPASyncro && d.IsCicloAttivo == true).FirstOrDefault();
                 if (SyncronizedDirectory != null)
                 {
                     Log.I("Avvio sincronizzazione directory FEPA Ciclo ATTIVO " + DateTime.Now.ToString());

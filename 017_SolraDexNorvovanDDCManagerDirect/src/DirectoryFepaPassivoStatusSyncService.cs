@@ -140,8 +140,8 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
             {
                 return;
             }
-            var confResult = new NorvovanRemoteFE_ServicesTestArg();
-            NorvovanRemoteFE_CicloAttivo_ServicesTestEvent.RaiseEvent(confResult);
+            var confResult = new KnosRemoteFE_ServicesTestArg();
+            KnosRemoteFE_CicloAttivo_ServicesTestEvent.RaiseEvent(confResult);
             if (!confResult.IsTestValidated)
             {
                 LogService.Current.Warn($"Il server FEPA di norvovan non risponde o l'autenticazione non è valida " +
@@ -180,7 +180,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
             if (DirectoryAnalizerConfiguration.Current.Directories != null)
             {
                 return DirectoryAnalizerConfiguration.Current.Directories.Where(d =>
-                d.JobMode == JobMode.DirectoryPassiveSync && !d.IsCicloAttivo).FirstOrDefault();
+                d.JobMode == JobMode.FEPASyncro && !d.IsCicloAttivo).FirstOrDefault();
             }
             return null;
         }

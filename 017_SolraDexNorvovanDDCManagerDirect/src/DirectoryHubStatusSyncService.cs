@@ -84,7 +84,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
             obj.Report = new DirectoryHUBSyncroReport();
             if (DirectoryAnalizerConfiguration.Current.Directories != null)
             {
-                DirectoryConfig syncDirectory = DirectoryAnalizerConfiguration.Current.Directories.Where(d => d.JobMode == JobMode.CLIENT_DIRECTORY_ANALIZER_HUB).FirstOrDefault();
+                DirectoryConfig syncDirectory = DirectoryAnalizerConfiguration.Current.Directories.Where(d => d.JobMode == JobMode.ALBENIXSyncro).FirstOrDefault();
                 obj.Report.IsDirectorySyncroEnabled = syncDirectory != null;
             }
         }
@@ -151,7 +151,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
             {
                 if (String.IsNullOrWhiteSpace(obj.SyncUnit.UserFileName))
                     return;
-                DirectoryConfig syncDirectory = DirectoryAnalizerConfiguration.Current.Directories.Where(d => d.JobMode == JobMode.CLIENT_DIRECTORY_ANALIZER_HUB).FirstOrDefault();
+                DirectoryConfig syncDirectory = DirectoryAnalizerConfiguration.Current.Directories.Where(d => d.JobMode == JobMode.ALBENIXSyncro).FirstOrDefault();
                 string path = syncDirectory.DirectoryPath;
                 bool downloadOriginaFileOverride = false;
 
@@ -348,7 +348,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
             try
             {
                 looperTimer.Interval = SHORT_INTERVAL;
-                if (!NorvovanServiceConfiguration.GetIsConfigurationDone())
+                if (!KnosServiceConfiguration.GetIsConfigurationDone())
                 {
                     Common.Log.Log.I("Le elaborazioni sono bloccate, l'applicazione è appena stata installata e bisogna confermare la configurazione del portale selezionato. Avviare il pannello di controllo per confermare il portale e sbloccare le procedure");
                     looperTimer.Interval = LONG_INTERVAL;
@@ -375,7 +375,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
         {
             if (DirectoryAnalizerConfiguration.Current.Directories != null)
             {
-                var cicloAttivoDir = DirectoryAnalizerConfiguration.Current.Directories.Where(d => d.JobMode == JobMode.CLIENT_DIRECTORY_ANALIZER_HUB);
+                var cicloAttivoDir = DirectoryAnalizerConfiguration.Current.Directories.Where(d => d.JobMode == JobMode.ALBENIXSyncro);
                 foreach (var syncDir in cicloAttivoDir)
                 {
                     Common.Log.Log.I("Avvio sincronizzazione directory FEPA CICLO ATTIVO" + DateTime.Now.ToString());
@@ -401,9 +401,9 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                 looperTimer.Interval = LONG_INTERVAL;
                 return;
             }
-            var companies = new AlbenixRegistryManagedConnectionRequestArg();
-            companies.Requester = NorvovanServiceConfiguration.Current.ServerHUBTransmitter_IdFiscale;
-            AlbenixRegistryManagedConnectionRequest.RaiseEvent(companies);
+            var companies = new HubRegistryCompanyListRequestArg();
+            companies.TempCompanyRequested = KnosServiceConfiguration.Current.ServerHUBTransmitter_IdFiscale;
+            HubRegistryCompanyListRequestEvent.RaiseEvent(companies);
 
             foreach (var comp in companies.CompanyList)
             {

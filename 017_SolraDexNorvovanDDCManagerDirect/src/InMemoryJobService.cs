@@ -84,11 +84,11 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                 if (obj.JobUnit.JobIdentifier is InMemoryJobIdentifier)
                 {
                     var jobId = obj.JobUnit.JobIdentifier as InMemoryJobIdentifier;
-                    MonitorService.Current.AddDirectoryActivity(Path.GetDirectoryName(jobId.JobId), ActivityResult.Error);
+                    MonitorService.Current.AddDirectoryActivity(Path.GetDirectoryName(jobId.JobId), ActivityResult.FAILURE);
                     JobHistoryService.Current.AppendEventToJobHistory(
                         true,
                         obj.JobUnit,
-                        InMemoryJobService.SERVICE_NAME,
+                        SERVICE_NAME,
                         InMemoryJobService.Events.JOB_ERROR,
                         "Elaborazione e chiusura errore, valutare messaggi precedenti per individuare l'errore"
                         );
@@ -105,7 +105,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                     JobHistoryService.Current.AppendEventToJobHistory(
                             true,
                             obj.JobUnit,
-                            InMemoryJobService.SERVICE_NAME,
+                            SERVICE_NAME,
                             InMemoryJobService.Events.JOB_COMPLETED,
                             "Elaborazione completata con successo, elaborazione e chiusura attività"
                             );
@@ -115,13 +115,13 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
 
         private JobUnit CreateJob(string workingFileName, byte[] sourceMetadataPayLoad, JobMode jobMode, bool isActiveCicle, bool isPrecompiledDir)
         {
-            var res = new JobUnit() { AcquireSourceService = InMemoryJobService.SERVICE_NAME, AcquiredFileName = workingFileName, JobMode = jobMode,
+            var res = new JobUnit() { AcquireSourceService = SERVICE_NAME, AcquiredFileName = workingFileName, JobMode = jobMode,
                 IsActiveCicle = isActiveCicle,
                 IsPrecompiled = isPrecompiledDir };
             res.JobIdentifier = new InMemoryJobIdentifier() { JobId = $"FileName:{workingFileName}-Time:{DateTime.Now.ToString("yyyyMMdd-HHmmss")}" };
             res.SourceMetadataPayLoad = sourceMetadataPayLoad;
 
-            JobHistoryService.Current.AppendEventToJobHistory(false, res, InMemoryJobService.SERVICE_NAME,
+            JobHistoryService.Current.AppendEventToJobHistory(false, res, SERVICE_NAME,
                 InMemoryJobService.Events.AVVIO_ELABORAZIONE_FILE_METADATI,
                 "Avvio elaborazione file");
 

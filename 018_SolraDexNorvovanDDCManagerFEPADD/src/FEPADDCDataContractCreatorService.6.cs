@@ -16,12 +16,12 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
                 NumeroFattura=metadataDocument.FatturaElettronicaBody[0].DatiGenerali.DatiGeneraliDocumento.Numero,
                 SoggettoDestinatario=new SoggettoDC
                 {
-                    IdPaese=EstraiIdPaese(metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici),
-                    PartitaIVA=EstraiPartitaIva(metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici),
-                    CodiceFiscale= EstraiCodiceFiscale(metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici, KnownSchemas.Interfaces.CodiceFiscaleMode.AutodetectIfEmptyUseP),
-                    Nome=EstraiNome(metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici),
-                    Cognome=EstraiCognome(metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici),
-                    Denominazione=EstraiDenominazione(metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici)
+                    IdPaese=metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici.EstraiIdPaese(),
+                    PartitaIVA=metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici.EstraiPartitaIva(),
+                    CodiceFiscale= metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici.EstraiCodiceFiscale(KnownSchemas.Interfaces.CodiceFiscaleMode.AutodetectIfEmptyUseP),
+                    Nome=metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici.EstraiNome(),
+                    Cognome=metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici.EstraiCognome(),
+                    Denominazione=metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici.EstraiDenominazione()
                     
                 },
                 DataEmissione=metadataDocument.FatturaElettronicaBody[0].DatiGenerali.DatiGeneraliDocumento.Data

@@ -1,17 +1,12 @@
 using System;
 using SolraDex.Norvovan.DDCManager.Common;
-using SolraDex.Norvovan.DDCManager.Common.Configuration.Base;
 using SolraDex.Norvovan.DDCManager.Common.Exceptions;
-using SolraDex.Norvovan.DDCManager.Common.Globalization;
 using SolraDex.Norvovan.DDCManager.Common.Model;
-using SolraDex.Norvovan.DDCManager.Common.Utils;
 using SolraDex.Norvovan.DDCManager.Common.Workers;
 using SolraDex.Norvovan.DDCManager.KnownSchemas;
 using SolraDex.Norvovan.DDCManager.KnownSchemas.Schema0121;
 using SolraDex.Norvovan.DDCManager.KnownSchemas.SchemaFESem0101;
 using SolraDex.Norvovan.DDCManager.WCF.DDCSender.CscUpload.FileTransfer;
-using SolraDex.Norvovan.DDCManager.WCF.DDCSender.FepaCscSyncro.FileTransfer;
-using SolraDex.Norvovan.DDCManager.WCF.DDCSender.IndexCsc.DmpFileTransfer;
 
 #pragma warning disable 1591
 
@@ -153,7 +148,7 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
             throw new Exception("Impossibile determinare il tipo documento");
         }
 
-        private int ConvertFEPATypeToNonFepaDDCType(JobUnit sourceJob, bool isFepa, bool isLotto, Schema0121.TipoDocumentoType tipoDocumentoType, bool emessoDaCessionario)
+        private int ConvertFEPATypeToNonFepaDDCType(JobUnit sourceJob, bool isFepa, bool isLotto, KnownSchemas.Schema0121.TipoDocumentoType tipoDocumentoType, bool emessoDaCessionario)
         {
             if (sourceJob.IsActiveCicle)
             {
@@ -170,14 +165,14 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
                 {
                     switch (tipoDocumentoType)
                     {
-                        case Schema0121.TipoDocumentoType.TD04:
-                        case Schema0121.TipoDocumentoType.TD05:
+                        case KnownSchemas.Schema0121.TipoDocumentoType.TD04:
+                        case KnownSchemas.Schema0121.TipoDocumentoType.TD05:
                             return 2002;
 
-                        case Schema0121.TipoDocumentoType.TD01:
-                        case Schema0121.TipoDocumentoType.TD02:
-                        case Schema0121.TipoDocumentoType.TD03:
-                        case Schema0121.TipoDocumentoType.TD06:
+                        case KnownSchemas.Schema0121.TipoDocumentoType.TD01:
+                        case KnownSchemas.Schema0121.TipoDocumentoType.TD02:
+                        case KnownSchemas.Schema0121.TipoDocumentoType.TD03:
+                        case KnownSchemas.Schema0121.TipoDocumentoType.TD06:
                         default:
                             return 2001;
                     }
@@ -194,14 +189,14 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
                 {
                     switch (tipoDocumentoType)
                     {
-                        case Schema0121.TipoDocumentoType.TD04:
-                        case Schema0121.TipoDocumentoType.TD05:
+                        case KnownSchemas.Schema0121.TipoDocumentoType.TD04:
+                        case KnownSchemas.Schema0121.TipoDocumentoType.TD05:
                             return 2004;
 
-                        case Schema0121.TipoDocumentoType.TD01:
-                        case Schema0121.TipoDocumentoType.TD02:
-                        case Schema0121.TipoDocumentoType.TD03:
-                        case Schema0121.TipoDocumentoType.TD06:
+                        case KnownSchemas.Schema0121.TipoDocumentoType.TD01:
+                        case KnownSchemas.Schema0121.TipoDocumentoType.TD02:
+                        case KnownSchemas.Schema0121.TipoDocumentoType.TD03:
+                        case KnownSchemas.Schema0121.TipoDocumentoType.TD06:
                         default:
                             return 2003;
                     }
@@ -209,7 +204,7 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
             }
         }
 
-        private int ConvertFEPATypeToNonFepaDDCType(JobUnit sourceJob, bool isFepa, bool isLotto, SchemaFESem0101.TipoDocumentoType tipoDocumentoType, bool emessoDaCessionario)
+        private int ConvertFEPATypeToNonFepaDDCType(JobUnit sourceJob, bool isFepa, bool isLotto, KnownSchemas.SchemaFESem0101.TipoDocumentoType tipoDocumentoType, bool emessoDaCessionario)
         {
             if (sourceJob.IsActiveCicle)
             {
@@ -226,11 +221,11 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
                 {
                     switch (tipoDocumentoType)
                     {
-                        case SchemaFESem0101.TipoDocumentoType.TD01:
+                        case KnownSchemas.SchemaFESem0101.TipoDocumentoType.TD01:
                             return 2001;
 
-                        case SchemaFESem0101.TipoDocumentoType.TD04:
-                        case SchemaFESem0101.TipoDocumentoType.TD05:
+                        case KnownSchemas.SchemaFESem0101.TipoDocumentoType.TD04:
+                        case KnownSchemas.SchemaFESem0101.TipoDocumentoType.TD05:
                             return 2002;
                     }
                 }
@@ -246,11 +241,11 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
                 {
                     switch (tipoDocumentoType)
                     {
-                        case SchemaFESem0101.TipoDocumentoType.TD01:
+                        case KnownSchemas.SchemaFESem0101.TipoDocumentoType.TD01:
                             return 2003;
 
-                        case SchemaFESem0101.TipoDocumentoType.TD04:
-                        case SchemaFESem0101.TipoDocumentoType.TD05:
+                        case KnownSchemas.SchemaFESem0101.TipoDocumentoType.TD04:
+                        case KnownSchemas.SchemaFESem0101.TipoDocumentoType.TD05:
                             return 2004;
                     }
                 }
@@ -260,11 +255,11 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
         }
         #endregion
 
-        private  PdIDocumentType ConvertFEPATypeToPdiType(JobUnit sourceJob, string tipoDocumentoType)
+        private  WCF.DDCSender.FepaCscSyncro.FileTransfer.PdIDocumentType ConvertFEPATypeToPdiType(JobUnit sourceJob, string tipoDocumentoType)
         {
             tipoDocumentoType = tipoDocumentoType.Replace('-', '_');
 
-            PdIDocumentType result;
+            WCF.DDCSender.FepaCscSyncro.FileTransfer.PdIDocumentType result;
             if (Enum.TryParse(tipoDocumentoType, true, out result)) return result;
             else throw new Exception("Impossibile determinare il tipo documento");
         }

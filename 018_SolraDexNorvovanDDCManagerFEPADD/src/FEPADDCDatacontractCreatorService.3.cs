@@ -3,10 +3,8 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
     #region UsingDirectives
 
     using System.Linq;
-    using SolraDex.Norvovan.DDCManager.Common.Builders;
     using SolraDex.Norvovan.DDCManager.Common.Model;
     using SolraDex.Norvovan.DDCManager.Common.Workers;
-    using SolraDex.Norvovan.DDCManager.KnownSchemas.Common;
     using SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces;
     using SolraDex.Norvovan.DDCManager.WCF.DDCSender.CscUpload.FileTransfer;
 

@@ -2,7 +2,6 @@ using System;
 using SolraDex.Norvovan.DDCManager.Common;
 using SolraDex.Norvovan.DDCManager.Common.Model;
 using SolraDex.Norvovan.DDCManager.Common.Workers;
-using SolraDex.Norvovan.DDCManager.FEPA.Model;
 using SolraDex.Norvovan.DDCManager.WCF.DDCSender.CscUpload.FileTransfer;
 using SolraDex.Norvovan.DDCManager.KnownSchemas;
 using SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces;

@@ -57,5 +57,38 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
 
             return pdI;
         }
+
+        private PdIBase CreatePdI1003DC(
+            JobUnit sourceJob,
+            dynamic metadataDocument)
+        {
+            PdI1003DC pdI = new PdI1003DC
+            {
+                NomeFileOriginale = FileSystemHelper.GetFileNameWithoutExtension(sourceJob.AcquiredFileName),
+                CodiceIPA = metadataDocument.FatturaElettronicaHeader.DatiTrasmissione.CodiceDestinatario,
+                PeriodoImposta = metadataDocument.FatturaElettronicaBody[0].DatiGenerali.DatiGeneraliDocumento.Data.Year,
+
+                SoggettoDestinatario = new SoggettoDC
+                {
+                    IdPaese = metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici.EstraiIdPaese(),
+                    PartitaIVA = metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici.EstraiPartitaIva(),
+                    CodiceFiscale = metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici.EstraiCodiceFiscale(CodiceFiscaleMode.CodiceFiscale),
+                    Nome = metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici.EstraiNome(),
+                    Cognome = metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici.EstraiCognome(),
+                    Denominazione = metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici.EstraiDenominazione()
+                },
+                DataEmissione = metadataDocument.FatturaElettronicaBody[0].DatiGenerali.DatiGeneraliDocumento.Data,
+
+                FileType = FileName2PdIFileTypeConverter.GetFileType(sourceJob.AcquiredFileName)
+            };
+
+            if (!string.Equals(pdI.SoggettoDestinatario.IdPaese, "IT", StringComparison.InvariantCultureIgnoreCase) &&
+                string.IsNullOrWhiteSpace(pdI.SoggettoDestinatario.PartitaIVA))
+            {
+                pdI.SoggettoDestinatario.PartitaIVA = sourceJob.ForcedPIVAOnForeignEmptyDests;
+            }
+
+            return pdI;
+        }
     }
 }

@@ -7,8 +7,6 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
     using System.Net.Mail;
 
     using SolraDex.Norvovan.DDCManager.Common;
-    using SolraDex.Norvovan.DDCManager.Common.EmailFormatters;
-    using SolraDex.Norvovan.DDCManager.Common.Enums;
     using SolraDex.Norvovan.DDCManager.Common.Helper;
     using SolraDex.Norvovan.DDCManager.Common.Model;
     using SolraDex.Norvovan.DDCManager.Common.Workers;

@@ -6,7 +6,6 @@ using SolraDex.Norvovan.DDCManager.WCF.DDCSender.CscUpload.FileTransfer;
 
 using SolraDex.Norvovan.DDCManager.Common;
 using SolraDex.Norvovan.DDCManager.Common.Helper;
-using SolraDex.Norvovan.DDCManager.KnownSchemas.Helpers;
 using SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces;
 
 namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator

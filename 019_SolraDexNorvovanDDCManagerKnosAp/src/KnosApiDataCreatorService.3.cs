@@ -3,7 +3,6 @@ using SolraDex.Norvovan.DDCManager.Common.Workers;
 using SolraDex.Norvovan.DDCManager.KnosApi.DDCSender;
 using SolraDex.Norvovan.DDCManager.Common.Model;
 using SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine;
-using SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.Managers;
 using SolraDex.Norvovan.DDCManager.Common.Helper;
 using SolraDex.Norvovan.DDCManager.Common.KnosApiInterop;
 using SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces;

@@ -48,10 +48,10 @@ namespace SolraDex.Norvovan.DDCManager.KnosApiDataCreator
         public override void RegisterService()
         {
             base.RegisterService();
-            WellKnownKnosUploadDataCreateRequestEvent.SubScribeEvent(OnWellKnownKnosUploadDataCreateRequestEvent);
+            WellKnownNorvovanUploadDataCreateRequestEvent.SubScribeEvent(OnWellKnownKnosUploadDataCreateRequestEvent);
         }
 
-        private void OnWellKnownKnosUploadDataCreateRequestEvent(WellKnownKnosUploadDataCreateArg obj)
+        private void OnWellKnownKnosUploadDataCreateRequestEvent(WellKnownNorvovanUploadDataCreateArg obj)
         {
             if (obj.JobUnit.Metadata==null)
             {
@@ -163,7 +163,7 @@ namespace SolraDex.Norvovan.DDCManager.KnosApiDataCreator
                 JobErrorEvent.RaiseEvent(obj.JobUnit);
             }
 
-            WellKnownKnosUploadDataCreateCompleteEvent.RaiseEvent(new WellKnownKnosUploadDataCreateCompleteArg(obj.JobUnit));
+            WellKnownNorvovanUploadDataCreateCompleteEvent.RaiseEvent(new WellKnownNorvovanUploadDataCreateCompleteArg(obj.JobUnit));
         }
         private UploadKnosDataInfo CreateUploadDataFromMessage_01_01(JobUnit sourceJob, NotificaDecorrenzaTermini_Type notificaDecorrenzaTermini_Type)
         {

@@ -7,7 +7,6 @@ using SolraDex.Norvovan.DDCManager.Common.Events.Errors;
 using SolraDex.Norvovan.DDCManager.Common.ImportEngine;
 using SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine;
 using SolraDex.Norvovan.DDCManager.KnosApi.DDCSender;
-using SolraDex.Norvovan.DDCManager.Common.Events.Storage;
 using SolraDex.Norvovan.DDCManager.Common;
 using SolraDex.Norvovan.DDCManager.Common.KnosApiInterop;
 using SolraDex.Norvovan.DDCManager.Common.Helper;
@@ -45,10 +44,10 @@ namespace SolraDex.Norvovan.DDCManager.KnosApiDataCreator
 		public override void RegisterService()
 		{
 			base.RegisterService();
-		    GenericXmlKnosUploadDataCreateRequestEvent.SubScribeEvent(OnGenericXmlKnosUploadDataCreateRequestEvent);
+		    GenericXmlNorvovanUploadDataCreateRequestEvent.SubScribeEvent(OnGenericXmlKnosUploadDataCreateRequestEvent);
 		}
 
-        private void OnGenericXmlKnosUploadDataCreateRequestEvent(GenericXmlKnosUploadDataCreateArg obj)
+        private void OnGenericXmlKnosUploadDataCreateRequestEvent(GenericXmlNorvovanUploadDataCreateArg obj)
         {
             if (obj.JobUnit.Metadata == null)
             {
@@ -210,7 +209,7 @@ namespace SolraDex.Norvovan.DDCManager.KnosApiDataCreator
 				JobErrorEvent.RaiseEvent(obj.JobUnit);
 			}
 
-			SolraDex.Norvovan.DDCManager.Common.Events.GenericXmlKnosUploadDataCreateCompleteEvent.RaiseEvent(new GenericXmlKnosUploadDataCreateCompleteArg(obj.JobUnit));
+			SolraDex.Norvovan.DDCManager.Common.Events.GenericXmlNorvovanUploadDataCreateCompleteEvent.RaiseEvent(new GenericXmlNorvovanUploadDataCreateCompleteArg(obj.JobUnit));
 		}
 
 
@@ -223,7 +222,7 @@ namespace SolraDex.Norvovan.DDCManager.KnosApiDataCreator
 			public static readonly string AVVIO_ESTRAZIONE_INFORMAZIONI_FILE_DOCUMENTO = "AVVIO_ESTRAZIONE_INFORMAZIONI_FILE_DOCUMENTO";
 		}
 
-		private static string AddFileToDataInfo(GenericXmlKnosUploadDataCreateArg obj, UploadKnosDataInfo dataInfo, string xFile)
+		private static string AddFileToDataInfo(GenericXmlNorvovanUploadDataCreateArg obj, UploadKnosDataInfo dataInfo, string xFile)
         {
             if(string.IsNullOrWhiteSpace(xFile))
             {

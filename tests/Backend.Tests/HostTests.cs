@@ -20,7 +20,7 @@ namespace Backend.Tests
         static string Exe { get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SolraDex.Norvovan.DirectoryHelper.InstanceManager.exe"); } }
         static string SettingsFile { get { return Path.Combine(ConfigRoot.Root, AppDomainConfiguration.KNOS_APP_DOMAIN_CONFIGURATION + ".xml"); } }
 
-        static Process StartHost()
+        internal static Process StartHost()
         {
             var psi = new ProcessStartInfo("mono", "\"" + Exe + "\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             // a clean environment: the test host's Mono settings would change how the host loads its assemblies
@@ -36,13 +36,13 @@ namespace Backend.Tests
             return p;
         }
 
-        static void StopHost(Process p)
+        internal static void StopHost(Process p)
         {
             Process.Start("kill", "-TERM " + p.Id).WaitForExit();
             Assert.True(p.WaitForExit(60000), "the host did not stop on SIGTERM");
         }
 
-        static IAppDomainConfigurationServices Connect()
+        internal static IAppDomainConfigurationServices Connect()
         {
             var factory = new ChannelFactory<IAppDomainConfigurationServices>(new BasicHttpBinding(),
                 "http://localhost:" + AppConfiguration.AppDomainEngineServiceChannelPort + "/AppDomainEngineService");
@@ -59,7 +59,7 @@ namespace Backend.Tests
             return Path.Combine(ConfigRoot.Root, ConfigurationBaseClass.APPLICATION_CONFIG_LOGDIR, code, "SolraDex.Norvovan.FEPAPassiveService.log");
         }
 
-        static bool WaitFor(Func<bool> condition)
+        internal static bool WaitFor(Func<bool> condition)
         {
             for (int i = 0; i < 120 && !condition(); i++) Thread.Sleep(500);
             return condition();
@@ -105,7 +105,8 @@ namespace Backend.Tests
                     Assert.Equal(AppDomainStatusReport.NON_AVVIATO, service.StopAppDomain("UFFICIO_B").Message);
 
                     service.ChangeAutoStartConfigurationOption("UFFICIO_C", true);
-                    Assert.True(AppDomainConfiguration.TryLoadConfiguration().DomainList.Single(d => d.Code == "UFFICIO_C").AutoStartControlPanel);
+                    Assert.Contains(System.Xml.Linq.XDocument.Load(SettingsFile).Descendants().Where(e => e.Name.LocalName == "AppDomainConfig"),
+                        e => e.Elements().Any(c => c.Name.LocalName == "Code" && c.Value == "UFFICIO_C") && e.Elements().Any(c => c.Name.LocalName == "AutoStartControlPanel" && c.Value == "true"));
                     Assert.Equal("OK", service.DeleteConfiguration("UFFICIO_C"));
                     Assert.DoesNotContain("UFFICIO_C", File.ReadAllText(SettingsFile));
                 }

@@ -6,7 +6,7 @@ using System.Text.RegularExpressions;
 namespace SolraDex.Norvovan.DirectoryHelper.InstanceManager.Configuration
 {
 	[DataContract]
-	public class AppDomainConfig : INotifyPropertyChanged
+	public partial class AppDomainConfig : INotifyPropertyChanged
 	{
 		private string code;
 		private string description;

@@ -3,7 +3,6 @@ namespace SolraDex.Norvovan.DDCManager.WCF.DDCSender.CscUpload.FileTransfer
     using System.CodeDom.Compiler;
     using System.Diagnostics;
     using System.Runtime.Serialization;
-    using SolraDex.Norvovan.DDCManager.KnownSchemas.Cs;
     using System;
 
     /// <summary>

@@ -4,7 +4,6 @@ namespace SolraDex.Norvovan.DDCManager.WCF.DDCSender.CscUpload.FileTransfer
     using System.CodeDom.Compiler;
     using System.Diagnostics;
     using System.Runtime.Serialization;
-    using SolraDex.Norvovan.DDCManager.KnownSchemas.Cs;
 
     /// <summary>
     /// Data contract di <see cref="PdI2076"/>.

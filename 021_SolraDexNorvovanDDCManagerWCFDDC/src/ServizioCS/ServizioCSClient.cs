@@ -158,7 +158,7 @@ namespace SolraDex.Norvovan.DDCManager.WCF.DDCSender.CscUpload.ServizioCS {
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(SolraDex.Norvovan.DDCManager.WCF.DDCSender.CscUpload.ServizioCS.OrderByDirection))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(SolraDex.Norvovan.DDCManager.WCF.DDCSender.CscUpload.ServizioCS.SearchClauseArgType))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(SolraDex.Norvovan.DDCManager.WCF.DDCSender.CscUpload.ServizioCS.SearchClauseOperator))]
-    [System.Runtime.Serialization.KnownTypeAttribute(typeof(SolraDex.Norvovan.DDCManager.WCF.DDCSender.CscUpload.ServizioCS.KnosCSACCIdStatus))]
+    [System.Runtime.Serialization.KnownTypeAttribute(typeof(SolraDex.Norvovan.DDCManager.WCF.DDCSender.CscUpload.ServizioCS.NorvovanCSACCIdStatus))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(SolraDex.Norvovan.DDCManager.WCF.DDCSender.CscUpload.ServizioCS.InfoPdI2087DC))]
     public partial class SearchClauseArgumentDC : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
         

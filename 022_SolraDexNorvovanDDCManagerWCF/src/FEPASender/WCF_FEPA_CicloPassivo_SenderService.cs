@@ -53,7 +53,7 @@ namespace SolraDex.Norvovan.DDCManager.WCF.FEPASender
             base.RegisterService();
             // gestione eventi
             FEPA_CicloPassivo_SendApplicationRequestEvent.SubScribeEvent(OnFEPASendApplicationRequestEvent);            
-            NorvovanRemoteFE_CicloPassivo_ServicesTestEvent.SubScribeEvent(OnNorvovanRemoteFEPAServicesTestEvent);
+            KnosRemoteFE_CicloPassivo_ServicesTestEvent.SubScribeEvent(OnNorvovanRemoteFEPAServicesTestEvent);
         }
 
         //gestione messaggio FEPA_CicloPassivo_SendApplicationRequestEvent
@@ -61,7 +61,7 @@ namespace SolraDex.Norvovan.DDCManager.WCF.FEPASender
         {
             if (!(obj.JobUnit.DataContract is UploadEsitoCommittenteInputDC))
             {
-                Log.JobHistoryService.Current.AppendEventToJobHistory(obj.JobUnit, SERVICE_NAME, Events.SEND_REQUEST_ERROR, $"Errore durante l'invio del job {obj.JobUnit.JobIdentifier}, il datacontract preparato non è compatibile con i servizi di norvovan. Type: {obj.JobUnit.DataContract} ", true);
+                JobHistoryService.Current.AppendEventToJobHistory(obj.JobUnit, SERVICE_NAME, Events.SEND_REQUEST_ERROR, $"Errore durante l'invio del job {obj.JobUnit.JobIdentifier}, il datacontract preparato non è compatibile con i servizi di norvovan. Type: {obj.JobUnit.DataContract} ", true);
                 JobErrorEvent.RaiseEvent(obj.JobUnit);
                 return;
             }
@@ -83,20 +83,21 @@ namespace SolraDex.Norvovan.DDCManager.WCF.FEPASender
 
                 try
                 {
-                    UploadEsitoCommittenteOutputDC outputDC = client.UploadEsitoCommittente(new UserIdentityInputDC() { SecurityToken = digestAuthDC.UserIdentity.SecurityToken, Username = NorvovanServiceConfiguration.Current.ServerFEPAPassivoUserName }, (UploadEsitoCommittenteInputDC)obj.JobUnit.DataContract);
-                    Log.JobHistoryService.Current.AppendEventToJobHistory(true, obj.JobUnit, SERVICE_NAME, Events.SEND_COMPLETED, $"File inviato con successo Id:{obj.JobUnit.JobIdentifier.Id}. IdNotifica:{outputDC.IdObject}");
+                    UploadEsitoCommittenteOutputDC outputDC = client.UploadEsitoCommittente(new UserIdentityInputDC() { SecurityToken = digestAuthDC.UserIdentity.SecurityToken, Username = KnosServiceConfiguration.Current.ServerFEPAPassivoUserName }, (UploadEsitoCommittenteInputDC)obj.JobUnit.DataContract);
+                    JobHistoryService.Current.AppendEventToJobHistory(true, obj.JobUnit, SERVICE_NAME, Events.SEND_COMPLETED, $"File inviato con successo Id:{obj.JobUnit.JobIdentifier.Id}. IdNotifica:{outputDC.IdObject}");
                     //message sent
                     FEPA_CicloPassivo_SentCompletedEvent.RaiseEvent(new FEPA_CicloPassivo_SentCompletedArg(obj.JobUnit));
 
                 }
                 catch (FaultException  e)
                 {
-                    Log.JobHistoryService.Current.AppendEventToJobHistory(obj.JobUnit, SERVICE_NAME, "Errore restituito dal servizio FEPA", e);
+                    digestAuthDC = null;
+                    JobHistoryService.Current.AppendEventToJobHistory(obj.JobUnit, SERVICE_NAME, "Errore restituito dal servizio FEPA", e);
                     JobErrorEvent.RaiseEvent(new JobErrorArg(obj.JobUnit));
                 }
                 catch (Exception e)
                 {
-                    Log.JobHistoryService.Current.AppendEventToJobHistory(obj.JobUnit, SERVICE_NAME, "Errore in comunicazione con il servizio FEPA", e);
+                    JobHistoryService.Current.AppendEventToJobHistory(obj.JobUnit, SERVICE_NAME, "Errore in comunicazione con il servizio FEPA", e);
                     JobErrorEvent.RaiseEvent(new JobErrorArg(obj.JobUnit));
                 }
             }

@@ -1,5 +1,5 @@
 using SolraDex.Norvovan.DDCManager.Common.ExportEngine;
-using SolraDex.Norvovan.DDCManager.NorvovanApi.DDCSender.ImportEngine;
+using SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine;
 using System.Runtime.Serialization;
 using System.Collections.Generic;
 

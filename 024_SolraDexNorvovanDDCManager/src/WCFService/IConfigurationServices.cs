@@ -2,7 +2,6 @@ using System.ServiceModel;
 using SolraDex.Norvovan.DDCManager.Common;
 using SolraDex.Norvovan.DDCManager.Common.Configuration;
 using SolraDex.Norvovan.DDCManager.Common.Configuration.Services;
-using SolraDex.Norvovan.DDCManager.Common.CustomEventViewerLogger;
 
 
 namespace SolraDex.Norvovan.DDCManager.WCFService
@@ -94,6 +93,12 @@ namespace SolraDex.Norvovan.DDCManager.WCFService
 
         [OperationContract]
         string TestDigitalSignatureConfiguration(DigitalSignServiceConfiguration configToSave);
+
+        [OperationContract]
+        HubFlowFilterConfiguration GetHubFlowFilterConfiguration();
+
+        [OperationContract]
+        void SaveHubFlowFilterConfiguration(HubFlowFilterConfiguration configToSave);
 
 
 

@@ -1,7 +1,6 @@
 using System.ServiceModel;
 using SolraDex.Norvovan.DDCManager.Common;
 using SolraDex.Norvovan.DDCManager.Common.Configuration;
-using SolraDex.Norvovan.DDCManager.Common.CustomEventViewerLogger;
 using SolraDex.Norvovan.DDCManager.Common.ExportEngine;
 using SolraDex.Norvovan.DDCManager.Common.FileXMLToCCT;
 using SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine;

@@ -52,8 +52,12 @@ namespace SolraDex.Norvovan.DDCManager.WCFService
 				host = new ServiceHost(typeof(ManagerService), GetBaseAddress("ManagerService", AppConfiguration.ControlPanelChannelPort));
                 ServiceMetadataBehavior smd = new ServiceMetadataBehavior();
                 smd.HttpGetEnabled = true;
-                smd.MetadataExporter.PolicyVersion = PolicyVersion.Policy15;
+                try { new Action(() => smd.MetadataExporter.PolicyVersion = PolicyVersion.Policy15)(); } catch (MissingMethodException) { } // Mono non ha PolicyVersion
                 host.Description.Behaviors.Add(smd);
+                // Mono: i sei contratti sullo stesso indirizzo vogliono endpoint espliciti con un'unica istanza di binding
+                var binding = new BasicHttpBinding() { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = System.Xml.XmlDictionaryReaderQuotas.Max };
+                foreach (var contract in new[] { typeof(IConfigurationServices), typeof(IImportEngineConfigurationService), typeof(IDirectoryBrowserServices), typeof(ISyncroControllerServices), typeof(IInvoiceControllerServices), typeof(IMonitorServices) })
+                    host.AddServiceEndpoint(contract, binding, "");
                 host.Open();
 			}
 			catch (Exception ex)

@@ -7,7 +7,6 @@
  */
 using Knos.API.COM;
 using SolraDex.Norvovan.DDCManager.Common.Events;
-using SolraDex.Norvovan.DDCManager.Common.ExportAcquirer;
 using SolraDex.Norvovan.DDCManager.Common.ExportEngine;
 using SolraDex.Norvovan.DDCManager.Common.Log;
 using SolraDex.Norvovan.DDCManager.Common.Model;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Runtime.Serialization;
 using System.Linq;
 using SolraDex.Norvovan.DDCManager.Common.Events;
@@ -118,5 +119,87 @@ namespace SolraDex.Norvovan.DDCManager.Common.Configuration
 
         [DataMember]
         public string DirectoryRootSelected { get; set; }
+
+        #region Editing from the control panel
+        /// <summary>
+        /// Adds an empty directory configuration to the list and returns it.
+        /// </summary>
+        public DirectoryConfig CreateNewDirectoryConfig()
+        {
+            if (Directories == null)
+                Directories = new List<DirectoryConfig>();
+            var newConfig = new DirectoryConfig();
+            Directories.Add(newConfig);
+            IsConfigurationChanged = true;
+            return newConfig;
+        }
+
+        /// <summary>
+        /// Creates the standard folders under root, one per chosen kind (HUB ones one per office),
+        /// and adds their configurations; with overwrite the current list is replaced.
+        /// </summary>
+        public void CreateStandardDirectoryConfig(string root, bool overwrite, bool cicloAttivo, bool cicloAttivoSyncro, bool cicloPassivo, bool cicloPassivoSyncro, bool cct, bool cctCsvXlsx, bool knosLocal, bool knosLocalCsv, bool hubUpload, bool hubAutoUpload, bool hubSyncroFolder, List<string> offices)
+        {
+            if (overwrite || Directories == null)
+                Directories = new List<DirectoryConfig>();
+            DirectoryRootSelected = root;
+            if (cicloAttivo) AddStandardDirectory(root, "FEPA_CICLO_ATTIVO", JobMode.UploadToFEPA, true, false, null, null);
+            if (cicloAttivoSyncro) AddStandardDirectory(root, "FEPA_CICLO_ATTIVO_SYNCRO", JobMode.FEPASyncro, true, false, null, null);
+            if (cicloPassivo) AddStandardDirectory(root, "FEPA_CICLO_PASSIVO", JobMode.UploadToFEPA, false, false, null, null);
+            if (cicloPassivoSyncro) AddStandardDirectory(root, "FEPA_CICLO_PASSIVO_SYNCRO", JobMode.FEPASyncro, false, false, null, null);
+            if (cct) AddStandardDirectory(root, "CONSERVAZIONE", JobMode.UploadToCs, false, false, null, null);
+            if (cctCsvXlsx) AddStandardDirectory(root, "CONSERVAZIONE_CSV_XLSX", JobMode.UploadToCs, false, true, null, null);
+            if (knosLocal) AddStandardDirectory(root, "KNOS_LOCALE", JobMode.UploadToCsOnSite, false, false, null, null);
+            if (knosLocalCsv) AddStandardDirectory(root, "KNOS_LOCALE_CSV_XLSX", JobMode.UploadToCsOnSite, false, true, null, null);
+            foreach (string office in offices ?? new List<string>())
+            {
+                if (hubUpload) AddStandardDirectory(Path.Combine(root, "ALBENIX_UPLOAD"), office, JobMode.UploadToHub, true, false, office, HUBFlow.Upload);
+                if (hubAutoUpload) AddStandardDirectory(Path.Combine(root, "ALBENIX_AUTO_UPLOAD"), office, JobMode.UploadToHub, true, false, office, HUBFlow.FromStudioToCompany);
+            }
+            if (hubSyncroFolder) AddStandardDirectory(root, "ALBENIX_DOWNLOAD", JobMode.ALBENIXSyncro, false, false, null, null);
+            IsConfigurationChanged = true;
+        }
+
+        private void AddStandardDirectory(string root, string name, JobMode jobMode, bool isCicloAttivo, bool sourceToXml, string office, HUBFlow? hubFlow)
+        {
+            string path = Path.Combine(root, name);
+            if (Directories.Any(d => string.Equals(d.DirectoryPath, path, System.StringComparison.OrdinalIgnoreCase)))
+                return;
+            Directory.CreateDirectory(path);
+            Directories.Add(new DirectoryConfig { DirectoryPath = path, JobMode = jobMode, IsCicloAttivo = isCicloAttivo, IsSourceToXmlConversionRequired = sourceToXml, IndexFileExtension = sourceToXml ? "csv" : "xml", HUBOfficeCode = office, HUBFlow = hubFlow, Description = name });
+        }
+
+        /// <summary>
+        /// The ALBENIX download folders that replace the HUB syncro folders, one line each.
+        /// </summary>
+        public string EvaluateMigratedHubToALBENIXConfigDir()
+        {
+            var sb = new System.Text.StringBuilder();
+            foreach (DirectoryConfig dir in (Directories ?? new List<DirectoryConfig>()).Where(d => d.JobMode == JobMode.HUBSyncro))
+                sb.AppendLine(MigratedHubToALBENIXPath(dir));
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// Turns every HUB syncro folder into an ALBENIX download folder beside it.
+        /// </summary>
+        public void CreateHubToALBENIXMigratedConfigDir()
+        {
+            foreach (DirectoryConfig dir in (Directories ?? new List<DirectoryConfig>()).Where(d => d.JobMode == JobMode.HUBSyncro).ToList())
+            {
+                string path = MigratedHubToALBENIXPath(dir);
+                Directory.CreateDirectory(path);
+                dir.DirectoryPath = path;
+                dir.JobMode = JobMode.ALBENIXSyncro;
+            }
+            IsConfigurationChanged = true;
+        }
+
+        private static string MigratedHubToALBENIXPath(DirectoryConfig dir)
+        {
+            string parent = Path.GetDirectoryName(dir.DirectoryPath.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar)) ?? dir.DirectoryPath;
+            return Path.Combine(parent, "ALBENIX_DOWNLOAD");
+        }
+        #endregion
     }
 }

@@ -77,6 +77,16 @@ namespace SolraDex.Norvovan.DDCManager.Common.ExportEngine
             set { if (isValidated != value) { isValidated = value; OnPropertyChanged("IsValidated"); } }
         }
 
+        bool isToExport;
+        /// <summary>
+        /// Chosen in the control panel for export to a .map file (not saved).
+        /// </summary>
+        public bool IsToExport
+        {
+            get { return isToExport; }
+            set { if (isToExport != value) { isToExport = value; OnPropertyChanged("IsToExport"); } }
+        }
+
         /// <summary>
         /// Tabelle di decodifica disponibili (contesto del pannello, non salvato).
         /// </summary>

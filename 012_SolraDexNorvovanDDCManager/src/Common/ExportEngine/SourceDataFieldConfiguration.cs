@@ -22,7 +22,7 @@ namespace SolraDex.Norvovan.DDCManager.Common.ExportEngine
         /// Tipo di pubblicazione collegata da cui leggere i dettagli (attributi di tipo oggetto).
         /// </summary>
         [DataMember]
-        public ExportKnosToDbMappingConfig SubDetailsDataSource { get; set; }
+        public ExportPubblicationSource SubDetailsDataSource { get; set; }
 
         public override string Key
         {

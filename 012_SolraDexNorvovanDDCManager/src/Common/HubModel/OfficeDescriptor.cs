@@ -86,6 +86,40 @@ namespace SolraDex.Norvovan.DDCManager.Common.HubModel
 
 
 
+        private bool isSelected;
+        /// <summary>
+        /// Chosen in the control panel's office list.
+        /// </summary>
+        public bool IsSelected
+        {
+            get { return isSelected; }
+            set
+            {
+                if (isSelected != value)
+                {
+                    isSelected = value;
+                    OnPropertyChanged("IsSelected");
+                }
+            }
+        }
+
+        private bool isAlreadySelected;
+        /// <summary>
+        /// The office already has folders in the current configuration.
+        /// </summary>
+        public bool IsAlreadySelected
+        {
+            get { return isAlreadySelected; }
+            set
+            {
+                if (isAlreadySelected != value)
+                {
+                    isAlreadySelected = value;
+                    OnPropertyChanged("IsAlreadySelected");
+                }
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         void OnPropertyChanged(string propertyName)

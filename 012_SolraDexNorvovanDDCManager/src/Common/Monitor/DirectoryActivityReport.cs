@@ -11,7 +11,7 @@ namespace SolraDex.Norvovan.DDCManager.Common.Monitor
     /// activities.
     /// </summary>
     [DataContract]
-    public class DirectoryActivityReport
+    public class DirectoryActivityReport : System.ComponentModel.INotifyPropertyChanged
     {
         [DataMember]
         public String DirectoryName { get; set; }
@@ -77,6 +77,46 @@ namespace SolraDex.Norvovan.DDCManager.Common.Monitor
         {
             CurrentDirectoryActivities = new List<DirectoryActivity>();
         }
+
+        #region What the control panel's monitor shows
+        private bool forceVisibility;
+
+        /// <summary>
+        /// The directory has found, processed or failed documents, or has files waiting.
+        /// </summary>
+        public bool ContainsData
+        {
+            get
+            {
+                return TotalDocumentsFound > 0 || TotalErrors > 0 || TotalSuccess > 0
+                    || SourceDirWaiting4Attach > 0 || SourceToProcess > 0 || SourceUnexpected > 0;
+            }
+        }
+
+        /// <summary>
+        /// Directories without information are listed only when the user asks to see them all (ForceVisibility).
+        /// </summary>
+        public bool HasInformation
+        {
+            get { return ContainsData; }
+        }
+
+        public bool ForceVisibility
+        {
+            get { return forceVisibility; }
+            set
+            {
+                if (forceVisibility != value)
+                {
+                    forceVisibility = value;
+                    if (PropertyChanged != null)
+                        PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs("ForceVisibility"));
+                }
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        #endregion
 
         internal void ClearOldData()
         {
@@ -176,6 +216,28 @@ namespace SolraDex.Norvovan.DDCManager.Common.Monitor
 
         [DataMember]
         public Dictionary<string, DirectoryActivityReport> Reports { get; set; }
+
+        List<DirectoryActivityReport> _currentReportList = new List<DirectoryActivityReport>();
+
+        public List<DirectoryActivityReport> CurrentReportList
+        {
+            get
+            {
+                if (_currentReportList == null) _currentReportList = new List<DirectoryActivityReport>();
+                return _currentReportList;
+            }
+        }
+
+        public void ApplyReport(DirectoryActivitiesReportList report)
+        {
+            this.Reports = report.Reports;
+            _currentReportList = new List<DirectoryActivityReport>();
+
+            foreach (var rep in this.Reports.Values)
+            {
+                this.CurrentReportList.Add(rep);
+            }
+        }
 
         /// <summary>
         /// Creates a report on first use; its name is the last path segment of the id.

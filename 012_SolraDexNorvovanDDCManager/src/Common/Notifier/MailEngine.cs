@@ -143,9 +143,9 @@ namespace SolraDex.Norvovan.DDCManager.Common.Notifier
                     {"http://schemas.microsoft.com/cdo/configuration/smtpauthenticate", 1}
                 }
             };
-            FSMailMessage.Fields.Add("http://schemas.microsoft.com/cdo/configuration/smtpusessl", configuration.EnableSsl ? 1 : 0);
-            FSMailMessage.Fields.Add("http://schemas.microsoft.com/cdo/configuration/sendusername", configuration.UserName);
-            FSMailMessage.Fields.Add("http://schemas.microsoft.com/cdo/configuration/sendpassword", configuration.Password);
+            FSMailMessage.Fields.Add("http://schemas.microsoft.com/cdo/configuration/smtpusessl", configuration.EnableSsl); // a Boolean field: Mono parses it as one
+            FSMailMessage.Fields.Add("http://schemas.microsoft.com/cdo/configuration/sendusername", configuration.UserName ?? string.Empty); // Mono cannot send a null field
+            FSMailMessage.Fields.Add("http://schemas.microsoft.com/cdo/configuration/sendpassword", configuration.Password ?? string.Empty);
 
             FSMailMessage.From = configuration.FromUserName;
             FSMailMessage.To = recepientEmail;

@@ -30,7 +30,7 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.Biz
             DirectoryAnalizerConfiguration loadedConfiguration = configurationServiceProxy.GetDirectoriesConfiguration();
             if (loadedConfiguration.Directories == null)
             {
-                loadedConfiguration.Directories = new ObservableCollection<DirectoryConfig>();
+                loadedConfiguration.Directories = new List<DirectoryConfig>();
             }
             CurrentConfiguration = loadedConfiguration;
         }

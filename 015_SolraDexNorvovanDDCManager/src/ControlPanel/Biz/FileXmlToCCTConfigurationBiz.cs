@@ -217,7 +217,7 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.Biz
                 var xmlToFileConfigCount = 0;
                 foreach (var item in currentConfig.CopyFieldPattern)
                 {
-                    if (item is XmlToFileConfiguration)
+                    if (item is Communication.DataContract.FileXMLToCCT.XmlToFileConfiguration)
                     {
                         xmlToFileConfigCount++;
                     }

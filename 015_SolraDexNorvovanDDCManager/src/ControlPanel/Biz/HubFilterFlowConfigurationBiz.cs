@@ -1,6 +1,5 @@
 using System;
 using SolraDex.Norvovan.DDCManager.Common.Configuration;
-using SolraDex.Norvovan.DDCManager.Common.Interfaces;
 using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Win32;
@@ -30,7 +29,7 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.Biz
             var config = this.configurationServiceProxy.GetHubFlowFilterConfiguration();
             // A null filter list is replaced with an empty collection so the view and later saves
             // always see a list, never null.
-            if(config.HubFlowFilters == null) config.HubFlowFilters = new ObservableCollection<HubFlowFilter>();
+            if(config.HubFlowFilters == null) config.HubFlowFilters = new System.Collections.Generic.List<HubFlowFilter>();
             // Assigning through the property, not the field, raises the change notifications so
             // the view picks up the loaded list.
             this.CurrentConfiguration = config;

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml;
-using SolraDex.Norvovan.DDCManager.NorvovanApi.DDCSender.ImportEngine;
+using SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine;
 using SolraDex.Norvovan.DDCManager.KnownSchemas;
 
 namespace SolraDex.Norvovan.DDCManager.ControlPanel.Biz

@@ -4,11 +4,8 @@ using SolraDex.Norvovan.DDCManager.Common.Configuration;
 using SolraDex.Norvovan.DDCManager.Common.Configuration.Services;
 using SolraDex.Norvovan.DDCManager.Common.Events;
 using SolraDex.Norvovan.DDCManager.Common.Events.Errors;
-using SolraDex.Norvovan.DDCManager.Common.Files;
 using SolraDex.Norvovan.DDCManager.Common.Helper;
 using SolraDex.Norvovan.DDCManager.Common.Log;
-using SolraDex.Norvovan.DDCManager.Common.Resource;
-using SolraDex.Norvovan.DDCManager.Common.Storage;
 using SolraDex.Norvovan.DDCManager.Common.Workers;
 using SolraDex.Norvovan.DDCManager.WCF.FE.Passivo.FE.Passiva.NorvovanAuthentication;
 using SolraDex.Norvovan.DDCManager.WCF.FE.Passivo.FE.Passiva.FileTransfer;
@@ -51,7 +48,7 @@ namespace SolraDex.Norvovan.DDCManager.WCF.FE.Passivo
 
 
         //test delle configurazioni
-        protected void OnNorvovanRemoteFEPAServicesTestEvent(NorvovanRemoteFE_ServicesTestArg obj)
+        protected void OnNorvovanRemoteFEPAServicesTestEvent(KnosRemoteFE_ServicesTestArg obj)
         {
             string username = null;
             string password = null;
@@ -62,8 +59,8 @@ namespace SolraDex.Norvovan.DDCManager.WCF.FE.Passivo
             }
             else
             {
-                username = NorvovanServiceConfiguration.Current.ServerFEPAPassivoUserName;
-                password = NorvovanServiceConfiguration.Current.ServerFEPAPassivoPassword;
+                username = KnosServiceConfiguration.Current.ServerFEPAPassivoUserName;
+                password = KnosServiceConfiguration.Current.ServerFEPAPassivoPassword;
             }
             try
             {
@@ -91,8 +88,8 @@ namespace SolraDex.Norvovan.DDCManager.WCF.FE.Passivo
         /// <returns></returns>
         public bool AutenticateNorvovanFEPAService()
         {
-            string username = NorvovanServiceConfiguration.Current.ServerFEPAPassivoUserName;
-            string password = NorvovanServiceConfiguration.Current.ServerFEPAPassivoPassword;
+            string username = KnosServiceConfiguration.Current.ServerFEPAPassivoUserName;
+            string password = KnosServiceConfiguration.Current.ServerFEPAPassivoPassword;
             return AutenticateNorvovanFEPAService(username, password);
         }
 

@@ -21,13 +21,11 @@ using SolraDex.Norvovan.DDCManager.Common.Monitor;
 using SolraDex.Norvovan.DDCManager.Common.Notifier;
 using SolraDex.Norvovan.DDCManager.Common.SyncronizationManager;
 using SolraDex.Norvovan.DDCManager.ControlPanel.FileSystemBrowser.Biz;
-using SolraDex.Norvovan.DDCManager.ControlPanel.FileSystemBrowser.WCFService;
 using SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ExportEngine;
 using SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine;
 using System.Text;
 using System.Xml.Serialization;
 using SolraDex.Norvovan.DDCManager.KnownSchemas.MessaggiTypes_v1_1;
-using SolraDex.Norvovan.DDCManager.Common.Events.Jobs.RemoteJobs;
 
 namespace SolraDex.Norvovan.DDCManager.WCFService.Services
 {
@@ -155,6 +153,20 @@ namespace SolraDex.Norvovan.DDCManager.WCFService.Services
 
         #endregion
 
+        #region Configurazione dei filtri dei flussi HUB
+
+        public HubFlowFilterConfiguration GetHubFlowFilterConfiguration()
+        {
+            return HubFlowFilterConfiguration.TryLoadConfiguration();
+        }
+
+        public void SaveHubFlowFilterConfiguration(HubFlowFilterConfiguration configToSave)
+        {
+            ConfigurationBaseClass.TrySaveConfiguration(HubFlowFilterConfiguration.HUB_FLOW_FILTER_CONFIGURATION_KEY, configToSave);
+        }
+
+        #endregion
+
         #region Configurazione e test configurazione delle cartelle da analizzare
         /// <summary>
         /// Estrae la configurazione corrente
@@ -236,6 +248,7 @@ namespace SolraDex.Norvovan.DDCManager.WCFService.Services
                     ,"Ciclo-Attivo"
                 };
 
+                directoriesToRemove = directoriesToRemove.Select(d => d.Replace('\\', Path.DirectorySeparatorChar)).ToList(); // Mono/Linux: separatore '/'
                 var candidatesToRemove = new List<string>();
                 foreach (var itemToDelete in tobeDeleted)
                 {
@@ -260,11 +273,11 @@ namespace SolraDex.Norvovan.DDCManager.WCFService.Services
                     if (itemToDelete.DirectoryPath.Contains("ALBENIX-DOWNLOAD"))
                     {
                         //Test sulle directory della gestione UPLOAD/DOWNLOAD dell'invoice manager
-                        var dirToRemove = itemToDelete.DirectoryPath.Substring(0, itemToDelete.DirectoryPath.LastIndexOf("\\"));
+                        var dirToRemove = itemToDelete.DirectoryPath.Substring(0, itemToDelete.DirectoryPath.LastIndexOf(Path.DirectorySeparatorChar));
                         if (!candidatesToRemove.Contains(dirToRemove))
                             candidatesToRemove.Add(dirToRemove);
 
-                        dirToRemove = itemToDelete.DirectoryPath.Substring(0, itemToDelete.DirectoryPath.IndexOf("\\", itemToDelete.DirectoryPath.IndexOf("ALBENIX-DOWNLOAD") + "ALBENIX-DOWNLOAD".Length + 1));
+                        dirToRemove = itemToDelete.DirectoryPath.Substring(0, itemToDelete.DirectoryPath.IndexOf(Path.DirectorySeparatorChar, itemToDelete.DirectoryPath.IndexOf("ALBENIX-DOWNLOAD") + "ALBENIX-DOWNLOAD".Length + 1));
                         if (!candidatesToRemove.Contains(dirToRemove))
                             candidatesToRemove.Add(dirToRemove);
 
@@ -306,14 +319,14 @@ namespace SolraDex.Norvovan.DDCManager.WCFService.Services
                     return eventArgs.TestMessageResult;
                 }
             }
-            else if (singleDirectory.JobMode == JobMode.AlbenixRegistryManagedSyncro)
+            else if (singleDirectory.JobMode == JobMode.ALBENIXSyncro)
             {
                 DirectorySyncConfigurationTestArg eventArgs = new DirectorySyncConfigurationTestArg(singleDirectory);
                 DirectoryHUBSyncConfigurationTestEvent.RaiseEvent(eventArgs);
                 singleDirectory.IsValidated = eventArgs.TestMessageResult == "OK";
                 return eventArgs.TestMessageResult;
             }
-            else if (singleDirectory.JobMode == JobMode.HUBSync)
+            else if (singleDirectory.JobMode == JobMode.HUBSyncro)
             {
                 return "Le configurazioni di tipo 'HUBSyncro' sono state disattivate. Utilizzare la configurazione ALBENIXSyncro.";
             }
@@ -362,7 +375,7 @@ namespace SolraDex.Norvovan.DDCManager.WCFService.Services
         {
             var result = new System.Text.StringBuilder();
 
-            if (configToTest.TestToRun == Common.Configuration.Services.TestToDo.All || configToTest.TestToRun == Common.Configuration.Services.TestToDo.SustituteStorage)
+            if (configToTest.TestToRun == Common.Configuration.Services.TestToDo.All || configToTest.TestToRun == Common.Configuration.Services.TestToDo.CS_Server)
             {
                 try
                 {
@@ -387,7 +400,7 @@ namespace SolraDex.Norvovan.DDCManager.WCFService.Services
                 }
             }
 
-            if (configToTest.TestToRun == Common.Configuration.Services.TestToDo.All ||configToTest.TestToRun == Common.Configuration.Services.TestToDo.FEPAActive)
+            if (configToTest.TestToRun == Common.Configuration.Services.TestToDo.All ||configToTest.TestToRun == Common.Configuration.Services.TestToDo.FEPA_Attivo_Server)
             {
                 try
                 {
@@ -411,7 +424,7 @@ namespace SolraDex.Norvovan.DDCManager.WCFService.Services
                 }
             }
 
-            if (configToTest.TestToRun == Common.Configuration.Services.TestToDo.All || configToTest.TestToRun == Common.Configuration.Services.TestToDo.FEPAPassive)
+            if (configToTest.TestToRun == Common.Configuration.Services.TestToDo.All || configToTest.TestToRun == Common.Configuration.Services.TestToDo.FEPA_Passivo_Server)
             {
                 try
                 {
@@ -438,7 +451,7 @@ namespace SolraDex.Norvovan.DDCManager.WCFService.Services
             }
 
 
-            if (configToTest.TestToRun == Common.Configuration.Services.TestToDo.All || configToTest.TestToRun == Common.Configuration.Services.TestToDo.ALBENIX)
+            if (configToTest.TestToRun == Common.Configuration.Services.TestToDo.All || configToTest.TestToRun == Common.Configuration.Services.TestToDo.HUB_Server)
             {
                 try
                 {
@@ -469,11 +482,11 @@ namespace SolraDex.Norvovan.DDCManager.WCFService.Services
         {
             try
             {
-                AlbenixRegistryManagedConnectionRequestArg eventArgs = new AlbenixRegistryManagedConnectionRequestArg();
+                HubRegistryCompanyListRequestArg eventArgs = new HubRegistryCompanyListRequestArg();
                 eventArgs.TempUsername = request.TempUsername;
                 eventArgs.TempPassword = request.TempPassword;
-                eventArgs.Requester = request.TempCompanyRequested;
-                AlbenixRegistryManagedConnectionRequest.RaiseEvent(eventArgs);
+                eventArgs.TempCompanyRequested = request.TempCompanyRequested;
+                HubRegistryCompanyListRequestEvent.RaiseEvent(eventArgs);
 
                 return new HubConfigurationCompanyListResponse()
                 {
@@ -910,7 +923,7 @@ namespace SolraDex.Norvovan.DDCManager.WCFService.Services
             var result = new Permissions();
             try
             {
-                if (identity == null)
+                if (identity == null && Path.DirectorySeparatorChar != '/')
                 {
                     identity = WindowsIdentity.GetCurrent();
                 }
@@ -920,6 +933,10 @@ namespace SolraDex.Norvovan.DDCManager.WCFService.Services
                 bool allowDeleteSubTest = false;
                 bool denyDeleteSubTest = false;
 
+                if (Path.DirectorySeparatorChar == '/') // Mono/Linux: niente ACL né WindowsIdentity, vale il permesso di scrittura dei bit di modo
+                    allowWriteSubTest = allowDeleteSubTest = (File.GetAttributes(path) & FileAttributes.ReadOnly) == 0;
+                else
+                {
                 DirectorySecurity acl = Directory.GetAccessControl(path);
                 if (acl == null)
                     return result;
@@ -954,6 +971,7 @@ namespace SolraDex.Norvovan.DDCManager.WCFService.Services
                     // As we have Deny and Allow set seperately we still need to check its not present in both, regardless of if we have already set this to true above. Therefore do not use else if statement as before
                     if (denyWriteSubTest)//Basta un diniego sulla scrittura per annullare la cartella corrente e le sue sottocartelle
                         break;
+                }
                 }
 
 
@@ -1041,7 +1059,7 @@ namespace SolraDex.Norvovan.DDCManager.WCFService.Services
             try
             {
                 InMemoryFileSendRequestArgs currentJobMainArgs = new InMemoryFileSendRequestArgs();
-                currentJobMainArgs.JobMode = JobMode.AlbenixRegistryManagedSyncro;
+                currentJobMainArgs.JobMode = JobMode.ALBENIXSyncro;
                 currentJobMainArgs.IsActiveCicle = false; //per indicare che non si ha a che fare con le fatture in vendita
                 currentJobMainArgs.IsPrecompiledDir = false; //per indicare la gestione di una directory fepa precompilata
 
@@ -1105,7 +1123,7 @@ namespace SolraDex.Norvovan.DDCManager.WCFService.Services
             try
             {
                 InMemoryFileSendRequestArgs currentJobMainArgs = new InMemoryFileSendRequestArgs();
-                currentJobMainArgs.JobMode = JobMode.AlbenixRegistryManagedSyncro;
+                currentJobMainArgs.JobMode = JobMode.ALBENIXSyncro;
                 currentJobMainArgs.IsActiveCicle = false; //per indicare che non si ha a che fare con le fatture in vendita
                 currentJobMainArgs.IsPrecompiledDir = false; //per indicare la gestione di una directory fepa precompilata
 

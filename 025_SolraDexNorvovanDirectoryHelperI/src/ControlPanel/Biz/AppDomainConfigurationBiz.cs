@@ -1,4 +1,5 @@
 using System;
+using SolraDex.Norvovan.DDCManager.ControlPanel.Biz;
 using SolraDex.Norvovan.DDCManager.ControlPanel.Communication.Proxy;
 using SolraDex.Norvovan.DirectoryHelper.InstanceManager.Configuration;
 

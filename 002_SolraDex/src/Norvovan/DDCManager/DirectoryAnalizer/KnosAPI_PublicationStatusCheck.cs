@@ -14,7 +14,6 @@ using SolraDex.Norvovan.DDCManager.Common.Events;
 using SolraDex.Norvovan.DDCManager.Common.Model;
 using SolraDex.Norvovan.DDCManager.Common.Events.Errors;
 
-using SolraDex.Norvovan.DDCManager.KnownSchemas.Index_Compound;
 using System.Reflection;
 using SolraDex.Norvovan.DDCManager.KnownSchemas.IndicePdI_0100;
 using SolraDex.DDCManager.KnosApiAnalizer;

@@ -57,7 +57,7 @@ namespace SolraDex.KnosDDCManager.KnosApi.DDCSender
             //Sottoscrizione eventi di Workflow
 
             // richieste asincrone per i frontend DDCController e DDCExportQueue
-            DDCUploadToKnosApiRequestEvent.SubScribeEvent(new Action<DDCUploadToKnosApiRequestArg>(OnDDCUploadToKnosApiRequestEvent));
+            DDCUploadToNorvovanApiRequestEvent.SubScribeEvent(new Action<DDCUploadToNorvovanApiRequestArg>(OnDDCUploadToKnosApiRequestEvent));
             FindAvailableDestinationEvent.SubScribeEvent(new Action<FindKnosAvailableExportDestinationArg>(OnFindAvailableDestinationEvent));
             FindExportDestinationFieldsDetailsEvent.SubScribeEvent(new Action<FindExportDestinationFieldsDetailsArg>(OnFindExportDestinationFieldsDetailsEvent));
             SearchPubblicationDetailsEvent.SubScribeEvent(new Action<SearchPubblicationDetailsArg>(OnSearchPubblicationDetailsEvent));
@@ -68,7 +68,7 @@ namespace SolraDex.KnosDDCManager.KnosApi.DDCSender
         }
         #endregion
         #region Gestione Eventi
-        private void OnDDCUploadToKnosApiRequestEvent(DDCUploadToKnosApiRequestArg obj)
+        private void OnDDCUploadToKnosApiRequestEvent(DDCUploadToNorvovanApiRequestArg obj)
         {
             try
             {

@@ -1,7 +1,6 @@
 using System.ServiceModel;
 using SolraDex.Norvovan.DDCManager.WCFService;
 using SolraDex.Norvovan.DDCManager.Common.Configuration;
-using SolraDex.Norvovan.DDCManager.Common.CCTServices;
 using SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine;
 
 

@@ -1,6 +1,5 @@
 using System.ServiceModel;
 using SolraDex.Norvovan.DDCManager.WCFService;
-using SolraDex.Norvovan.DDCManager.Common.IntermediaryServiceFepa;
 using SolraDex.Norvovan.DDCManager.Common.Configuration;
 using SolraDex.Norvovan.DDCManager.Common.SyncronizationManager;
 using SolraDex.Norvovan.DDCManager.Common.InvoiceManager;

@@ -1,7 +1,6 @@
 using System.ServiceModel;
 using SolraDex.Norvovan.DDCManager.WCFService;
 using SolraDex.Norvovan.DDCManager.Common.Configuration;
-using SolraDex.Norvovan.DDCManager.Common.ContractModel;
 using SolraDex.Norvovan.DDCManager.Common.SyncronizationManager;
 
 namespace SolraDex.Norvovan.DDCManager.ControlPanel.Communication.Proxy

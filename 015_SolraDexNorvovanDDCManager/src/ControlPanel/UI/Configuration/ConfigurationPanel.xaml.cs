@@ -21,8 +21,8 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Configuration {
             lstRightMenu.SelectionChanged += new SelectionChangedEventHandler(lstRightMenu_SelectionChanged);
 
             ConfigurationBizAvailable = new List<IConfigurationBiz>();
-            ConfigurationBizAvailable.Add(new NorvovanServiceConfigurationBiz());
-            ConfigurationBizAvailable.Add(new NorvovanApiServiceConfigurationBiz());
+            ConfigurationBizAvailable.Add(new KnosServiceConfigurationBiz());
+            ConfigurationBizAvailable.Add(new KnosApiServiceConfigurationBiz());
             ConfigurationBizAvailable.Add(new NotificationConfigurationBiz());
             ConfigurationBizAvailable.Add(new DirectoryAnalizerConfigurationBiz());
             ConfigurationBizAvailable.Add(new DigitalSignServerConfiguragionBiz());
@@ -176,9 +176,9 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Configuration {
 
                 this.grdConfContainer.Children.Add(confUI); 
             
-            }else  if (this.activeConfiguration is NorvovanServiceConfigurationBiz) {
+            }else  if (this.activeConfiguration is KnosServiceConfigurationBiz) {
 
-                NorvovanServiceConfigurationUI confUI = new NorvovanServiceConfigurationUI();
+                KnosServiceConfigurationUI confUI = new KnosServiceConfigurationUI();
                 confUI.SetCurrentBiz(activeConfiguration);
 
                 this.grdConfContainer.Children.Add(confUI);
@@ -189,9 +189,9 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Configuration {
 
                 this.grdConfContainer.Children.Add(confUI);
             }
-            else if(activeConfiguration is Biz.NorvovanApiServiceConfigurationBiz){
+            else if(activeConfiguration is Biz.KnosApiServiceConfigurationBiz){
                 
-                NorvovanApiServiceConfigurationUI confUI = new NorvovanApiServiceConfigurationUI();
+                KnosApiServiceConfigurationUI confUI = new KnosApiServiceConfigurationUI();
                 confUI.SetCurrentBiz(activeConfiguration);
 
                 this.grdConfContainer.Children.Add(confUI);

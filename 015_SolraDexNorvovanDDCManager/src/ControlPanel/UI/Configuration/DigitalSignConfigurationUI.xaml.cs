@@ -43,7 +43,7 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Configuration
                 "person",
                 "company"
             };
-            this.CreateBinding(FrameworkElement.DataContextProperty, activeConfiguration, "CurrentConfiguration", BindingMode.OneWay);
+            BindingHelper.CreateBinding(this, FrameworkElement.DataContextProperty, activeConfiguration, "CurrentConfiguration", BindingMode.OneWay);
             pdwDigitalSignature.Password = ((DigitalSignServerConfiguragionBiz)activeConfiguration).CurrentConfiguration.DigitalSignaturePwd;
             pdwDigitalSignature.PasswordChanged += pdwDigitalSignature_PasswordChanged;
             pwdSignServerPassword.Password = ((DigitalSignServerConfiguragionBiz)activeConfiguration).CurrentConfiguration.ServerCredentialPassword;

@@ -51,6 +51,7 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Configuration
                     }
                 }
                 this.CurrentConfiguration.Directories.Remove(this.lstDirectoryList.SelectedItem as DirectoryConfig);
+                this.lstDirectoryList.Items.Refresh();
                 MessageBox.Show("Directory rimossa dalla configurazione, salvare per rendere attiva la modifica");
 
                 if (this.lstDirectoryList.Items != null && this.lstDirectoryList.Items.Count > 0)
@@ -63,6 +64,7 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Configuration
         private void btnAddDirectory_Click(object sender, RoutedEventArgs e)
         {
             DirectoryConfig newConf = this.CurrentConfiguration.CreateNewDirectoryConfig();
+            this.lstDirectoryList.Items.Refresh();
             this.lstDirectoryList.SelectedItem = newConf;
         }
 
@@ -103,7 +105,7 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Configuration
 
             if (this.CurrentConfiguration.Directories == null)
             {
-                this.CurrentConfiguration.Directories = new ObservableCollection<DirectoryConfig>();
+                this.CurrentConfiguration.Directories = new List<DirectoryConfig>();
             }
             MessageBoxResult overwriteConfiguration = MessageBoxResult.No;
             if (this.CurrentConfiguration.Directories != null && this.CurrentConfiguration.Directories.Count > 0)
@@ -164,13 +166,14 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Configuration
                 confChoose.CreateCicloPassivoSyncro,
                 confChoose.CreateCCTConfig,
                 confChoose.CreateCCT_CsvXlsxConfig,
-                confChoose.CreateNorvovanLocal,
-                confChoose.CreateNorvovanLocalCSV,
+                confChoose.CreateKnosLocal,
+                confChoose.CreateKnosLocalCSV,
                 confChoose.CreateHUBUpload,
                 confChoose.CreateHUBAutoUpload,
                 confChoose.CreateHUBSyncroFolder,
                 officeChoosedList
                 );
+            this.lstDirectoryList.Items.Refresh();
 
             if (MessageBox.Show("La configurazione è stata creata e testata. Salvare la nuova configurazione? ", "Salva configurazione", MessageBoxButton.YesNo) == MessageBoxResult.No)
             {

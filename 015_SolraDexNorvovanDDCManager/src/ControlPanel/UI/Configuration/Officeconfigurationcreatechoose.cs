@@ -12,8 +12,6 @@ using System.Windows.Controls.Primitives;
 
 using SolraDex.Norvovan.DDCManager.ControlPanel.Biz;
 using SolraDex.Norvovan.DDCManager.Common.Configuration;
-using SolraDex.Norvovan.DDCManager.Common.Logging;
-using SolraDex.Norvovan.DDCManager.Common.DataTransfer;
 using SolraDex.Norvovan.DDCManager.Common.HubModel;
 
 namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Configuration

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using SolraDex.Norvovan.DDCManager.Common.DataDecoder;
-using SolraDex.Norvovan.DDCManager.NorvovanApi.DDCSender.ImportEngine;
+using SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine;
 
 namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.DataDecoder
 {

@@ -4,7 +4,7 @@ using System.Windows.Data;
 using SolraDex.Norvovan.DDCManager.ControlPanel.Communication.DataContract.FileXMLToCCT;
 using SolraDex.Norvovan.DDCManager.ControlPanel.Framework;
 using SolraDex.Norvovan.DDCManager.ControlPanel.UI._Controls;
-using SolraDex.Norvovan.DDCManager.NorvovanApi.DDCSender.ImportEngine;
+using SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine;
 
 namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.FileXmlToCCT
 {

@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using SolraDex.Norvovan.DDCManager.NorvovanApi.DDCSender.ImportEngine;
+using SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine;
 
 namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.ImportXml
 {

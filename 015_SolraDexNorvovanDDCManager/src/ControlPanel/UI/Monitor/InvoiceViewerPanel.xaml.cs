@@ -7,7 +7,6 @@ using System.Linq ;
 using SolraDex.Norvovan.DDCManager.ControlPanel.Biz;
 using SolraDex.Norvovan.DDCManager.Common.Configuration;
 using System.Windows.Media;
-using TsiGenericRepository.BizObject;
 using System.Xml.Serialization;
 using System.Windows;
 using SolraDex.Norvovan.DDCManager.ControlPanel.UI.InvoiceViewer;
@@ -15,7 +14,6 @@ using System.Xml.XPath;
 using System.Xml;
 using System.Xml.Xsl;
 using SolraDex.Norvovan.DDCManager.KnownSchemas;
-using SolraDex.Norvovan.DDCManager.KnownSchemas.Generated;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Pkcs;
 using SolraDex.Norvovan.DDCManager.KnownSchemas.Interfaces;
@@ -351,7 +349,7 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Monitor
                 if(result != null)
                 {
                     InvoiceManagerBiz invoiceBiz = new InvoiceManagerBiz();
-                   TsiResultMessage resultMessage = invoiceBiz.AcceptInvoiceData(this.SelectedFileName, this.currentDocumentData as IFatturaElettronicaType, result.InvoicePosition, result.UserAnnotation);
+                   Common.InvoiceManager.InvoiceResponseBaseClass resultMessage = invoiceBiz.AcceptInvoiceData(this.SelectedFileName, this.currentDocumentData as IFatturaElettronicaType, result.InvoicePosition, result.UserAnnotation);
                    System.Windows.MessageBox.Show(resultMessage.Message);
                 }else
                 {
@@ -375,7 +373,7 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Monitor
                 if (result != null)
                 {
                     InvoiceManagerBiz invoiceBiz = new InvoiceManagerBiz();
-                    TsiResultMessage resultMessage = invoiceBiz.RjectInvoiceData(this.SelectedFileName, this.currentDocumentData as IFatturaElettronicaType, result.InvoicePosition, result.UserAnnotation);
+                    Common.InvoiceManager.InvoiceResponseBaseClass resultMessage = invoiceBiz.RjectInvoiceData(this.SelectedFileName, this.currentDocumentData as IFatturaElettronicaType, result.InvoicePosition, result.UserAnnotation);
                     System.Windows.MessageBox.Show(resultMessage.Message);
                 }
                 else

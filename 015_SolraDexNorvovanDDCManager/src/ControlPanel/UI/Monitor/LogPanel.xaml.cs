@@ -9,7 +9,6 @@ using System.Windows.Documents;
 using SolraDex.Norvovan.DDCManager.Common.Log;
 using SolraDex.Norvovan.DDCManager.ControlPanel.Biz;
 using SolraDex.Norvovan.DDCManager.ControlPanel.Framework;
-using tsf = SolraDex.Framework;
 
 namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Monitor
 {

@@ -62,7 +62,7 @@ namespace SolraDex.Norvovan.DDCManager.DigitalSigner
             try
             {
                 ISignerEngine signer = null;
-                if (obj.ConfigurationToTest.DigitalSignMode == DigitalSignatureMode.Pkcs11)
+                if (obj.ConfigurationToTest.DigitalSignMode == DigitalSignatureMode.PKNet)
                 {
                     signer = PkNetSignerProvider.Current.GetSigner(obj.ConfigurationToTest.DigitalSignatureName);
                 }
@@ -70,11 +70,11 @@ namespace SolraDex.Norvovan.DDCManager.DigitalSigner
                 {
                     signer = Namirial.RemoteSignerProvider.Current.GetSigner(obj.ConfigurationToTest.RemoteServiceUrl, obj.ConfigurationToTest.DigitalSignatureName, obj.ConfigurationToTest.DigitalSignaturePwd);
                 }
-                else if (obj.ConfigurationToTest.DigitalSignMode == DigitalSignatureMode.Ealide)
+                else if (obj.ConfigurationToTest.DigitalSignMode == DigitalSignatureMode.Solradex_AliasLab)
                 {
                     signer = Ealide.RemoteSignerProvider.Current.GetSigner(obj.ConfigurationToTest.RemoteServiceUrl, obj.ConfigurationToTest.DigitalSignatureName, obj.ConfigurationToTest.DigitalSignaturePwd);
                 }
-                else if(obj.ConfigurationToTest.DigitalSignMode == DigitalSignatureMode.Albenix)
+                else if(obj.ConfigurationToTest.DigitalSignMode == DigitalSignatureMode.Solradex_ALBENIX)
                 {
                     signer = Albenix.RemoteSignerProvider.Current.GetSigner(obj.ConfigurationToTest.DigitalSignatureName, obj.ConfigurationToTest.DigitalSignaturePwd);
                 }
@@ -110,7 +110,7 @@ namespace SolraDex.Norvovan.DDCManager.DigitalSigner
             try
             {
 
-                if (work.JobUnit.DigitalSignMode == DigitalSignatureMode.Pkcs11)
+                if (work.JobUnit.DigitalSignMode == DigitalSignatureMode.PKNet)
                 {
                     SignWithPkNet(work.JobUnit);
                 }
@@ -118,11 +118,11 @@ namespace SolraDex.Norvovan.DDCManager.DigitalSigner
                 {
                     SignWithNamirial(work.JobUnit);
                 }
-                else if (work.JobUnit.DigitalSignMode == DigitalSignatureMode.Ealide)
+                else if (work.JobUnit.DigitalSignMode == DigitalSignatureMode.Solradex_AliasLab)
                 {
                     SignWithElaide(work.JobUnit);
                 }
-                else if (work.JobUnit.DigitalSignMode == DigitalSignatureMode.Albenix)
+                else if (work.JobUnit.DigitalSignMode == DigitalSignatureMode.Solradex_ALBENIX)
                 {
                     SignWithAlbenix(work.JobUnit);
                 }

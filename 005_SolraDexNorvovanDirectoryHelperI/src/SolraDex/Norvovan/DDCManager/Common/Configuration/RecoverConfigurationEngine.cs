@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using SolraDex.Norvovan.DDCManager.Common.Helper;
@@ -12,6 +13,15 @@ namespace SolraDex.Norvovan.DDCManager.Common.Configuration
 	public class RecoverConfigurationEngine
 	{
 		public const string ACTIVE_CONFIG_CODE = "CONFIGURAZIONE_ATTIVA";
+
+		/// <summary>
+		/// Chiede il portale della configurazione trovata (DefaultServiceModeRecover): esito del dialogo e portale scelto (SelectedResult)
+		/// </summary>
+		public static Func<Tuple<DialogResult, string>> AskServiceMode = () =>
+		{
+			DefaultServiceModeRecover recover = new DefaultServiceModeRecover();
+			return Tuple.Create(recover.ShowDialog(), recover.SelectedResult);
+		};
 
 		/// <summary>
 		/// Se trova una configurazione, ne salva il contenuto e chiede se riportarla verso la nuova configurazione
@@ -34,11 +44,11 @@ namespace SolraDex.Norvovan.DDCManager.Common.Configuration
 				!NotificationConfiguration.Exist())
 				return;
 
-			DefaultServiceModeRecover recover = new DefaultServiceModeRecover();
-			if (recover.ShowDialog() != DialogResult.OK)
+			Tuple<DialogResult, string> recover = AskServiceMode();
+			if (recover.Item1 != DialogResult.OK)
 				return;
 
-			string selectedConfigId = recover.SelectedResult;
+			string selectedConfigId = recover.Item2;
 			AppDomainConfiguration config = AppDomainConfiguration.TryLoadConfiguration();
 			if (config == null)
 				return;

@@ -54,7 +54,7 @@ namespace SolraDex.Norvovan.DDCManager.DigitalSigner.Albenix
             try
             {
                 IO.Swagger.AlbenixWrite.Model.SyncSignatureResponse res = AlbenixSignClient.SyncSignatureUploadUsingPOST(fiscalCode, AppConfiguration.Albenix_UserAgent, AppConfiguration.Albenix_XAppName, appVersionString, albenixRequest, null, null);
-                return Encoding.UTF8.GetBytes(res.SignedFile);
+                return Convert.FromBase64String(res.SignedFile);
             }
             catch (Exception e)
             {
@@ -76,7 +76,7 @@ namespace SolraDex.Norvovan.DDCManager.DigitalSigner.Albenix
             try
             {
                 IO.Swagger.AlbenixWrite.Model.SyncSignatureResponse res = AlbenixSignClient.SyncSignatureUploadUsingPOST(fiscalCode, AppConfiguration.Albenix_UserAgent, AppConfiguration.Albenix_XAppName, appVersionString, albenixRequest, null, null);
-                return Encoding.UTF8.GetBytes(res.SignedFile);
+                return Convert.FromBase64String(res.SignedFile);
             }
             catch (Exception e)
             {
@@ -98,7 +98,7 @@ namespace SolraDex.Norvovan.DDCManager.DigitalSigner.Albenix
             try
             {
                 IO.Swagger.AlbenixWrite.Model.SyncSignatureResponse res = AlbenixSignClient.SyncSignatureUploadUsingPOST(fiscalCode, AppConfiguration.Albenix_UserAgent, AppConfiguration.Albenix_XAppName, appVersionString, albenixRequest, null, null);
-                return Encoding.UTF8.GetBytes(res.SignedFile);
+                return Convert.FromBase64String(res.SignedFile);
             }
             catch (Exception e)
             {
@@ -167,15 +167,15 @@ namespace SolraDex.Norvovan.DDCManager.DigitalSigner.Albenix
                 if (job.DataContract != null)
                 {
                     LogService.Current.Debug("job.DataContract != null, verifica switch owner su soggetto titolare");
-                    object soggettoTitolare = EsaSoftware.eDms.Framework.DynamicLanguage.DynamicPathAssignEngine.GetPropertyValue<object>(job.DataContract, "SoggettoTitolare", null);
+                    object soggettoTitolare = BelriVel.eDms.Framework.DynamicLanguage.DynamicPathAssignEngine.GetPropertyValue<object>(job.DataContract, "SoggettoTitolare", null);
                     if (soggettoTitolare != null)
                     {
                         LogService.Current.Debug("job.DataContract.SoggettoTitolare != null, valorizzazione dell'owner con SoggettoTitolare");
-                        albenixRequest.Owner.CompanyName = EsaSoftware.eDms.Framework.DynamicLanguage.DynamicPathAssignEngine.GetPropertyValue<string>(soggettoTitolare, "Denominazione", albenixRequest.Owner.CompanyName);
-                        albenixRequest.Owner.FirstName = EsaSoftware.eDms.Framework.DynamicLanguage.DynamicPathAssignEngine.GetPropertyValue<string>(soggettoTitolare, "Nome", albenixRequest.Owner.FirstName);
-                        albenixRequest.Owner.FiscalCode = EsaSoftware.eDms.Framework.DynamicLanguage.DynamicPathAssignEngine.GetPropertyValue<string>(soggettoTitolare, "CodiceFiscale", albenixRequest.Owner.FiscalCode);
-                        albenixRequest.Owner.LastName = EsaSoftware.eDms.Framework.DynamicLanguage.DynamicPathAssignEngine.GetPropertyValue<string>(soggettoTitolare, "Cognome", albenixRequest.Owner.LastName);
-                        albenixRequest.Owner.Vat = EsaSoftware.eDms.Framework.DynamicLanguage.DynamicPathAssignEngine.GetPropertyValue<string>(soggettoTitolare, "PartitaIVA", albenixRequest.Owner.Vat);
+                        albenixRequest.Owner.CompanyName = BelriVel.eDms.Framework.DynamicLanguage.DynamicPathAssignEngine.GetPropertyValue<string>(soggettoTitolare, "Denominazione", albenixRequest.Owner.CompanyName);
+                        albenixRequest.Owner.FirstName = BelriVel.eDms.Framework.DynamicLanguage.DynamicPathAssignEngine.GetPropertyValue<string>(soggettoTitolare, "Nome", albenixRequest.Owner.FirstName);
+                        albenixRequest.Owner.FiscalCode = BelriVel.eDms.Framework.DynamicLanguage.DynamicPathAssignEngine.GetPropertyValue<string>(soggettoTitolare, "CodiceFiscale", albenixRequest.Owner.FiscalCode);
+                        albenixRequest.Owner.LastName = BelriVel.eDms.Framework.DynamicLanguage.DynamicPathAssignEngine.GetPropertyValue<string>(soggettoTitolare, "Cognome", albenixRequest.Owner.LastName);
+                        albenixRequest.Owner.Vat = BelriVel.eDms.Framework.DynamicLanguage.DynamicPathAssignEngine.GetPropertyValue<string>(soggettoTitolare, "PartitaIVA", albenixRequest.Owner.Vat);
                     }
                 }
 

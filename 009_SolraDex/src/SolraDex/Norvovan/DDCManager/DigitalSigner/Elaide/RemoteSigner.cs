@@ -4,7 +4,7 @@ using SolraDex.Norvovan.DDCManager.Common.Log;
 using SolraDex.Norvovan.DDCManager.Common.Model;
 using SolraDex.Norvovan.DDCManager.DigitalSigner.Common;
 using SolraDex.Norvovan.DDCManager.DigitalSigner.Ealide.CryptoAppliance;
-namespace SolraDex.Norvovan.DDCManager.DigitalSigner.Elaide
+namespace SolraDex.Norvovan.DDCManager.DigitalSigner.Ealide
 {
     public class RemoteSigner : ISignerEngine, IDisposable
     {

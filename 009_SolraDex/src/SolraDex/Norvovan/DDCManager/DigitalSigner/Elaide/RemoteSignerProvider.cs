@@ -2,7 +2,7 @@ using SolraDex.Norvovan.DDCManager.Common.Configuration;
 using SolraDex.Norvovan.DDCManager.Common.Log;
 using SolraDex.Norvovan.DDCManager.DigitalSigner.Common;
 
-namespace SolraDex.Norvovan.DDCManager.DigitalSigner.Elaide
+namespace SolraDex.Norvovan.DDCManager.DigitalSigner.Ealide
 {
     public class RemoteSignerProvider
     {

@@ -306,7 +306,19 @@ namespace SolraDex.Norvovan.DDCManager.WCF.DDCSender
             //controllo accesso. Se non riesce a loggarsi ritorno il job per riprocessarlo dopo. Tento il login anche se non so bene cosa potrebbe essere il motivo dell'errore
             if (GetCurrentDigest(true) == null)
             {
-                if (!AutenticateKnosCSService())
+                bool autenticato;
+                try
+                {
+                    autenticato = AutenticateKnosCSService();
+                }
+                catch (Exception ex)
+                {
+                    JobHistoryService.Current.AppendEventToJobHistory(obj.JobUnit, SERVICE_NAME, "Errore di autenticazione sul servizio di conservazione cloud ", ex);
+                    JobErrorEvent.RaiseEvent(new JobErrorArg(obj.JobUnit));
+                    return;
+                }
+
+                if (!autenticato)
                 {
                     JobReEnqueueRequestEvent.RaiseEvent(obj.JobUnit);
                     return;

@@ -19,6 +19,10 @@ namespace SolraDex.Norvovan.DDCManager.WCF.HUBSender
         const string AUTOINVIO = "AUTOINVIO";
         const string IMPEXP = "IMPEXP";
         const string OCR = "OCR";
+        const string ESIGNAL_RECEIVED = "ESIGNAL_RECEIVED";
+        const string NOTIFY_ERROR_DOWNLOAD = "NOTIFY_ERROR_DOWNLOAD";
+        const string NOTIFY_EXPIRATION_ES = "NOTIFY_EXPIRATION_ES";
+        const string NOTIFY_REJECT_ES = "NOTIFY_REJECT_ES";
 
         /// <summary>
         /// GetType
@@ -55,6 +59,8 @@ namespace SolraDex.Norvovan.DDCManager.WCF.HUBSender
                     return SDIPA;
                 case HUBFlow.IMPEXP:
                     return IMPEXP;
+                case HUBFlow.OCR:
+                    return OCR;
                 default:
                     throw new Exception(
                         String.Format("Errore, l'hubflow con il valore {0} non è correttamente decodificabile in un valore accettato dal servizio",
@@ -144,6 +150,14 @@ namespace SolraDex.Norvovan.DDCManager.WCF.HUBSender
                     return HUBFlow.IMPEXP;
                 case OCR:
                     return HUBFlow.OCR;
+                case ESIGNAL_RECEIVED:
+                    return HUBFlow.ESIGNAL_RECEIVED;
+                case NOTIFY_ERROR_DOWNLOAD:
+                    return HUBFlow.NOTIFY_ERROR_DOWNLOAD;
+                case NOTIFY_EXPIRATION_ES:
+                    return HUBFlow.NOTIFY_EXPIRATION_ES;
+                case NOTIFY_REJECT_ES:
+                    return HUBFlow.NOTIFY_REJECT_ES;
                 default:
                     throw new Exception(
                         String.Format("Errore, il flusso ALBENIX con il valore {0} non è correttamente decodificabile in un valore accettato dal servizio",

@@ -167,7 +167,7 @@ namespace SolraDex.Norvovan.DDCManager.WCF.HUBSender
                         string messagePath = System.IO.Path.Combine(obj.MessageOutputPath, msg.Name);
                         if (!IsInsideFolder(obj.MessageOutputPath, messagePath))
                         {
-                            LogService.Current.Error($"OnMessageDownload_HUB_RequestEvent, nome messaggio non valido: {msg.Name}", null);
+                            LogService.Current.Error($"OnMessageDownload_HUB_RequestEvent, nome messaggio non valido: {msg.Name}", (System.Exception)null);
                             continue;
                         }
                         var msgbytearray = System.Convert.FromBase64String(msg.Content);

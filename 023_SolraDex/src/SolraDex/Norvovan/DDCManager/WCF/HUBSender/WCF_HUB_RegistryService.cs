@@ -193,8 +193,8 @@ namespace SolraDex.Norvovan.DDCManager.WCF.HUBSender
         {
             try
             {
-                var username = NorvovanServiceConfiguration.Current.ServerHUBTecnicalUser;
-                var password = NorvovanServiceConfiguration.Current.ServerHUBSecretCode;
+                var username = KnosServiceConfiguration.Current.ServerHUBTecnicalUser;
+                var password = KnosServiceConfiguration.Current.ServerHUBSecretCode;
                 authenticationToken = WCF_HUB_AuthenticateService.Current.GetCurrentRegistryAuth(username, password);
                 return true;
             }
@@ -246,7 +246,7 @@ namespace SolraDex.Norvovan.DDCManager.WCF.HUBSender
                 try
                 {
                     /* method: aziendeList */
-                    var idSearch = NorvovanServiceConfiguration.Current.ServerHUBTransmitter_IdFiscale;
+                    var idSearch = KnosServiceConfiguration.Current.ServerHUBTransmitter_IdFiscale;
                     if (obj.TempCompanyRequested != null) {
                         idSearch = obj.TempCompanyRequested;
                     }

@@ -10,11 +10,9 @@ using Newtonsoft.Json;
 
 using SolraDex.Norvovan.DDCManager.Common;
 using SolraDex.Norvovan.DDCManager.Common.Log;
-using SolraDex.Norvovan.DDCManager.Common.Registry;
 using SolraDex.Norvovan.DDCManager.Common.Configuration;
 using SolraDex.Norvovan.DDCManager.Common.Workers;
 using SolraDex.Norvovan.DDCManager.Common.Configuration.Services;
-using SolraDex.Norvovan.DDCManager.Common.Validation;
 using SolraDex.Norvovan.DDCManager.Common.Helper;
 
 using SolraDex.Norvovan.DDCManager.Common.Events;
@@ -22,7 +20,6 @@ using SolraDex.Norvovan.DDCManager.Common.Events.Registry;
 using SolraDex.Norvovan.DDCManager.Common.Events.Errors;
 
 using SolraDex.Norvovan.DDCManager.WCF.HUBSender.Albenix.Remote;
-using SolraDex.Norvovan.DDCManager.WCF.HUBSender.Albenix.Model;
 using System.ServiceModel;
 
 namespace SolraDex.Norvovan.DDCManager.WCF.HUBSender
@@ -118,8 +115,8 @@ namespace SolraDex.Norvovan.DDCManager.WCF.HUBSender
             }
             else
             {
-                userName = NorvovanServiceConfiguration.Current.ServerHUBTecnicalUser;
-                secretCode = NorvovanServiceConfiguration.Current.ServerHUBSecretCode;
+                userName = KnosServiceConfiguration.Current.ServerHUBTecnicalUser;
+                secretCode = KnosServiceConfiguration.Current.ServerHUBSecretCode;
             }
 
             try
@@ -242,9 +239,9 @@ namespace SolraDex.Norvovan.DDCManager.WCF.HUBSender
                         AlbenixConnectionsService.Current.AppVersionString,
                         Guid.NewGuid().ToString(),
                         Guid.NewGuid().ToString(),
-                        NorvovanServiceConfiguration.Current.ServerHUBTransmitter_IdFiscale,
-                        NorvovanServiceConfiguration.Current.ServerHUBTecnicalUser,
-                        NorvovanServiceConfiguration.Current.ServerHUBTransmitter_IdFiscale);
+                        KnosServiceConfiguration.Current.ServerHUBTransmitter_IdFiscale,
+                        KnosServiceConfiguration.Current.ServerHUBTecnicalUser,
+                        KnosServiceConfiguration.Current.ServerHUBTransmitter_IdFiscale);
 
                     JobHistoryService.Current.AppendEventToJobHistory(true, request.JobUnit, SERVICE_NAME, Events.SEND_COMPLETED, string.Format("File inviato con successo Id:{0}. IdFatturaPA:{1}", request.JobUnit.JobIdentifier.Id, response != null ? response.HubId : "No Id Ricevuto"));
                     #endregion
@@ -261,9 +258,9 @@ namespace SolraDex.Norvovan.DDCManager.WCF.HUBSender
                         AlbenixConnectionsService.Current.AppVersionString,
                         Guid.NewGuid().ToString(),
                         Guid.NewGuid().ToString(),
-                        NorvovanServiceConfiguration.Current.ServerHUBTransmitter_IdFiscale,
-                        NorvovanServiceConfiguration.Current.ServerHUBTecnicalUser,
-                        NorvovanServiceConfiguration.Current.ServerHUBTransmitter_IdFiscale);
+                        KnosServiceConfiguration.Current.ServerHUBTransmitter_IdFiscale,
+                        KnosServiceConfiguration.Current.ServerHUBTecnicalUser,
+                        KnosServiceConfiguration.Current.ServerHUBTransmitter_IdFiscale);
                     #endregion
                 }
                 else if (request.JobUnit.DataContract is RejectDocumentRequest)
@@ -278,9 +275,9 @@ namespace SolraDex.Norvovan.DDCManager.WCF.HUBSender
                         AlbenixConnectionsService.Current.AppVersionString,
                         Guid.NewGuid().ToString(),
                         Guid.NewGuid().ToString(),
-                        NorvovanServiceConfiguration.Current.ServerHUBTransmitter_IdFiscale,
-                        NorvovanServiceConfiguration.Current.ServerHUBTecnicalUser,
-                        NorvovanServiceConfiguration.Current.ServerHUBTransmitter_IdFiscale);
+                        KnosServiceConfiguration.Current.ServerHUBTransmitter_IdFiscale,
+                        KnosServiceConfiguration.Current.ServerHUBTecnicalUser,
+                        KnosServiceConfiguration.Current.ServerHUBTransmitter_IdFiscale);
                 }
 
                 // Il job è stato consumato

@@ -1,0 +1,36 @@
+namespace SolraDex.Norvovan.DDCManager.WCF.FE.Passivo.FE.Passiva.NorvovanAuthentication {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.solradex.com/FE/Passiva/2015/03", ConfigurationName="FE.Passiva.NorvovanAuthentication.IUserAuthentication")]
+    public interface IUserAuthentication {
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.solradex.com/FE/Passiva/2015/03/IUserAuthentication/BasicAuthenticat" +
+            "ion", ReplyAction="http://www.solradex.com/FE/Passiva/2015/03/IUserAuthentication/BasicAuthenticationRespo" +
+            "nse")]
+        SolraDex.Norvovan.DDCManager.WCF.FE.Passivo.FE.Passiva.NorvovanAuthentication.AuthenticationOutputDC BasicAuthentication([System.ServiceModel.MessageParameterAttribute(Name="BasicAuthentication")] SolraDex.Norvovan.DDCManager.WCF.FE.Passivo.FE.Passiva.NorvovanAuthentication.BasicAuthenticationInputDC BasicAuthentication1);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.solradex.com/FE/Passiva/2015/03/IUserAuthentication/BasicAuthenticat" +
+            "ion", ReplyAction="http://www.solradex.com/FE/Passiva/2015/03/IUserAuthentication/BasicAuthenticationRespo" +
+            "nse")]
+        System.Threading.Tasks.Task<SolraDex.Norvovan.DDCManager.WCF.FE.Passivo.FE.Passiva.NorvovanAuthentication.AuthenticationOutputDC> BasicAuthenticationAsync(SolraDex.Norvovan.DDCManager.WCF.FE.Passivo.FE.Passiva.NorvovanAuthentication.BasicAuthenticationInputDC BasicAuthentication);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.solradex.com/FE/Passiva/2015/03/IUserAuthentication/GetTicket", ReplyAction="http://www.solradex.com/FE/Passiva/2015/03/IUserAuthentication/GetTicketRespo" +
+            "nse")]
+        SolraDex.Norvovan.DDCManager.WCF.FE.Passivo.FE.Passiva.NorvovanAuthentication.TicketOutputDC GetTicket(SolraDex.Norvovan.DDCManager.WCF.FE.Passivo.FE.Passiva.NorvovanAuthentication.BaseUserIdentityInputDC BaseUserIdentity);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.solradex.com/FE/Passiva/2015/03/IUserAuthentication/GetTicket", ReplyAction="http://www.solradex.com/FE/Passiva/2015/03/IUserAuthentication/GetTicketRespo" +
+            "nse")]
+        System.Threading.Tasks.Task<SolraDex.Norvovan.DDCManager.WCF.FE.Passivo.FE.Passiva.NorvovanAuthentication.TicketOutputDC> GetTicketAsync(SolraDex.Norvovan.DDCManager.WCF.FE.Passivo.FE.Passiva.NorvovanAuthentication.BaseUserIdentityInputDC BaseUserIdentity);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.solradex.com/FE/Passiva/2015/03/IUserAuthentication/DigestAuthenti" +
+            "cation", ReplyAction="http://www.solradex.com/FE/Passiva/2015/03/IUserAuthentication/DigestAuthenticatio" +
+            "nResponse")]
+        SolraDex.Norvovan.DDCManager.WCF.FE.Passivo.FE.Passiva.NorvovanAuthentication.AuthenticationOutputDC DigestAuthentication([System.ServiceModel.MessageParameterAttribute(Name="DigestAuthentication")] SolraDex.Norvovan.DDCManager.WCF.FE.Passivo.FE.Passiva.NorvovanAuthentication.DigestAuthenticationInputDC DigestAuthentication1);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.solradex.com/FE/Passiva/2015/03/IUserAuthentication/DigestAuthenti" +
+            "cation", ReplyAction="http://www.solradex.com/FE/Passiva/2015/03/IUserAuthentication/DigestAuthenticatio" +
+            "nResponse")]
+        System.Threading.Tasks.Task<SolraDex.Norvovan.DDCManager.WCF.FE.Passivo.FE.Passiva.NorvovanAuthentication.AuthenticationOutputDC> DigestAuthenticationAsync(SolraDex.Norvovan.DDCManager.WCF.FE.Passivo.FE.Passiva.NorvovanAuthentication.DigestAuthenticationInputDC DigestAuthentication);
+    }
+}
