@@ -28,7 +28,7 @@ using SolraDex.DDCManager.KnosApiAnalizer;
 using SolraDex.Norvovan.DDCManager.DataDecoder;
 using SolraDex.Norvovan.DDCManager.KnownSchemas;
 using SolraDex.Norvovan.HUBDDCCreator;
-// joins with part 018: using SolraDex.Norvovan.DDCManager.NonFepa.DDCCreator;
+// no part holds this namespace: using SolraDex.Norvovan.DDCManager.NonFepa.DDCCreator;
 using SolraDex.Norvovan.DDCManager.WCF.HUBSender;
 
 namespace SolraDex.Norvovan.DDCManager

@@ -139,7 +139,7 @@ namespace SolraDex.Norvovan.DDCManager.DataDecoder
                     var groupDataBeforeUpdate = dataDecoders.GetDataGroup(obj.DataDecoderConfig.GroupId);
                     foreach (var storedData in groupDataBeforeUpdate.DecodeDataDetails.ToList())
                     {
-                        if (!obj.DataDecoderConfig.DecoderDataList.Any(ddl => ddl.DecodingKey.Equals(storedData.DecodeKey)))
+                        if (!obj.DataDecoderConfig.DecoderDataList.Any(ddl => ddl.DecodingKey.Equals(storedData.DecodeKey, StringComparison.InvariantCultureIgnoreCase)))
                         {
                             dataDecoders.DeleteData(obj.DataDecoderConfig.GroupId, storedData.DecodeKey);
                         }

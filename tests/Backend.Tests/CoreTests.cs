@@ -155,7 +155,7 @@ namespace Backend.Tests
                 string marker = "avviso di prova " + Guid.NewGuid();
                 LogService.Current.Warn(marker);
                 Assert.Contains(marker, ReadShared(LogFile));
-                Assert.Contains(LogService.Current.GetInMemoryLogReport(null, null).LoggedItems, i => i.Message.Contains(marker));
+                Assert.Contains(LogService.Current.GetInMemoryLogReport(null, DateTime.Now.AddMinutes(1)).LoggedItems, i => i.Message.Contains(marker));
 
                 LogService.Current.SetLogLevel(LogLevel.Error);
                 Assert.Equal(LogLevel.Error, LogService.Current.GetLogLevel());

@@ -85,7 +85,8 @@ namespace Backend.Tests
                 {
                     var service = Connect();
                     Assert.True(File.Exists(Path.Combine(ConfigRoot.Root, "_LOG", "SolraDex.Knos.AppDomainEngineManager.log")));
-                    Assert.Equal(AppDomainStatusReport.AVVIATO, service.GetAppDomainStatus("UFFICIO_A").Message);
+                    // the service opens before the configured offices start
+                    Assert.True(WaitFor(() => service.GetAppDomainStatus("UFFICIO_A").Message == AppDomainStatusReport.AVVIATO));
                     Assert.True(WaitFor(() => File.Exists(OfficeLog("UFFICIO_A"))));
                     Assert.True(File.Exists(Path.Combine(ConfigRoot.Root, "UFFICIO_A", "KNOS_SERVICE_REFERENCE_CONFIGURATION.xml")));
 

@@ -133,6 +133,7 @@ namespace Backend.Tests
                     Assert.Equal(new[] { OfficeA + " autostart", OfficeB }, screens.LoadOffices());
 
                     // open the office's panel: started with that office's arguments, the list told
+                    if (File.Exists(panel)) File.Move(panel, panel + ".real");
                     File.WriteAllText(panel, "#!/bin/sh\nprintf '%s\\n' \"$@\" > '" + panelArgs + "'\n");
                     Process.Start("chmod", "+x \"" + panel + "\"").WaitForExit();
                     Assert.Equal(1, screens.OpenPanel(OfficeA));
@@ -148,6 +149,7 @@ namespace Backend.Tests
                 {
                     if (!host.HasExited) HostTests.StopHost(host);
                     File.Delete(panel);
+                    if (File.Exists(panel + ".real")) File.Move(panel + ".real", panel);
                     File.Delete(panelArgs);
                 }
             }
