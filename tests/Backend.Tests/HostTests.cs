@@ -84,9 +84,11 @@ namespace Backend.Tests
                 try
                 {
                     var service = Connect();
-                    Assert.True(File.Exists(Path.Combine(ConfigRoot.Root, "_LOG", "SolraDex.Knos.AppDomainEngineManager.log")));
-                    // the service opens before the configured offices start
-                    Assert.True(WaitFor(() => service.GetAppDomainStatus("UFFICIO_A").Message == AppDomainStatusReport.AVVIATO));
+                    Assert.True(File.Exists(Path.Combine(ConfigRoot.Root, "_LOG", "SolraDex.Knos.AppDomainEngineManager.log")),
+                        "host exited: " + host.HasExited + ", log folder: " + string.Join(", ", Directory.GetFiles(Path.Combine(ConfigRoot.Root, "_LOG"))));
+                    // the service opens before the configured offices start: ask again until the office is up
+                    Assert.True(WaitFor(() => { try { return Connect().GetAppDomainStatus("UFFICIO_A").Message == AppDomainStatusReport.AVVIATO; } catch (CommunicationException) { return false; } }));
+                    service = Connect();
                     Assert.True(WaitFor(() => File.Exists(OfficeLog("UFFICIO_A"))));
                     Assert.True(File.Exists(Path.Combine(ConfigRoot.Root, "UFFICIO_A", "KNOS_SERVICE_REFERENCE_CONFIGURATION.xml")));
 

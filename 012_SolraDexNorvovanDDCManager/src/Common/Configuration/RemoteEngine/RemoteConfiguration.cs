@@ -98,6 +98,12 @@ namespace SolraDex.Norvovan.DDCManager.Common.Configuration.RemoteEngine
             return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
         }
 
+        // Not to string: otherwise Json.NET reads Ver only from text and refuses the object form.
+        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+        {
+            return destinationType != typeof(string) && base.CanConvertTo(context, destinationType);
+        }
+
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
         {
             var text = value as string;
