@@ -19,6 +19,7 @@ using SolraDex.Norvovan.DDCManager.Common.Model;
 using SolraDex.Norvovan.DDCManager.DirectoryAnalizer;
 using SolraDex.Norvovan.DDCManager.KnownSchemas;
 using Stubs.EInvoice;
+using Servers.Signers;
 using Xunit;
 
 namespace Backend.Tests
@@ -256,35 +257,12 @@ namespace Backend.Tests
         static string AttivoFolder(string status) { return Path.Combine(EInvoiceStandIn.AttivoSync.DirectoryPath, status); }
         static string PassivoFolder(string status) { return Path.Combine(EInvoiceStandIn.PassivoSync.DirectoryPath, status); }
 
-        static X509Certificate2 TestCertificate()
-        {
-            var rsa = new RSACryptoServiceProvider(2048);
-            var builder = new Mono.Security.X509.X509CertificateBuilder(3)
-            {
-                SerialNumber = new byte[] { 5, 5, 5, 5 }, IssuerName = "CN=Cedente di prova", SubjectName = "CN=Cedente di prova",
-                NotBefore = DateTime.Now.AddDays(-1), NotAfter = DateTime.Now.AddDays(1), SubjectPublicKey = rsa, Hash = "SHA256"
-            };
-            var p12 = new Mono.Security.X509.PKCS12 { Password = "prova" };
-            p12.AddCertificate(new Mono.Security.X509.X509Certificate(builder.Sign(rsa)));
-            p12.AddPkcs8ShroudedKeyBag(rsa);
-            return new X509Certificate2(p12.GetBytes(), "prova", X509KeyStorageFlags.Exportable);
-        }
-
-        /// <summary>CMS (p7m) signed with a new test certificate; Mono now and then loads a PKCS#12 key without its CRT: a new one is made then.</summary>
+        /// <summary>CMS (p7m) signed with a new test certificate</summary>
         static byte[] Sign(byte[] content)
         {
-            for (int i = 0; ; i++)
-            {
-                try
-                {
-                    var cms = new SignedCms(new ContentInfo(content), false);
-                    cms.ComputeSignature(new CmsSigner(TestCertificate()));
-                    return cms.Encode();
-                }
-                catch (CryptographicException) when (i < 5)
-                {
-                }
-            }
+            var cms = new SignedCms(new ContentInfo(content), false);
+            cms.ComputeSignature(new CmsSigner(SigningCertificate.Create("Cedente di prova")));
+            return cms.Encode();
         }
 
         /// <summary>Puts a file into the intermediary's incoming folder in one step (written aside, then moved in), as a delivery would.</summary>

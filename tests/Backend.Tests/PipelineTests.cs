@@ -23,6 +23,7 @@ using SolraDex.Norvovan.DDCManager.Common.Monitor;
 using SolraDex.Norvovan.DDCManager.DirectoryAnalizer;
 using SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine;
 using Stubs.Smtp;
+using Servers.Signers;
 using Xunit;
 
 namespace Backend.Tests
@@ -120,24 +121,10 @@ namespace Backend.Tests
             public void Dispose() { EventHelper.UnSubScribeEvent<TEvent, TArg>(handler); }
         }
 
-        static X509Certificate2 TestCertificate()
-        {
-            var rsa = new RSACryptoServiceProvider(2048);
-            var builder = new Mono.Security.X509.X509CertificateBuilder(3)
-            {
-                SerialNumber = new byte[] { 1, 2, 3, 4 }, IssuerName = "CN=Firmatario di prova", SubjectName = "CN=Firmatario di prova",
-                NotBefore = DateTime.Now.AddDays(-1), NotAfter = DateTime.Now.AddDays(1), SubjectPublicKey = rsa, Hash = "SHA256"
-            };
-            var p12 = new Mono.Security.X509.PKCS12 { Password = "prova" };
-            p12.AddCertificate(new Mono.Security.X509.X509Certificate(builder.Sign(rsa)));
-            p12.AddPkcs8ShroudedKeyBag(rsa);
-            return new X509Certificate2(p12.GetBytes(), "prova", X509KeyStorageFlags.Exportable);
-        }
-
         static byte[] Sign(string content)
         {
             var cms = new SignedCms(new ContentInfo(Encoding.UTF8.GetBytes(content)), false);
-            cms.ComputeSignature(new CmsSigner(TestCertificate()));
+            cms.ComputeSignature(new CmsSigner(SigningCertificate.Create("Firmatario di prova")));
             return cms.Encode();
         }
 

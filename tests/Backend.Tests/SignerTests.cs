@@ -5,7 +5,6 @@ using System.Net;
 using System.ServiceModel;
 using System.Linq;
 using System.Security.Cryptography.Pkcs;
-using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using PKNETLib;
 using Servers.Signers;
@@ -119,30 +118,8 @@ namespace Backend.Tests
         private string PfxFile(string subject)
         {
             string path = Path.Combine(workDir, subject + ".pfx");
-            File.WriteAllBytes(path, SigningPfx(subject));
+            File.WriteAllBytes(path, SigningCertificate.CreatePfx(subject, ""));
             return path;
-        }
-
-        /// <summary>Mono now and then loads a made PKCS#12 key without its CRT (or not at all), so that certificate cannot sign: a new one is made then.</summary>
-        private static byte[] SigningPfx(string subject)
-        {
-            while (true)
-            {
-                byte[] pfx = SigningCertificate.CreatePfx(subject, "");
-                try
-                {
-                    new SignedCms(new ContentInfo(new byte[] { 1 })).ComputeSignature(new CmsSigner(new X509Certificate2(pfx, "", X509KeyStorageFlags.Exportable)));
-                    return pfx;
-                }
-                catch (System.Security.Cryptography.CryptographicException)
-                {
-                }
-            }
-        }
-
-        private static X509Certificate2 Certificate(string subject)
-        {
-            return new X509Certificate2(SigningPfx(subject), "", X509KeyStorageFlags.Exportable);
         }
 
         private static DigitalSignServiceConfiguration EalideSettings(CryptoApplianceServer server, string pin)
@@ -160,7 +137,7 @@ namespace Backend.Tests
 
         private static CryptoApplianceServer EalideServer()
         {
-            return new CryptoApplianceServer(EalidePort, "appliance-user", "appliance-pwd", "signer01", "12345678", Certificate("Ealide test signer"));
+            return new CryptoApplianceServer(EalidePort, "appliance-user", "appliance-pwd", "signer01", "12345678", SigningCertificate.Create("Ealide test signer"));
         }
 
         private static DigitalSignServiceConfiguration NamirialSettings(NamirialSignServer server, string password)
@@ -218,7 +195,7 @@ namespace Backend.Tests
         [Fact]
         public void Namirial_signs_attachment_cades_and_pdf_pades()
         {
-            using (var server = new NamirialSignServer(NamirialPort, "namirial-user", "namirial-pwd", Certificate("Namirial test signer")))
+            using (var server = new NamirialSignServer(NamirialPort, "namirial-user", "namirial-pwd", SigningCertificate.Create("Namirial test signer")))
             {
                 var job = JobFor(NamirialSettings(server, "namirial-pwd"), "fattura.xml", Invoice);
                 Assert.False(Sign(job).IsInError);
@@ -243,7 +220,7 @@ namespace Backend.Tests
             var knos = KnosServiceConfiguration.Current;
             string oldUser = knos.ServerHUBTecnicalUser, oldSecret = knos.ServerHUBSecretCode;
             using (var hub = new HubServer(store, HubPort))
-            using (var server = new AlbenixSignatureServer(AlbenixPort, authorization => HubAccepts(hub, authorization), "2468", Certificate("Albenix test signer")))
+            using (var server = new AlbenixSignatureServer(AlbenixPort, authorization => HubAccepts(hub, authorization), "2468", SigningCertificate.Create("Albenix test signer")))
             {
                 try
                 {
@@ -317,7 +294,7 @@ namespace Backend.Tests
         public void A_wrong_credential_ends_the_job_in_error_and_leaves_the_attachment_as_it_was()
         {
             using (var ealide = EalideServer())
-            using (var namirial = new NamirialSignServer(NamirialPort, "namirial-user", "namirial-pwd", Certificate("Namirial test signer")))
+            using (var namirial = new NamirialSignServer(NamirialPort, "namirial-user", "namirial-pwd", SigningCertificate.Create("Namirial test signer")))
             {
                 foreach (var settings in new[] {
                     EalideSettings(ealide, "00000000"),
@@ -341,7 +318,7 @@ namespace Backend.Tests
         public void Settings_test_over_wcf_answers_ok_for_good_settings_and_the_engine_message_for_bad_ones()
         {
             using (var ealide = EalideServer())
-            using (var namirial = new NamirialSignServer(NamirialPort, "namirial-user", "namirial-pwd", Certificate("Namirial test signer")))
+            using (var namirial = new NamirialSignServer(NamirialPort, "namirial-user", "namirial-pwd", SigningCertificate.Create("Namirial test signer")))
             {
                 // the office panel's signature screen: ManagerService.TestDigitalSignatureConfiguration over basic HTTP
                 var binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, SendTimeout = TimeSpan.FromMinutes(2) };
@@ -386,7 +363,7 @@ namespace Backend.Tests
         public void Each_mode_uses_its_own_engine_and_no_mode_signs_nothing()
         {
             using (var ealide = EalideServer())
-            using (var namirial = new NamirialSignServer(NamirialPort, "namirial-user", "namirial-pwd", Certificate("Namirial test signer")))
+            using (var namirial = new NamirialSignServer(NamirialPort, "namirial-user", "namirial-pwd", SigningCertificate.Create("Namirial test signer")))
             {
                 var ealideJob = JobFor(EalideSettings(ealide, "12345678"), "fattura.xml", Invoice);
                 Assert.False(Sign(ealideJob).IsInError);
