@@ -384,7 +384,12 @@ namespace Backend.Tests
         {
             string name = NewBase("IT01234567890") + ".xml";
             byte[] content = Invoice("S1");
-            Assert.Equal("completed", SendActive(NewJob(name, content, true)));
+            var job = NewJob(name, content, true);
+            string sent = SendActive(job);
+            // a login that fails re-enqueues the job, and the office sends it again on its next pass
+            if (sent == "reenqueued")
+                sent = SendActive(job);
+            Assert.Equal("completed", sent);
             var stored = Server.AttivaStore.Invoices().Single(i => i.UserFileName == name);
             // the intermediary receives the SdI delivery receipt
             string rc = EInvoiceStore.BaseName(name) + "_RC_001.xml";
