@@ -26,10 +26,6 @@ namespace Backend.Tests
     /// run in an AppDomain of its own that reads the panel's .config (the client endpoints), against the office of
     /// OfficeFixture; then the rules those screens rest on. The panel assembly is referenced as "panel": its model
     /// classes have the same names as the service's.
-    /// The XML to DMS and XML file to preservation mapping editors (and FileXmlToCCTConfigurationBiz.PreValidateConfig)
-    /// are not run here: their mapping classes (ImportXmlToDbMappingConfig, XMLToCCTMappingConfig) hold a WPF Brush
-    /// field (ItemViewBackColor) and Mono, which has no PresentationCore, cannot load them; their ManagerService side is
-    /// in ManagerServiceTests.
     /// </summary>
     [Collection("machine")]
     public class ControlPanelTests : IDisposable
@@ -230,6 +226,43 @@ namespace Backend.Tests
                 return read.MappedPubbTypes.Select(m => m.Id + ":" + m.IsToExport + ":" + string.Join(",", m.CopyFieldPattern.Select(f => f.GetType().Name + "=" + f.Destination.ColumnName))).ToArray();
             }
 
+            /// <summary>
+            /// XML to DMS (J14) and XML file to preservation (J16) mapping lists: "Nuova" then "Salva" (the office tests each
+            /// mapping first), a new load shows it; "Elimina" saves the list without it. Returns what each step read.
+            /// </summary>
+            public string[] AddAndRemoveXmlMappings(string id)
+            {
+                var dms = new PanelBiz.ImportXmlToDbConfigurationBiz();
+                dms.LoadConfiguration();
+                var newDms = dms.CreateNewConfiguration();
+                newDms.Id = id;
+                string dmsSaved = dms.SaveConfiguration() + "|" + newDms.IsValidated;
+                dms.LoadConfiguration();
+                dms.RemoveXmlConfig(dms.CurrentConfiguration.MappedXml.Single(m => m.Id == id));
+                dms.LoadConfiguration();
+
+                var cct = new PanelBiz.FileXmlToCCTConfigurationBiz();
+                cct.LoadConfiguration();
+                var newCct = cct.CreateNewConfiguration();
+                newCct.Id = id;
+                string cctSaved = cct.SaveConfiguration() + "|" + newCct.IsValidated;
+                cct.LoadConfiguration();
+                cct.RemoveKnosToDbConfig(cct.CurrentConfiguration.MappedXml.Single(m => m.Id == id));
+                cct.LoadConfiguration();
+                return new[] { dmsSaved, dms.CurrentConfiguration.MappedXml.Any(m => m.Id == id).ToString(), cctSaved, cct.CurrentConfiguration.MappedXml.Any(m => m.Id == id).ToString() };
+            }
+
+            /// <summary>FileXmlToCCTConfigurationPanel "Salva": the pre-validation of a mapping with these rules</summary>
+            public string PreValidate(int attachmentTags, int constants, bool appendSourceXml)
+            {
+                var config = new panel::SolraDex.Norvovan.DDCManager.Common.FileXMLToCCT.XMLToCCTMappingConfig { AppendSourceXml = appendSourceXml };
+                for (int i = 0; i < attachmentTags; i++)
+                    config.AddFileFieldPath(new panel::SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine.XmlSourceDataConfiguration());
+                for (int i = 0; i < constants; i++)
+                    config.AddConstantValue();
+                return new PanelBiz.FileXmlToCCTConfigurationBiz().PreValidateConfig(config);
+            }
+
             /// <summary>KnosApiServiceConfigurationUI "DMS verso conservazione": the list the office holds</summary>
             public int LoadDmsToPreservationMappings()
             {
@@ -345,6 +378,23 @@ namespace Backend.Tests
             string[] read = jobs.MapRoundTrip(Path.Combine(work, "dms-cct.map"));
             Assert.Equal(new[] { "fatture-ricevute:False:KnosToIndexFieldConfiguration=NumeroDocumento,ConstantToIndexFieldConfiguration=SoggettoTitolare.IdPaese" }, read);
             Assert.True(jobs.LoadDmsToPreservationMappings() >= 0);
+        }
+
+        [Fact]
+        public void XmlMappingEditorsSaveANewMappingAndDeleteIt()
+        {
+            string id = "p11-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Assert.Equal(new[] { "True|True", "False", "True|True", "False" }, jobs.AddAndRemoveXmlMappings(id));
+        }
+
+        [Fact]
+        public void MappingPreValidationAllowsOneAttachmentSource()
+        {
+            Assert.Equal("OK", jobs.PreValidate(1, 1, false));
+            Assert.Equal("OK", jobs.PreValidate(0, 1, true));
+            Assert.StartsWith("Una configurazione senza nessuna regola", jobs.PreValidate(0, 0, false));
+            Assert.StartsWith("Sono stati indicati più tag XML", jobs.PreValidate(2, 0, false));
+            Assert.StartsWith("E' stato aggiunto un tag XML", jobs.PreValidate(1, 0, true));
         }
 
         [Fact]

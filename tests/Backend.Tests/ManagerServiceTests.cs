@@ -151,11 +151,18 @@ namespace Backend.Tests
                 Assert.Equal("Impostazione della configurazione completata con successo", service.SetServiceConfiguration(ConfigurationType.TEST_NOT_PA));
                 Assert.Equal(File.ReadAllText(Path.Combine(Path.GetDirectoryName(ExeConfig), "Config di supporto", "Config_Test.config")), File.ReadAllText(ExeConfig));
                 Assert.True(KnosServiceConfiguration.GetIsConfigurationDone());
+                // the running office now works in the mode of the profile, with that mode's servers
+                var changed = service.GetServiceConfigurationInfo();
+                Assert.Equal(ConfigurationType.TEST_NOT_PA, changed.ServiceConfigurationId);
+                Assert.Equal(RemoteServerConfiguration.CurrentConfiguration.SiteReferenceUrl, changed.WebSiteUrl);
+                Assert.Equal("TEST_NOT_PA", RemoteServerConfiguration.CurrentConfiguration.ServiceConfigurationId);
                 Assert.StartsWith("Errore", service.SetServiceConfiguration(ConfigurationType.UNKNOWN));
+                Assert.Equal(ConfigurationType.TEST_NOT_PA, service.GetServiceConfigurationInfo().ServiceConfigurationId);
             }
             finally
             {
                 File.WriteAllText(ExeConfig, before);
+                RemoteServerConfiguration.SetCurrentConfiguration("NOT_PA");
             }
         }
 
@@ -257,9 +264,20 @@ namespace Backend.Tests
 
             Assert.Equal(Path.Combine(ConfigRoot.Root, ConfigurationBaseClass.APPLICATION_CONFIG_LOGDIR, OfficeFixture.Code), service.GetLogFilePath().TrimEnd('/'));
             LogLevel level = service.GetLogLevel();
-            service.SetLogLevel(LogLevel.Warn, false);
-            Assert.Equal(LogLevel.Warn, service.GetLogLevel());
-            service.SetLogLevel(level, false);
+            string domainConfig = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, savedConfig = File.ReadAllText(domainConfig);
+            try
+            {
+                // a permanent level is written to the office's .config, where the next start reads it
+                service.SetLogLevel(LogLevel.Warn, true);
+                Assert.Equal(LogLevel.Warn, service.GetLogLevel());
+                Assert.Contains("<add key=\"LogLevel\" value=\"Warn\" />", File.ReadAllText(domainConfig));
+            }
+            finally
+            {
+                File.WriteAllText(domainConfig, savedConfig);
+                System.Configuration.ConfigurationManager.RefreshSection("appSettings");
+                service.SetLogLevel(level, false);
+            }
 
             LogService.Current.Warn("p10 voce di monitor");
             Thread.Sleep(20);

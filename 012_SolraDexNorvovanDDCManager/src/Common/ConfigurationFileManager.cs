@@ -56,6 +56,8 @@ namespace SolraDex.Norvovan.DDCManager.Common
                 System.Configuration.ConfigurationManager.RefreshSection("system.serviceModel/bindings");
                 System.Configuration.ConfigurationManager.RefreshSection("system.serviceModel/client");
                 System.Configuration.ConfigurationManager.RefreshSection("system.serviceModel/services");
+                // The running office takes the mode of the profile.
+                Configuration.Services.RemoteServerConfiguration.SetCurrentConfiguration(newConfigType.ToString());
                 // This is reached only after the copy and the refreshes succeed.
                 KnosServiceConfiguration.SetConfigurationDone();
                 return "Impostazione della configurazione completata con successo";

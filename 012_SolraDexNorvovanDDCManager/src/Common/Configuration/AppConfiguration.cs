@@ -71,9 +71,13 @@ namespace SolraDex.Norvovan.DDCManager.Common.Configuration {
                 }
             }
             set {
-                // Writes to the in-memory settings, which usually throws because AppSettings is
-                // read-only, and nothing is persisted to the file.
-                ConfigurationManager.AppSettings["LogLevel"] = value.ToString();
+                // The in-memory AppSettings are read-only: the value is written to this domain's .config
+                // file, which is then reread.
+                System.Configuration.Configuration config = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile }, ConfigurationUserLevel.None);
+                config.AppSettings.Settings.Remove("LogLevel");
+                config.AppSettings.Settings.Add("LogLevel", value.ToString());
+                config.Save(ConfigurationSaveMode.Modified);
+                ConfigurationManager.RefreshSection("appSettings");
             }
         }
 

@@ -78,11 +78,12 @@ namespace SolraDex.Norvovan.DDCManager.Common.FileXMLToCCT
         /// <summary>
         /// Item View Background color
         /// </summary>
-        private Brush itemViewBackColor = new SolidColorBrush(Colors.White);
+        // an object made on first read, so that the class loads and serializes where WPF is absent, as under Mono)
+        private object itemViewBackColor;
         /// <summary>
         /// Item View Background color
         /// </summary>
-        public Brush ItemViewBackColor { get => itemViewBackColor; set { if (!value.Equals(itemViewBackColor)) { itemViewBackColor = value; OnPropertyChanged("ItemViewBackColor"); } } }
+        public object ItemViewBackColor { get => itemViewBackColor ?? (itemViewBackColor = new SolidColorBrush(Colors.White)); set { if (!value.Equals(itemViewBackColor)) { itemViewBackColor = value; OnPropertyChanged("ItemViewBackColor"); } } }
 
 
         private bool isToExport;

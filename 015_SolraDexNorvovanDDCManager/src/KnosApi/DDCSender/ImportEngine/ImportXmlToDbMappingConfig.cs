@@ -12,7 +12,8 @@ namespace SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine
     [DataContract]
     public class ImportXmlToDbMappingConfig : ImportConfiguration<XmlImportSource, ImportFieldMappingDefBase>, System.ComponentModel.INotifyPropertyChanged
     {
-        Brush itemViewBackColor = new SolidColorBrush(Colors.White);
+        // an object made on first read, so that the class loads and serializes where WPF is absent, as under Mono
+        object itemViewBackColor;
         
 
 
@@ -232,11 +233,11 @@ namespace SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine
         }
 
 
-        public System.Windows.Media.Brush ItemViewBackColor
+        public object ItemViewBackColor
         {
             get
             {
-                return itemViewBackColor;
+                return itemViewBackColor ?? (itemViewBackColor = new SolidColorBrush(Colors.White));
             }
             set
             {
