@@ -227,6 +227,42 @@ namespace Backend.Tests
             }
 
             /// <summary>
+            /// KnosApiServiceConfigurationUI (J5), HubFilterFlowConfigurationUI (J11), DigitalSignConfigurationUI (J8) and
+            /// StorageDatabaseConfigurationUI (J10): one change saved, a new load reads it, then "Test". Returns what was read.
+            /// </summary>
+            public string[] SaveSettingsScreens(string user, string signUrl)
+            {
+                var api = new PanelBiz.KnosApiServiceConfigurationBiz();
+                api.LoadConfiguration();
+                api.CurrentConfiguration.KnosUserName = user;
+                bool apiSaved = api.SaveConfiguration();
+                api.LoadConfiguration();
+                string apiTest = api.TestConfiguration(api.CurrentConfiguration);
+
+                var filters = new PanelBiz.HubFilterFlowConfigurationBiz();
+                filters.LoadConfiguration();
+                filters.CurrentConfiguration.HubFlowFilters.Add(new PanelModel.HubFlowFilter { IsFlowFilterEnabled = true });
+                bool filtersSaved = filters.SaveConfiguration();
+                filters.LoadConfiguration();
+
+                var sign = new PanelBiz.DigitalSignServerConfiguragionBiz();
+                sign.LoadConfiguration();
+                sign.CurrentConfiguration.RemoteServiceUrl = signUrl;
+                bool signSaved = sign.SaveConfiguration();
+                sign.LoadConfiguration();
+
+                var storage = new PanelBiz.StorageDatabaseConfigurationBiz();
+                storage.LoadConfiguration();
+                return new[]
+                {
+                    apiSaved + "|" + api.CurrentConfiguration.KnosUserName, string.IsNullOrEmpty(apiTest).ToString(),
+                    filtersSaved + "|" + filters.CurrentConfiguration.HubFlowFilters.Count(f => f.IsFlowFilterEnabled),
+                    signSaved + "|" + sign.CurrentConfiguration.RemoteServiceUrl, string.IsNullOrEmpty(sign.TestCurrentConfiguration()).ToString(),
+                    storage.TestConfiguration(storage.CurrentConfiguration)
+                };
+            }
+
+            /// <summary>
             /// XML to DMS (J14) and XML file to preservation (J16) mapping lists: "Nuova" then "Salva" (the office tests each
             /// mapping first), a new load shows it; "Elimina" saves the list without it. Returns what each step read.
             /// </summary>
@@ -378,6 +414,27 @@ namespace Backend.Tests
             string[] read = jobs.MapRoundTrip(Path.Combine(work, "dms-cct.map"));
             Assert.Equal(new[] { "fatture-ricevute:False:KnosToIndexFieldConfiguration=NumeroDocumento,ConstantToIndexFieldConfiguration=SoggettoTitolare.IdPaese" }, read);
             Assert.True(jobs.LoadDmsToPreservationMappings() >= 0);
+        }
+
+        [Fact]
+        public void SettingsScreensSaveReloadAndTestThroughTheirBiz()
+        {
+            var api = KnosApiConfiguration.TryLoadConfiguration();
+            var filters = HubFlowFilterConfiguration.TryLoadConfiguration();
+            var sign = DigitalSignServiceConfiguration.TryLoadConfiguration();
+            try
+            {
+                string user = "p11-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                int enabled = filters.HubFlowFilters == null ? 0 : filters.HubFlowFilters.Count(f => f.IsFlowFilterEnabled);
+                Assert.Equal(new[] { "True|" + user, "False", "True|" + (enabled + 1), "True|http://127.0.0.1:9/firma", "False", "OK" },
+                    jobs.SaveSettingsScreens(user, "http://127.0.0.1:9/firma"));
+            }
+            finally
+            {
+                KnosApiConfiguration.TrySaveConfiguration(api);
+                ConfigurationBaseClass.TrySaveConfiguration(HubFlowFilterConfiguration.HUB_FLOW_FILTER_CONFIGURATION_KEY, filters);
+                DigitalSignServiceConfiguration.TrySaveConfiguration(sign);
+            }
         }
 
         [Fact]
