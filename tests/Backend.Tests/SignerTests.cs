@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
 using System.ServiceModel;
 using System.Linq;
 using System.Security.Cryptography.Pkcs;
@@ -25,7 +24,7 @@ namespace Backend.Tests
     /// Part 009, job 1 (sign a job's attachment) and job 2 (signature settings test), through the running office:
     /// the signature settings are saved as the panel saves them, the job is made as the directory analyzer makes it
     /// (certificate and engine from the settings) and SignFileRequestEvent is raised; each engine signs against its
-    /// stand-in (PKNet: a PFX file; Ealide, Namirial, Albenix: loopback servers), and the output is verified.
+    /// stand-in (PKNet: a PFX file; Ealide, Namirial, Albenix: loopback servers, Albenix through the HUB stand-in), and the output is verified.
     /// </summary>
     [Collection("machine")]
     public class SignerTests : IDisposable
@@ -220,13 +219,15 @@ namespace Backend.Tests
             var knos = KnosServiceConfiguration.Current;
             string oldUser = knos.ServerHUBTecnicalUser, oldSecret = knos.ServerHUBSecretCode;
             using (var hub = new HubServer(store, HubPort))
-            using (var server = new AlbenixSignatureServer(AlbenixPort, authorization => HubAccepts(hub, authorization), "2468", SigningCertificate.Create("Albenix test signer")))
+            using (var server = new AlbenixSignatureServer(AlbenixPort, authorization => AlbenixSignatureServer.HubAccepts(hub.BaseUrl + "registry/api", authorization), "2468", SigningCertificate.Create("Albenix test signer")))
             {
                 try
                 {
+                    // the signature service is reached through the HUB stand-in, which passes its calls on to the signing stand-in
+                    hub.Settings.signatureUrl = server.Url;
                     foreach (var ep in new Dictionary<string, string> {
                         { RemoteServerConfiguration.HTTP_ENDPOINT_ALBENIX_AUTH_API, hub.BaseUrl + "auth/api" },
-                        { RemoteServerConfiguration.HTTP_ENDPOINT_ALBENIX_SIGNATURE_WRITE, server.Url } })
+                        { RemoteServerConfiguration.HTTP_ENDPOINT_ALBENIX_SIGNATURE_WRITE, hub.BaseUrl + "signature/api/" } })
                     {
                         var info = RemoteServerConfiguration.CurrentConfiguration.GetEndPointAddress(ep.Key);
                         endpoints[info] = info.EndPointAddressUrl;
@@ -269,24 +270,6 @@ namespace Backend.Tests
                     KnosServiceConfiguration.TrySaveConfiguration(knos);
                     AlbenixConnectionsService.Current.ResetCurrentCredential();
                 }
-            }
-        }
-
-        /// <summary>The signature service asks the HUB auth stand-in whether the bearer token is one it issued.</summary>
-        private static bool HubAccepts(HubServer hub, string authorization)
-        {
-            if (string.IsNullOrEmpty(authorization))
-                return false;
-            var request = (HttpWebRequest)WebRequest.Create(hub.BaseUrl + "registry/api/v1/companies");
-            request.Headers["Authorization"] = authorization;
-            try
-            {
-                using (var response = (HttpWebResponse)request.GetResponse())
-                    return response.StatusCode == HttpStatusCode.OK;
-            }
-            catch (WebException)
-            {
-                return false;
             }
         }
 

@@ -5,6 +5,8 @@
 // Store (a folder): invoices/<hubId>.json (record), .content (file), .att/<name> (attachments), messages/<hubId>/<name>;
 // an incoming invoice is an XML file put into inbox/<recipient id>/[<flow type>/], taken into the store at the next list call;
 // its messages are files put into messages/<hubId or file name>/.
+// The Albenix signature service (signature-write-api, or /signature/api) is the signing stand-in at "signatureUrl"
+// (stubs/Servers/Signers): its calls are passed on to it.
 // Settings (hub-settings.json in the store): accounts with user, secret, idFiscale and their companies and offices.
 using System;
 using System.Collections.Generic;
@@ -23,7 +25,7 @@ namespace Stubs.Servers.Hub
     public class HubOffice { public string id; public string descrizione; }
     public class HubCompany { public string codiceFiscale; public string partitaIva; public string ragioneSociale; public List<HubOffice> uffici = new List<HubOffice>(); }
     public class HubAccount { public string user; public string secret; public string idFiscale; public List<HubCompany> companies = new List<HubCompany>(); }
-    public class HubSettings { public List<HubAccount> accounts = new List<HubAccount>(); public int tokenLifetimeSeconds = 600; public int maxPageSize = 1000; }
+    public class HubSettings { public List<HubAccount> accounts = new List<HubAccount>(); public int tokenLifetimeSeconds = 600; public int maxPageSize = 1000; public string signatureUrl; }
 
     public class HubRecord
     {
@@ -98,6 +100,12 @@ namespace Stubs.Servers.Hub
             string method = ctx.Request.HttpMethod;
             string body = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
             var q = ctx.Request.QueryString;
+            if (path.StartsWith("/signature/api/"))
+            {
+                // the signing stand-in asks this server whether the token is valid: the call goes on from another thread
+                ThreadPool.QueueUserWorkItem(_ => Forward(ctx, Settings.signatureUrl + path.Substring("/signature/api".Length), body));
+                return;
+            }
             Match m;
             lock (sync)
             {
@@ -221,7 +229,34 @@ namespace Stubs.Servers.Hub
         }
 
         private static readonly Dictionary<string, string> Hosts = new Dictionary<string, string> {
-            { "b2b-auth-service", "/auth" }, { "b2bread-api", "/read" }, { "b2bwrite-api", "/write" }, { "registry-read", "/registry" } };
+            { "b2b-auth-service", "/auth" }, { "b2bread-api", "/read" }, { "b2bwrite-api", "/write" }, { "registry-read", "/registry" }, { "signature-write-api", "/signature" } };
+
+        private static void Forward(HttpListenerContext ctx, string url, string body)
+        {
+            try
+            {
+                var request = (HttpWebRequest)WebRequest.Create(url);
+                request.Method = ctx.Request.HttpMethod;
+                request.ContentType = ctx.Request.ContentType;
+                request.Headers["Authorization"] = ctx.Request.Headers["Authorization"];
+                if (body.Length > 0)
+                    using (var writer = new StreamWriter(request.GetRequestStream())) writer.Write(body);
+                HttpWebResponse response;
+                try { response = (HttpWebResponse)request.GetResponse(); }
+                catch (WebException e) when (e.Response != null) { response = (HttpWebResponse)e.Response; }
+                using (response)
+                using (var data = new MemoryStream())
+                {
+                    response.GetResponseStream().CopyTo(data);
+                    ctx.Response.StatusCode = (int)response.StatusCode;
+                    ctx.Response.ContentType = response.ContentType;
+                    ctx.Response.ContentLength64 = data.Length;
+                    ctx.Response.OutputStream.Write(data.ToArray(), 0, (int)data.Length);
+                    ctx.Response.Close();
+                }
+            }
+            catch (Exception e) { Reply(ctx, 502, new JObject { ["error"] = e.Message }); }
+        }
 
         private HubAccount Account(string user) { return Settings.accounts.FirstOrDefault(a => string.Equals(a.user, user, StringComparison.OrdinalIgnoreCase)); }
 

@@ -68,5 +68,23 @@ namespace Servers.Signers
             }
             Reply(context, 200, "application/json", new JObject(new JProperty("signedFile", Convert.ToBase64String(signed))).ToString());
         }
+
+        /// <summary>The token check: the HUB stand-in's registry API (registryUrl) answers 200 to a bearer token it issued.</summary>
+        public static bool HubAccepts(string registryUrl, string authorization)
+        {
+            if (string.IsNullOrEmpty(authorization))
+                return false;
+            var request = (HttpWebRequest)WebRequest.Create(registryUrl.TrimEnd('/') + "/v1/companies");
+            request.Headers["Authorization"] = authorization;
+            try
+            {
+                using (var response = (HttpWebResponse)request.GetResponse())
+                    return response.StatusCode == HttpStatusCode.OK;
+            }
+            catch (WebException)
+            {
+                return false;
+            }
+        }
     }
 }
