@@ -119,8 +119,10 @@ namespace SolraDex.Norvovan.DDCManager.Storage
         public DataLayerBaseClass()
         {
             // The context lives as long as this object, so every derived data layer runs all its
-            // queries and saves on this one instance until Dispose.
-            db = new DbStorageEntities(GetConnectionString());
+            // queries and saves on this one instance until Dispose. The model is looked for in its own assembly, not in
+            // "res://*/": for "*" EF asks ASP.NET for its assemblies, and under Mono that runs HttpRuntime, whose web
+            // configuration system then answers every later appSettings read of this domain from no .exe.config.
+            db = new DbStorageEntities(GetConnectionString().Replace("res://*/", "res://" + typeof(DbStorageEntities).Assembly.GetName().Name + "/"));
 
         }
 
