@@ -20,9 +20,9 @@ namespace Backend.Tests
         static string Exe { get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SolraDex.Norvovan.DirectoryHelper.InstanceManager.exe"); } }
         static string SettingsFile { get { return Path.Combine(ConfigRoot.Root, AppDomainConfiguration.KNOS_APP_DOMAIN_CONFIGURATION + ".xml"); } }
 
-        internal static Process StartHost()
+        internal static Process StartHost(string exe = null)
         {
-            var psi = new ProcessStartInfo("mono", "\"" + Exe + "\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            var psi = new ProcessStartInfo("mono", "\"" + (exe ?? Exe) + "\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             // a clean environment: the test host's Mono settings would change how the host loads its assemblies
             string path = psi.EnvironmentVariables["PATH"];
             psi.EnvironmentVariables.Clear();
@@ -65,7 +65,7 @@ namespace Backend.Tests
             return condition();
         }
 
-        static string ReadShared(string path)
+        internal static string ReadShared(string path)
         {
             using (var s = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             using (var r = new StreamReader(s)) return r.ReadToEnd();

@@ -39,8 +39,8 @@ namespace Backend.Tests
     [Collection("machine")]
     public class PreservationTests : IDisposable
     {
-        const string User = "cs-utente";
-        const string Password = "cs-segreta";
+        internal const string User = "cs-utente";
+        internal const string Password = "cs-segreta";
         const int Port = 20041;
         static readonly string[] CsKeys = { "httpEndpoint_CSCIUserAuthentication_Upload", RemoteServerConfiguration.HTTP_ENDPOINT_CSC_FILETRANSFER_UPLOAD, "httpEndpoint_CSCServizioCS_Info" };
 
@@ -100,17 +100,17 @@ namespace Backend.Tests
         #region helpers
 
         /// <summary>The preservation stand-in, run as the README runs it; stopped by closing its input.</summary>
-        sealed class Server : IDisposable
+        internal sealed class Server : IDisposable
         {
             readonly Process process;
             public readonly string Store;
 
-            public Server(string store, string types, int tokenSeconds)
+            public Server(string store, string types, int tokenSeconds, int port = Port)
             {
                 Store = store;
                 string exe = Path.Combine(Path.GetDirectoryName(typeof(PreservationTests).Assembly.Location), "Preservation.exe");
                 var psi = new ProcessStartInfo("mono", string.Format("\"{0}\" --url http://127.0.0.1:{1} --user {2} --password {3} --store \"{4}\" --types \"{5}\" --token-seconds {6}",
-                    exe, Port, User, Password, store, types, tokenSeconds))
+                    exe, port, User, Password, store, types, tokenSeconds))
                 { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
                 string path = psi.EnvironmentVariables["PATH"];
                 psi.EnvironmentVariables.Clear();

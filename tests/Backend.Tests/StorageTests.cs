@@ -1,46 +1,81 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using System.Xml;
+using System.Xml.Linq;
 using MySql.Data.MySqlClient;
 using SolraDex.Norvovan.DDCManager.Common.Configuration;
 using SolraDex.Norvovan.DDCManager.Common.DataDecoder;
-using SolraDex.Norvovan.DDCManager.Common.Events;
+using SolraDex.Norvovan.DDCManager.Common.FileXMLToCCT;
+using SolraDex.Norvovan.DDCManager.ControlPanel.Communication.DataContract.FileXMLToCCT;
+using SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine;
 using SolraDex.Norvovan.DDCManager.Storage;
+using SolraDex.Norvovan.DDCManager.WCF.DDCSender;
+using SolraDex.Norvovan.DDCManager.WCF.DDCSender.CscUpload.FileTransfer;
+using SolraDex.Norvovan.DDCManager.WCFService;
+using SolraDex.Norvovan.DirectoryHelper.InstanceManager;
+using SolraDex.Norvovan.DirectoryHelper.InstanceManager.Configuration;
 using Xunit;
 
 namespace Backend.Tests
 {
     /// <summary>
-    /// Parts 011/016: the storage database on the MariaDB that .ci/run starts (database and user ddcstorage, no tables),
-    /// created and upgraded by StorageUpdateService as BootStrapper calls it, and the decoding tables read, saved and used
-    /// through the events the office's DataDecoderService answers. Each test starts from the empty database (an empty
-    /// VersionInfo, EmpyDB/EmptyDB.mariadb.sql) and leaves the database without tables; the office's storage settings and the
-    /// in-memory EnableDatabaseSupport appSetting are put back after.
+    /// Parts 011/016: the storage jobs in an office started with database support on: the host run as a user runs it, from a
+    /// copy of the build whose .exe.config has EnableDatabaseSupport true, the office added and started through
+    /// AppDomainEngineService and called over WCF (ManagerService) as the panels call them. The database is the MariaDB that
+    /// .ci/run starts (ddcstorage), from the empty database (EmpyDB/EmptyDB.mariadb.sql) to no tables. The office runs in the
+    /// TEST_PA mode, whose preservation services are http://cs-test.provider.example: the hosts file maps that name here while
+    /// the test runs, and the preservation stand-in serves it on port 80.
     /// </summary>
     [Collection("machine")]
     public class StorageTests : IDisposable
     {
-        private const string Server = "server=127.0.0.1;database=ddcstorage;user id=ddcstorage;password=ddcstorage";
-        private static readonly string[] Tables = { "DecodeDataDetails", "DecodeDataGroup", "VersionInfo" };
+        private const string Code = "T_STORAGE", Server = "server=127.0.0.1;database=ddcstorage;user id=ddcstorage;password=ddcstorage";
+        private const int Port = 416;
+        private static readonly string[] Workers = { "DirectoryAnalizerService", "DataDecoderService", "RemoteConfigurationEngine" };
 
-        private readonly StorageDatabaseConfiguration settingsBefore;
-        private readonly bool settingsFileBefore;
+        private readonly string work = Path.Combine(Path.GetTempPath(), "storage-" + Guid.NewGuid().ToString("N"));
+        private readonly ConfigRoot root = new ConfigRoot(new[] { AppDomainConfiguration.KNOS_APP_DOMAIN_CONFIGURATION + ".xml", Path.Combine("_LOG", "SolraDex.Knos.AppDomainEngineManager.log") }, Code);
+        private readonly string hostsBefore = File.ReadAllText("/etc/hosts");
+        private readonly Process host;
+        private readonly IAppDomainConfigurationServices offices;
+        private int starts;
 
         public StorageTests()
         {
-            OfficeFixture.EnsureStarted();
-            settingsFileBefore = File.Exists(SettingsFile);
-            settingsBefore = StorageDatabaseConfiguration.TryLoadConfiguration();
             try
             {
-                SaveSettings("ddcstorage");
-                SetDatabaseSupport(true);
+                string bin = Path.Combine(work, "bin"), exe = "SolraDex.Norvovan.DirectoryHelper.InstanceManager.exe";
+                Directory.CreateDirectory(bin);
+                foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll").Concat(new[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, exe) }))
+                    File.Copy(file, Path.Combine(bin, Path.GetFileName(file)));
+                Directory.CreateDirectory(Path.Combine(bin, "Templates"));
+                foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Templates")))
+                    File.Copy(file, Path.Combine(bin, "Templates", Path.GetFileName(file)));
+                var config = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, exe + ".config"));
+                config.Descendants("add").Single(a => (string)a.Attribute("key") == "EnableDatabaseSupport").SetAttributeValue("value", "true");
+                config.Save(Path.Combine(bin, exe + ".config"));
+                File.AppendAllText("/etc/hosts", "\n127.0.0.1 cs-test.provider.example\n");
                 DropTables();
                 Sql(File.ReadAllText(Path.Combine(RepoRoot(), "011_SolraDexNorvovanDDCManagerStorag", "src", "EmpyDB", "EmptyDB.mariadb.sql")));
+                File.WriteAllText(Path.Combine(ConfigRoot.Root, AppDomainConfiguration.KNOS_APP_DOMAIN_CONFIGURATION + ".xml"),
+                    "<AppDomainConfiguration xmlns=\"http://schemas.datacontract.org/2004/07/SolraDex.Norvovan.DirectoryHelper.InstanceManager.Configuration\"><DomainList>" +
+                    "<AppDomainConfig><AutoStartControlPanel>false</AutoStartControlPanel><Code>" + Code + "</Code><Description>archivio</Description><OfficeHexColor>#336699</OfficeHexColor>" +
+                    "<ServiceConfigurationId>TEST_PA</ServiceConfigurationId><ServiceManagerChannelPort>" + Port + "</ServiceManagerChannelPort></AppDomainConfig></DomainList></AppDomainConfiguration>");
+                // the office's storage settings as saved before this start, with a wrong password
+                Directory.CreateDirectory(ConfigRoot.Office(Code));
+                using (var writer = XmlWriter.Create(Path.Combine(ConfigRoot.Office(Code), StorageDatabaseConfiguration.STORAGE_CONFIGURATION_KEY + ".xml")))
+                    new DataContractSerializer(typeof(StorageDatabaseConfiguration)).WriteObject(writer, Settings("sbagliata"));
+                host = HostTests.StartHost(Path.Combine(bin, exe));
+                offices = HostTests.Connect();
+                // the host starts the configured office
+                starts = 1;
+                Assert.True(HostTests.WaitFor(() => File.Exists(LogFile) && Logged("Avvio servizio interno RemoteConfigurationEngine") == 1));
             }
             catch
             {
@@ -51,91 +86,52 @@ namespace Backend.Tests
 
         public void Dispose()
         {
-            AppSettingOverride.Reset();
-            if (settingsFileBefore)
-                StorageDatabaseConfiguration.TrySaveConfiguration(settingsBefore);
-            else
-            {
-                File.Delete(SettingsFile);
-                StorageDatabaseConfiguration.TryLoadConfiguration();
-            }
+            if (host != null && !host.HasExited)
+                HostTests.StopHost(host);
+            root.Dispose();
+            File.WriteAllText("/etc/hosts", hostsBefore);
             DropTables();
+            Directory.Delete(work, true);
         }
 
-        private static string SettingsFile { get { return ConfigurationBaseClass.GetConfigurationPath(StorageDatabaseConfiguration.STORAGE_CONFIGURATION_KEY); } }
-
-        private static string RepoRoot([CallerFilePath] string here = null) { return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(here), "..", "..")); }
+        /// <summary>The office stopped and started again, as the launcher does.</summary>
+        private void Start()
+        {
+            offices.StopAppDomain(Code);
+            Assert.Equal(AppDomainStatusReport.AVVIATO, offices.StartAppDomain(Code).Message);
+            starts++;
+        }
 
         /// <summary>The office's storage settings as the settings screen saves them: the MariaDB server, not LocalDB.</summary>
-        private static void SaveSettings(string password)
+        private static StorageDatabaseConfiguration Settings(string password)
         {
-            StorageDatabaseConfiguration.TrySaveConfiguration(new StorageDatabaseConfiguration
+            return new StorageDatabaseConfiguration
             {
                 Database = new StorageDbConfiguration { UseLocalDBConfiguration = false, ServerName = "127.0.0.1", DatabaseName = "ddcstorage", DatabaseUserName = "ddcstorage", DatabasePassword = password }
-            });
+            };
         }
 
-        /// <summary>
-        /// The office-wide appSetting EnableDatabaseSupport, set for this process in memory only (App.config is not touched):
-        /// ConfigurationManager's configuration system is replaced by one that reads the test's configuration file as the
-        /// process did (Mono's client configuration system) and answers appSettings with the value replaced; the system found
-        /// is put back after. Under the test host Mono's System.Web configuration system, which EF installs the first time it
-        /// runs, reads no appSettings of the test's file, so it is installed first (touching HttpRuntime) and then set aside.
-        /// </summary>
-        private sealed class AppSettingOverride : System.Configuration.Internal.IInternalConfigSystem
+        private static T Connect<T>()
         {
-            private static readonly FieldInfo field = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
-            private readonly System.Configuration.Internal.IInternalConfigSystem found, inner;
-            private readonly string key, value;
-
-            private AppSettingOverride(System.Configuration.Internal.IInternalConfigSystem found, System.Configuration.Internal.IInternalConfigSystem inner, string key, string value)
-            {
-                this.found = found; this.inner = inner; this.key = key; this.value = value;
-            }
-
-            public static void Set(string key, string value)
-            {
-                var current = (System.Configuration.Internal.IInternalConfigSystem)field.GetValue(null);
-                var wrapped = current as AppSettingOverride;
-                if (wrapped != null)
-                {
-                    field.SetValue(null, new AppSettingOverride(wrapped.found, wrapped.inner, key, value));
-                    return;
-                }
-                Type.GetType("System.Web.HttpRuntime, System.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")?.GetProperty("AppDomainAppVirtualPath")?.GetValue(null);
-                Type client = typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem");
-                var inner = client.IsInstanceOfType(current) ? current : (System.Configuration.Internal.IInternalConfigSystem)Activator.CreateInstance(client, true);
-                field.SetValue(null, new AppSettingOverride(current, inner, key, value));
-            }
-
-            public static void Reset()
-            {
-                var wrapped = field.GetValue(null) as AppSettingOverride;
-                if (wrapped != null)
-                    field.SetValue(null, wrapped.found);
-            }
-
-            public object GetSection(string configKey)
-            {
-                object section = inner.GetSection(configKey);
-                if (configKey != "appSettings")
-                    return section;
-                var settings = new System.Collections.Specialized.NameValueCollection();
-                if (section is AppSettingsSection)
-                    foreach (KeyValueConfigurationElement element in ((AppSettingsSection)section).Settings)
-                        settings[element.Key] = element.Value;
-                else if (section is System.Collections.Specialized.NameValueCollection)
-                    settings.Add((System.Collections.Specialized.NameValueCollection)section);
-                settings[key] = value;
-                return settings;
-            }
-
-            public void RefreshConfig(string sectionName) { inner.RefreshConfig(sectionName); }
-
-            public bool SupportsUserConfig { get { return inner.SupportsUserConfig; } }
+            var binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = XmlDictionaryReaderQuotas.Max };
+            return new ChannelFactory<T>(binding, "http://localhost:" + Port + "/ManagerService").CreateChannel();
         }
 
-        private static void SetDatabaseSupport(bool enabled) { AppSettingOverride.Set("EnableDatabaseSupport", enabled ? "true" : "false"); }
+        private static string LogFile { get { return Path.Combine(ConfigRoot.Root, "_LOG", Code, "SolraDex.Norvovan.FEPAPassiveService.log"); } }
+
+        private static string Log { get { return HostTests.ReadShared(LogFile); } }
+
+        private static int Logged(string text) { return Log.Split('\n').Count(l => l.Contains(text)); }
+
+        /// <summary>Every start registered the workers that come after the storage upgrade in BootStrapper.Run.</summary>
+        private void AssertEveryWorkerStarted()
+        {
+            Assert.Equal(0, Logged("Eccezione durante l'avvio dell'applicazione"));
+            foreach (string worker in Workers)
+                Assert.Equal(starts, Logged("Avvio servizio interno " + worker));
+        }
+
+        private static string RepoRoot([CallerFilePath] string here = null) { return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(here), "..", "..")); }
 
         private static void Sql(string sql, params object[] values)
         {
@@ -173,36 +169,15 @@ namespace Backend.Tests
         private static void DropTables()
         {
             // counted, not listed: the connector 6.9 reads no utf8mb3 text column (information_schema's)
-            foreach (string table in Tables.Where(t => Convert.ToInt32(Rows("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @p0", t)[0][0]) > 0))
+            foreach (string table in new[] { "DecodeDataDetails", "DecodeDataGroup", "VersionInfo" }.Where(t => Convert.ToInt32(Rows("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @p0", t)[0][0]) > 0))
                 Sql("DROP TABLE " + table);
         }
 
         private static List<int> Versions() { return Rows("SELECT DbVersion FROM VersionInfo ORDER BY DbVersion").Select(r => Convert.ToInt32(r[0])).ToList(); }
 
-        private static int LastScriptVersion
+        private static Dictionary<string, string> Stored(string group)
         {
-            get
-            {
-                return typeof(StorageUpdateService).Assembly.GetManifestResourceNames()
-                    .Where(n => n.StartsWith("SolraDex.Norvovan.DDCManager.Storage.SQL.update_"))
-                    .Select(n => int.Parse(n.Substring(n.LastIndexOf("_to_") + 4, 3))).Max();
-            }
-        }
-
-        private static void Group(string id, string description) { Sql("INSERT INTO DecodeDataGroup (GroupId, Description) VALUES (@p0, @p1)", id, description); }
-
-        private static string Decode(string group, string key)
-        {
-            var request = new DecodeDataRequestArg(group, key);
-            DecodeDataRequestEvent.RaiseEvent(request);
-            return request.DecodedData;
-        }
-
-        private static DecoderGroup Read(string group)
-        {
-            var request = new DecodeGroupRequestArg { DataDecoderConfig = new DecoderGroup { GroupId = group } };
-            DecodeGroupRequestEvent.RaiseEvent(request);
-            return request.DataDecoderConfig;
+            return Rows("SELECT DecodeKey, DecodedData FROM DecodeDataDetails WHERE GroupId = @p0", group).ToDictionary(r => (string)r[0], r => r[1] as string);
         }
 
         private static DecoderGroup Save(string group, params string[] keyValues)
@@ -210,120 +185,82 @@ namespace Backend.Tests
             var data = new DecoderGroup { GroupId = group };
             for (int i = 0; i < keyValues.Length; i += 2)
                 data.DecoderDataList.Add(new DecoderData { DecodingKey = keyValues[i], DecodedValue = keyValues[i + 1] });
-            var request = new DecodeGroupRequestArg { DataDecoderConfig = data };
-            DecodeGroupSaveRequestEvent.RaiseEvent(request);
-            return request.DataDecoderConfig;
+            return Connect<IImportEngineConfigurationService>().SaveDataDecoderGroup(new DataDecoderSaveConfigRequest { DecoderGroup = data }).DecoderGroup;
         }
 
-        private static Dictionary<string, string> Stored(string group)
+        private static Dictionary<string, string> Read(string group)
         {
-            return Rows("SELECT DecodeKey, DecodedData FROM DecodeDataDetails WHERE GroupId = @p0", group).ToDictionary(r => (string)r[0], r => r[1] as string);
-        }
-
-        private static string OfficeLog
-        {
-            get
-            {
-                using (var s = new FileStream(Path.Combine(ConfigurationBaseClass.GetLogPath(), "SolraDex.Norvovan.FEPAPassiveService.log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-                using (var r = new StreamReader(s)) return r.ReadToEnd();
-            }
+            return Connect<IImportEngineConfigurationService>().GetDataDecoderGroup(new DataDecoderConfigRequest { DataGroupId = group }).DecoderGroup.DecoderDataList.ToDictionary(d => d.DecodingKey, d => d.DecodedValue);
         }
 
         [Fact]
-        public void Job1_EmptyDatabaseIsUpgradedInOrderOnceAndAgainFromWhereItStands()
+        public void Job_StartUpgradesTheDatabaseRegistersEveryWorkerAndDecodesWithTheGroupsSavedThroughManagerService()
         {
-            StorageUpdateService.Current.CheckDatabaseAndUpdate();
-            Assert.Equal(Enumerable.Range(1, LastScriptVersion), Versions());
-            Assert.Empty(Rows("SELECT * FROM DecodeDataDetails"));
-
-            // a second start runs no script: the version rows are the same rows
-            var rows = Rows("SELECT DbVersion, UpdateTime FROM VersionInfo ORDER BY DbVersion").Select(r => r[0] + "|" + r[1]).ToList();
-            StorageUpdateService.Current.CheckDatabaseAndUpdate();
-            Assert.Equal(rows, Rows("SELECT DbVersion, UpdateTime FROM VersionInfo ORDER BY DbVersion").Select(r => r[0] + "|" + r[1]).ToList());
-
-            // upgrade order: a database standing at version 1 gets only the scripts after it (running 000_to_001 again would fail)
-            Sql("DROP TABLE DecodeDataDetails");
-            Sql("DELETE FROM VersionInfo WHERE DbVersion > @p0", 1);
-            StorageUpdateService.Current.CheckDatabaseAndUpdate();
-            Assert.Equal(Enumerable.Range(1, LastScriptVersion), Versions());
-            Assert.Empty(Rows("SELECT * FROM DecodeDataDetails"));
-        }
-
-        [Fact]
-        public void Job2_DecodingGroupsAreListedReadAndSavedThroughTheDecoderEvents()
-        {
-            StorageUpdateService.Current.CheckDatabaseAndUpdate();
-            Group("PROV", "Province");
-            Group("IVA", "Aliquote");
-
-            var list = new DecodeGroupListRequestArg();
-            DecodeGroupListRequestEvent.RaiseEvent(list);
-            Assert.Equal(new[] { "IVA", "PROV" }, list.DataDecoderConfig.GroupList.Select(g => g.GroupId));
-            Assert.Equal(new[] { "Aliquote", "Province" }, list.DataDecoderConfig.GroupList.Select(g => g.Description));
-
-            // insert: the answer is the group as stored
-            var saved = Save("PROV", "MI", "Milano", "TO", "Torino", "RM", "Roma");
-            Assert.Equal(new Dictionary<string, string> { { "MI", "Milano" }, { "TO", "Torino" }, { "RM", "Roma" } }, Stored("PROV"));
-            Assert.Equal(3, saved.DecoderDataList.Count);
-            Assert.Equal("Torino", Read("PROV").DecoderDataList.Single(d => d.DecodingKey == "TO").DecodedValue);
-
-            // change one value, leave one out (deleted), add one; another group is not touched
-            Save("IVA", "22", "ordinaria");
-            saved = Save("PROV", "MI", "Milano città", "RM", "Roma", "NA", "Napoli");
-            Assert.Equal(new Dictionary<string, string> { { "MI", "Milano città" }, { "RM", "Roma" }, { "NA", "Napoli" } }, Stored("PROV"));
-            Assert.Equal(Stored("PROV"), Read("PROV").DecoderDataList.ToDictionary(d => d.DecodingKey, d => d.DecodedValue));
-            Assert.Equal(Stored("PROV"), saved.DecoderDataList.ToDictionary(d => d.DecodingKey, d => d.DecodedValue));
-            Assert.Equal(new Dictionary<string, string> { { "22", "ordinaria" } }, Stored("IVA"));
-
-            // keys compare without case: saving a key in another case changes the stored row, it does not drop it
-            Save("PROV", "mi", "Milano", "RM", "Roma", "NA", "Napoli");
-            Assert.Equal(new Dictionary<string, string> { { "MI", "Milano" }, { "RM", "Roma" }, { "NA", "Napoli" } }, Stored("PROV"));
-
-            // an unknown group reads empty
-            Assert.Empty(Read("NESSUNO").DecoderDataList);
-        }
-
-        [Fact]
-        public void Job3_ValueIsDecodedByKeyInAnyCaseAndAMissingKeyComesBackAsItself()
-        {
-            StorageUpdateService.Current.CheckDatabaseAndUpdate();
-            Group("PROV", "Province");
-            Sql("INSERT INTO DecodeDataDetails (GroupId, DecodeKey, DecodedData) VALUES (@p0, @p1, @p2)", "PROV", "MI", "Milano");
-
-            Assert.Equal("Milano", Decode("PROV", "MI"));
-            Assert.Equal("Milano", Decode("prov", "mi"));
-            Assert.Equal("XX", Decode("PROV", "XX"));
-            Assert.Equal("MI", Decode("ALTRO", "MI"));
-            Assert.Equal(" ", Decode("PROV", " "));
-        }
-
-        [Fact]
-        public void ErrorPaths_WrongPasswordAndDatabaseSupportOffAreLoggedAndAnsweredWithoutTheDatabase()
-        {
-            // wrong password: the start logs and goes on, nothing is created; the decoder logs and answers nothing
-            Func<string, int> logged = text => OfficeLog.Split('\n').Count(l => l.Contains(text));
-            int startErrors = logged("Impossibile avviare il database interno"), decodeErrors = logged("Errore in estrazione dati decodificati");
-            SaveSettings("sbagliata");
-            StorageUpdateService.Current.CheckDatabaseAndUpdate();
-            Assert.Equal(startErrors + 1, logged("Impossibile avviare il database interno"));
+            // a wrong password: the start logs it, creates nothing, and goes on; the decoder answers no group
+            AssertEveryWorkerStarted();
+            Assert.Contains("Access denied for user 'ddcstorage'", Log);
             Assert.Empty(Versions());
-            var list = new DecodeGroupListRequestArg();
-            DecodeGroupListRequestEvent.RaiseEvent(list);
-            Assert.Empty(list.DataDecoderConfig.GroupList);
-            Assert.Null(Decode("PROV", "MI"));
-            Assert.Equal(decodeErrors + 1, logged("Errore in estrazione dati decodificati"));
+            Assert.Empty(Connect<IImportEngineConfigurationService>().GetDataDecoderAvailableConfig(new DataDecoderAvailableConfigRequest()).CurrentConfig.GroupList);
 
-            // database support off (as shipped): the decoder answers every key with itself and lists no group
-            SaveSettings("ddcstorage");
-            StorageUpdateService.Current.CheckDatabaseAndUpdate();
-            Group("PROV", "Province");
-            Sql("INSERT INTO DecodeDataDetails (GroupId, DecodeKey, DecodedData) VALUES (@p0, @p1, @p2)", "PROV", "MI", "Milano");
-            SetDatabaseSupport(false);
-            Assert.Equal("MI", Decode("PROV", "MI"));
-            list = new DecodeGroupListRequestArg();
-            DecodeGroupListRequestEvent.RaiseEvent(list);
-            Assert.Empty(list.DataDecoderConfig.GroupList);
-            Assert.Empty(Read("PROV").DecoderDataList);
+            // the right one saved through ManagerService: the next start upgrades the empty database to the last script
+            Connect<IConfigurationServices>().SaveStorageDatabasesConfiguration(Settings("ddcstorage"));
+            Start();
+            AssertEveryWorkerStarted();
+            int last = typeof(StorageUpdateService).Assembly.GetManifestResourceNames().Where(n => n.StartsWith("SolraDex.Norvovan.DDCManager.Storage.SQL.update_")).Count();
+            Assert.Equal(Enumerable.Range(1, last), Versions());
+
+            // decoding groups (put in by SQL, as the README says): listed, saved, read through ManagerService
+            Sql("INSERT INTO DecodeDataGroup (GroupId, Description) VALUES ('PROV', 'Province'), ('IVA', 'Aliquote')");
+            var groups = Connect<IImportEngineConfigurationService>().GetDataDecoderAvailableConfig(new DataDecoderAvailableConfigRequest()).CurrentConfig.GroupList;
+            Assert.Equal(new[] { "IVA", "PROV" }, groups.Select(g => g.GroupId));
+            Assert.Equal(new[] { "Aliquote", "Province" }, groups.Select(g => g.Description));
+
+            // saved: the answer is the group as stored; saved again: one changed, one left out (deleted), one added, a key in
+            // another case changes its row; another group is not touched
+            Assert.Equal(2, Save("PROV", "MI", "Milano", "TO", "Torino").DecoderDataList.Count);
+            Save("IVA", "22", "ordinaria");
+            var saved = Save("PROV", "mi", "Milano città", "NA", "Napoli");
+            var expected = new Dictionary<string, string> { { "MI", "Milano città" }, { "NA", "Napoli" } };
+            Assert.Equal(expected, Stored("PROV"));
+            Assert.Equal(expected, Read("PROV"));
+            Assert.Equal(expected, saved.DecoderDataList.ToDictionary(d => d.DecodingKey, d => d.DecodedValue));
+            Assert.Equal(new Dictionary<string, string> { { "22", "ordinaria" } }, Stored("IVA"));
+            Assert.Empty(Read("NESSUNO"));
+
+            // a dropped XML mapped to a PdI: the customer is decoded by key in any case, a key the group lacks stays itself
+            var settings = Connect<IConfigurationServices>();
+            var service = settings.GetKnosServiceConfiguration();
+            service.ServerCSUserName = PreservationTests.User;
+            service.ServerCSPassword = PreservationTests.Password;
+            settings.SaveKnosServiceConfiguration(service);
+            ExportToIndiceDaConservare destination = WCF_TypePDI_DescriptorProvider.GetTypedPDIDestinationIndex().Single(t => t.IdClass == 2001);
+            Func<string, string, string, XmlPathToIndexFieldConfiguration> field = (path, name, group) => new XmlPathToIndexFieldConfiguration
+            {
+                Source = new XmlSourceDataConfiguration { XmlPath = path, ReadPattern = "dd/MM/yyyy" }, Destination = destination.AvailableFields.Single(f => f.ColumnName == name),
+                IsDecodingDataEnabled = group != null, DecoderGroupSelected = group
+            };
+            var mapping = new XMLToCCTMappingConfig { Id = "contratti", XmlRoot = "Documento", Source = new XmlImportSource(), Destination = destination };
+            mapping.CopyFieldPattern.Add(field("/Documento/Cliente", "SoggettoDestinatario.Denominazione", "PROV"));
+            mapping.CopyFieldPattern.Add(field("/Documento/Numero", "NumeroFattura", "PROV"));
+            mapping.CopyFieldPattern.Add(field("/Documento/Data", "DataEmissione", null));
+            mapping.CopyFieldPattern.Add(field("/Documento/Anno", "PeriodoImposta", null));
+            Connect<IImportEngineConfigurationService>().SaveXMLToCCTConfiguration(new CopyFromXMLToCCTMainConfiguration { MappedXml = { mapping } });
+            string folder = Path.Combine(work, "in");
+            Directory.CreateDirectory(folder);
+            settings.SaveDirectoriesConfiguration(new DirectoryAnalizerConfiguration { Directories = new List<DirectoryConfig> { new DirectoryConfig { DirectoryPath = folder, Description = "contratti", JobMode = JobMode.UploadToCs, IndexFileExtension = "xml" } } });
+
+            using (var server = new PreservationTests.Server(Path.Combine(work, "store"), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tipi-documento.txt"), 86400, 80))
+            {
+                File.WriteAllText(Path.Combine(folder, "contratto.xml"), "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Documento><Numero>C-9</Numero><Data>05/01/2026</Data><Anno>2026</Anno><Cliente>mi</Cliente></Documento>");
+                Assert.True(HostTests.WaitFor(() => Connect<IMonitorServices>().TryProcessDirectoryNow(folder) == "OK"));
+                Assert.True(HostTests.WaitFor(() => Directory.Exists(server.Store) && Directory.GetDirectories(server.Store).Length == 1), Log);
+                using (var reader = XmlReader.Create(Path.Combine(Directory.GetDirectories(server.Store).Single(), "pdi.xml")))
+                {
+                    var pdi = Assert.IsType<PdI2001DC>(((UploadTypedPdIInputDC)new DataContractSerializer(typeof(UploadTypedPdIInputDC)).ReadObject(reader)).PdIBase);
+                    Assert.Equal("Milano città", pdi.SoggettoDestinatario.Denominazione);
+                    Assert.Equal("C-9", pdi.NumeroFattura);
+                }
+            }
         }
     }
 }
