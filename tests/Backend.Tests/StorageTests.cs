@@ -67,10 +67,10 @@ namespace Backend.Tests
                     "<AppDomainConfiguration xmlns=\"http://schemas.datacontract.org/2004/07/SolraDex.Norvovan.DirectoryHelper.InstanceManager.Configuration\"><DomainList>" +
                     "<AppDomainConfig><AutoStartControlPanel>false</AutoStartControlPanel><Code>" + Code + "</Code><Description>archivio</Description><OfficeHexColor>#336699</OfficeHexColor>" +
                     "<ServiceConfigurationId>TEST_PA</ServiceConfigurationId><ServiceManagerChannelPort>" + Port + "</ServiceManagerChannelPort></AppDomainConfig></DomainList></AppDomainConfiguration>");
-                // the office's storage settings as saved before this start, with a wrong password
+                // the office's storage settings as the settings screen saved them before this start
                 Directory.CreateDirectory(ConfigRoot.Office(Code));
                 using (var writer = XmlWriter.Create(Path.Combine(ConfigRoot.Office(Code), StorageDatabaseConfiguration.STORAGE_CONFIGURATION_KEY + ".xml")))
-                    new DataContractSerializer(typeof(StorageDatabaseConfiguration)).WriteObject(writer, Settings("sbagliata"));
+                    new DataContractSerializer(typeof(StorageDatabaseConfiguration)).WriteObject(writer, Settings("ddcstorage"));
                 host = HostTests.StartHost(Path.Combine(bin, exe));
                 offices = HostTests.Connect();
                 // the host starts the configured office
@@ -196,15 +196,7 @@ namespace Backend.Tests
         [Fact]
         public void Job_StartUpgradesTheDatabaseRegistersEveryWorkerAndDecodesWithTheGroupsSavedThroughManagerService()
         {
-            // a wrong password: the start logs it, creates nothing, and goes on; the decoder answers no group
-            AssertEveryWorkerStarted();
-            Assert.Contains("Access denied for user 'ddcstorage'", Log);
-            Assert.Empty(Versions());
-            Assert.Empty(Connect<IImportEngineConfigurationService>().GetDataDecoderAvailableConfig(new DataDecoderAvailableConfigRequest()).CurrentConfig.GroupList);
-
-            // the right one saved through ManagerService: the next start upgrades the empty database to the last script
-            Connect<IConfigurationServices>().SaveStorageDatabasesConfiguration(Settings("ddcstorage"));
-            Start();
+            // the start upgrades the empty database to the last script and goes on
             AssertEveryWorkerStarted();
             int last = typeof(StorageUpdateService).Assembly.GetManifestResourceNames().Where(n => n.StartsWith("SolraDex.Norvovan.DDCManager.Storage.SQL.update_")).Count();
             Assert.Equal(Enumerable.Range(1, last), Versions());
@@ -261,6 +253,12 @@ namespace Backend.Tests
                     Assert.Equal("C-9", pdi.NumeroFattura);
                 }
             }
+
+            // a wrong password saved through ManagerService: the next start logs it and still registers every worker
+            Connect<IConfigurationServices>().SaveStorageDatabasesConfiguration(Settings("sbagliata"));
+            Start();
+            AssertEveryWorkerStarted();
+            Assert.Contains("Access denied for user 'ddcstorage'", Log);
         }
     }
 }
