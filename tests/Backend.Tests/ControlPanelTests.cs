@@ -102,7 +102,7 @@ namespace Backend.Tests
                 return read;
             }
 
-            /// <summary>NotificationConfigurationUI (J6): save the mail settings, then "Test"; the settings found before are put back</summary>
+            /// <summary>NotificationConfigurationUI (J6): save the mail settings with an SMTP login, then "Test"; the settings found before are put back</summary>
             public string SaveAndTestNotification(int smtpPort)
             {
                 var biz = new PanelBiz.NotificationConfigurationBiz();
@@ -110,7 +110,7 @@ namespace Backend.Tests
                 var before = biz.CurrentConfiguration;
                 biz.CurrentConfiguration = new PanelModel.NotificationConfiguration
                 {
-                    SmtpHost = "127.0.0.1", Port = smtpPort, EnableSsl = false,
+                    SmtpHost = "127.0.0.1", Port = smtpPort, EnableSsl = false, UserName = "pannello", Password = "segreta-smtp",
                     FromUserName = "pannello@prova.test", FromDescriptorName = "Pannello", ErrorsRecipient = "errori@prova.test"
                 };
                 if (!biz.SaveConfiguration())
@@ -346,7 +346,7 @@ namespace Backend.Tests
         [Fact]
         public void NotificationScreenSavesTheMailSettingsAndSendsTheTestMail()
         {
-            using (var smtp = new SmtpStandIn(SmtpPort, Path.Combine(work, "mail")))
+            using (var smtp = new SmtpStandIn(SmtpPort, Path.Combine(work, "mail"), "pannello", "segreta-smtp"))
             {
                 string result = jobs.SaveAndTestNotification(SmtpPort);
                 Assert.StartsWith("127.0.0.1:" + SmtpPort + " ", result);

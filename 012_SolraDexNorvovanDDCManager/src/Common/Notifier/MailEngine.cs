@@ -140,7 +140,8 @@ namespace SolraDex.Norvovan.DDCManager.Common.Notifier
                 {
                     {"http://schemas.microsoft.com/cdo/configuration/smtpserver", configuration.SmtpHost},
                     {"http://schemas.microsoft.com/cdo/configuration/smtpserverport", configuration.Port},
-                    {"http://schemas.microsoft.com/cdo/configuration/smtpauthenticate", 1}
+                    // CDO's 1 is basic authentication; Mono's System.Web.Mail sends AUTH LOGIN only for a value other than 1
+                    {"http://schemas.microsoft.com/cdo/configuration/smtpauthenticate", Type.GetType("Mono.Runtime") != null && !string.IsNullOrEmpty(configuration.UserName) ? 2 : 1}
                 }
             };
             FSMailMessage.Fields.Add("http://schemas.microsoft.com/cdo/configuration/smtpusessl", configuration.EnableSsl); // a Boolean field: Mono parses it as one
