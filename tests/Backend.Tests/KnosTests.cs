@@ -195,8 +195,6 @@ INSERT INTO Object (IdClass, Title) VALUES (200, 'Fornitore di prova');";
             public PreservationStandIn(string work)
             {
                 Store = Path.Combine(work, "preservation");
-                // an archive in use: earlier PdIs up to 4800 (a first PdI numbered 1 would be written back as TokenCS -1, "to preserve")
-                Directory.CreateDirectory(Path.Combine(Store, "4800"));
                 string types = Path.Combine(work, "tipi.txt");
                 File.WriteAllLines(types, new[] { "2001;Fattura emessa (server)" });
                 var cfg = KnosServiceConfiguration.Current;

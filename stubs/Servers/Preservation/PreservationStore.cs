@@ -41,8 +41,9 @@ namespace Preservation
         {
             lock (sync)
             {
+                // from 2: the document system stores a PdI id as TokenCS = -id, where -1 means "to preserve" and 0 "none"
                 int id = Directory.GetDirectories(root).Select(d => Path.GetFileName(d)).Select(n => { int v; return int.TryParse(n, out v) ? v : 0; })
-                    .DefaultIfEmpty(0).Max() + 1;
+                    .DefaultIfEmpty(1).Max() + 1;
                 string folder = Path.Combine(root, id.ToString());
                 Directory.CreateDirectory(folder);
 
