@@ -53,7 +53,7 @@ namespace Stubs.Servers.Hub
             Directory.CreateDirectory(Path.Combine(store, "inbox"));
             Directory.CreateDirectory(Path.Combine(store, "messages"));
             Settings = JsonConvert.DeserializeObject<HubSettings>(File.ReadAllText(Path.Combine(store, "hub-settings.json")));
-            BaseUrl = "http://127.0.0.1:" + port + "/";
+            BaseUrl = (https ? "https" : "http") + "://127.0.0.1:" + port + "/";
             // https: Mono's HttpListener takes the certificate from ~/.config/.mono/httplistener/<port>.cer and <port>.pvk
             listener.Prefixes.Add(https ? "https://*:" + port + "/" : BaseUrl);
             listener.Start();
