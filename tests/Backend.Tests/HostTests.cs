@@ -28,6 +28,8 @@ namespace Backend.Tests
             psi.EnvironmentVariables.Clear();
             psi.EnvironmentVariables["PATH"] = path;
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            // glibc fills freed memory: a read of what an unloaded office left freed fails at once instead of now and then
+            psi.EnvironmentVariables["MALLOC_PERTURB_"] = "165";
             var p = Process.Start(psi);
             p.OutputDataReceived += (s, e) => { };
             p.ErrorDataReceived += (s, e) => { };
@@ -106,6 +108,14 @@ namespace Backend.Tests
                     Assert.Equal(AppDomainStatusReport.AVVIATO, service.StartAppDomain("UFFICIO_B").Message);
                     Assert.True(WaitFor(() => File.Exists(OfficeLog("UFFICIO_B")) && ReadShared(OfficeLog("UFFICIO_B")).Contains("Inizializzazione servizio di log completato")));
                     Assert.Equal(AppDomainStatusReport.NON_AVVIATO, service.StopAppDomain("UFFICIO_B").Message);
+                    // offices stopped and started again, several turns, while the host goes on
+                    for (int turn = 0; turn < 3; turn++)
+                        foreach (string code in new[] { "UFFICIO_A", "UFFICIO_B" })
+                        {
+                            Assert.Equal(AppDomainStatusReport.NON_AVVIATO, service.StopAppDomain(code).Message);
+                            Assert.Equal(AppDomainStatusReport.AVVIATO, service.StartAppDomain(code).Message);
+                        }
+                    Assert.Equal(AppDomainStatusReport.AVVIATO, service.GetAppDomainStatus("UFFICIO_A").Message);
 
                     service.ChangeAutoStartConfigurationOption("UFFICIO_C", true);
                     Assert.Contains(System.Xml.Linq.XDocument.Load(SettingsFile).Descendants().Where(e => e.Name.LocalName == "AppDomainConfig"),

@@ -29,7 +29,9 @@ namespace SolraDex.Norvovan.DDCManager.Common.Workers
             // System.Timers.Timer raises Elapsed on thread-pool threads, so runs can overlap if
             // DoWork is slow.
             this.looperTimer = new Timer(INIT_INTERVAL);
-            this.looperTimer.Elapsed += new ElapsedEventHandler(looperTimer_Elapsed);
+            // Mono: un delegate creato nel codice generico condiviso lascia i suoi dati nell'AppDomain che lo ha compilato per primo;
+            // dopo lo Unload di quell'ufficio il successivo li leggerebbe liberati (crash nativo): il delegate si crea per riflessione
+            this.looperTimer.Elapsed += (ElapsedEventHandler)Delegate.CreateDelegate(typeof(ElapsedEventHandler), this, "looperTimer_Elapsed");
             this.looperTimer.Start();
         }
 
