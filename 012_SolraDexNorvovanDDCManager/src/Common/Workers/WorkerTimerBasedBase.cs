@@ -29,8 +29,8 @@ namespace SolraDex.Norvovan.DDCManager.Common.Workers
             // System.Timers.Timer raises Elapsed on thread-pool threads, so runs can overlap if
             // DoWork is slow.
             this.looperTimer = new Timer(INIT_INTERVAL);
-            // Mono: un delegate creato nel codice generico condiviso lascia i suoi dati nell'AppDomain che lo ha compilato per primo;
-            // dopo lo Unload di quell'ufficio il successivo li leggerebbe liberati (crash nativo): il delegate si crea per riflessione
+            // Mono keeps the data of a delegate made in shared generic code in the AppDomain that compiled it first; once
+            // that office is unloaded the next one would read it freed (native crash): the delegate is made by reflection.
             this.looperTimer.Elapsed += (ElapsedEventHandler)Delegate.CreateDelegate(typeof(ElapsedEventHandler), this, "looperTimer_Elapsed");
             this.looperTimer.Start();
         }
