@@ -18,7 +18,7 @@ namespace Backend.Tests
     public class HostTests
     {
         static string Exe { get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SolraDex.Norvovan.DirectoryHelper.InstanceManager.exe"); } }
-        static string SettingsFile { get { return Path.Combine(ConfigRoot.Root, AppDomainConfiguration.KNOS_APP_DOMAIN_CONFIGURATION + ".xml"); } }
+        internal static string SettingsFile { get { return Path.Combine(ConfigRoot.Root, AppDomainConfiguration.KNOS_APP_DOMAIN_CONFIGURATION + ".xml"); } }
 
         internal static Process StartHost(string exe = null)
         {
@@ -42,6 +42,15 @@ namespace Backend.Tests
         {
             Process.Start("kill", "-TERM " + p.Id).WaitForExit();
             Assert.True(p.WaitForExit(60000), "the host did not stop on SIGTERM");
+        }
+
+        /// <summary>The office list with one office, as the launcher saved it before the host starts.</summary>
+        internal static void WriteOfficeList(string code, string description, string color, string mode, int port)
+        {
+            File.WriteAllText(SettingsFile,
+                "<AppDomainConfiguration xmlns=\"http://schemas.datacontract.org/2004/07/SolraDex.Norvovan.DirectoryHelper.InstanceManager.Configuration\"><DomainList>" +
+                "<AppDomainConfig><AutoStartControlPanel>false</AutoStartControlPanel><Code>" + code + "</Code><Description>" + description + "</Description><OfficeHexColor>" + color + "</OfficeHexColor>" +
+                "<ServiceConfigurationId>" + mode + "</ServiceConfigurationId><ServiceManagerChannelPort>" + port + "</ServiceManagerChannelPort></AppDomainConfig></DomainList></AppDomainConfiguration>");
         }
 
         internal static IAppDomainConfigurationServices Connect()
@@ -78,10 +87,7 @@ namespace Backend.Tests
         {
             using (new ConfigRoot(new[] { AppDomainConfiguration.KNOS_APP_DOMAIN_CONFIGURATION + ".xml", Path.Combine("_LOG", "SolraDex.Knos.AppDomainEngineManager.log") }, "UFFICIO_A", "UFFICIO_B", "UFFICIO_C"))
             {
-                File.WriteAllText(SettingsFile,
-                    "<AppDomainConfiguration xmlns=\"http://schemas.datacontract.org/2004/07/SolraDex.Norvovan.DirectoryHelper.InstanceManager.Configuration\"><DomainList>" +
-                    "<AppDomainConfig><AutoStartControlPanel>false</AutoStartControlPanel><Code>UFFICIO_A</Code><Description>primo</Description><OfficeHexColor>#112233</OfficeHexColor>" +
-                    "<ServiceConfigurationId>NOT_PA</ServiceConfigurationId><ServiceManagerChannelPort>410</ServiceManagerChannelPort></AppDomainConfig></DomainList></AppDomainConfiguration>");
+                WriteOfficeList("UFFICIO_A", "primo", "#112233", "NOT_PA", 410);
                 var host = StartHost();
                 try
                 {

@@ -27,7 +27,6 @@ namespace Backend.Tests
         const string OfficeA = "LANCIO_A";
         const string OfficeB = "LANCIO_B";
         static string Bin { get { return AppDomain.CurrentDomain.BaseDirectory; } }
-        static string SettingsFile { get { return Path.Combine(ConfigRoot.Root, AppDomainConfiguration.KNOS_APP_DOMAIN_CONFIGURATION + ".xml"); } }
 
         /// <summary>
         /// What the launcher's screens do, run in an AppDomain of its own that reads the launcher's .config (the proxy's endpoint).
@@ -99,10 +98,7 @@ namespace Backend.Tests
             string panelArgs = Path.Combine(Path.GetTempPath(), "launcher-panel-args.txt");
             using (new ConfigRoot(new[] { AppDomainConfiguration.KNOS_APP_DOMAIN_CONFIGURATION + ".xml", Path.Combine("_LOG", "SolraDex.Knos.AppDomainEngineManager.log") }, OfficeA, OfficeB))
             {
-                File.WriteAllText(SettingsFile,
-                    "<AppDomainConfiguration xmlns=\"http://schemas.datacontract.org/2004/07/SolraDex.Norvovan.DirectoryHelper.InstanceManager.Configuration\"><DomainList>" +
-                    "<AppDomainConfig><AutoStartControlPanel>false</AutoStartControlPanel><Code>LANCIO_A</Code><Description>prima sede</Description><OfficeHexColor>#112233</OfficeHexColor>" +
-                    "<ServiceConfigurationId>NOT_PA</ServiceConfigurationId><ServiceManagerChannelPort>413</ServiceManagerChannelPort></AppDomainConfig></DomainList></AppDomainConfiguration>");
+                HostTests.WriteOfficeList("LANCIO_A", "prima sede", "#112233", "NOT_PA", 413);
                 var host = HostTests.StartHost();
                 try
                 {
@@ -143,7 +139,7 @@ namespace Backend.Tests
                     // delete
                     Assert.Equal("OK", screens.Delete(OfficeB));
                     Assert.Equal(new[] { OfficeA + " autostart" }, screens.LoadOffices());
-                    Assert.DoesNotContain(OfficeB, File.ReadAllText(SettingsFile));
+                    Assert.DoesNotContain(OfficeB, File.ReadAllText(HostTests.SettingsFile));
                 }
                 finally
                 {
@@ -174,7 +170,7 @@ namespace Backend.Tests
                     // the dialog cancelled: SelectedResult null, DialogResult Cancel
                     RecoverConfigurationEngine.AskServiceMode = () => Tuple.Create(DialogResult.Cancel, (string)null);
                     RecoverConfigurationEngine.TryRecoverOldConfiguration();
-                    Assert.False(File.Exists(SettingsFile));
+                    Assert.False(File.Exists(HostTests.SettingsFile));
                     Assert.False(Directory.Exists(office));
                     Assert.All(oldFiles, f => Assert.True(File.Exists(Path.Combine(ConfigRoot.Root, f))));
 

@@ -63,10 +63,7 @@ namespace Backend.Tests
                 File.AppendAllText("/etc/hosts", "\n127.0.0.1 cs-test.provider.example\n");
                 DropTables();
                 Sql(File.ReadAllText(Path.Combine(RepoRoot(), "011_SolraDexNorvovanDDCManagerStorag", "src", "EmpyDB", "EmptyDB.mariadb.sql")));
-                File.WriteAllText(Path.Combine(ConfigRoot.Root, AppDomainConfiguration.KNOS_APP_DOMAIN_CONFIGURATION + ".xml"),
-                    "<AppDomainConfiguration xmlns=\"http://schemas.datacontract.org/2004/07/SolraDex.Norvovan.DirectoryHelper.InstanceManager.Configuration\"><DomainList>" +
-                    "<AppDomainConfig><AutoStartControlPanel>false</AutoStartControlPanel><Code>" + Code + "</Code><Description>archivio</Description><OfficeHexColor>#336699</OfficeHexColor>" +
-                    "<ServiceConfigurationId>TEST_PA</ServiceConfigurationId><ServiceManagerChannelPort>" + Port + "</ServiceManagerChannelPort></AppDomainConfig></DomainList></AppDomainConfiguration>");
+                HostTests.WriteOfficeList(Code, "archivio", "#336699", "TEST_PA", Port);
                 // the office's storage settings as the settings screen saved them before this start
                 Directory.CreateDirectory(ConfigRoot.Office(Code));
                 using (var writer = XmlWriter.Create(Path.Combine(ConfigRoot.Office(Code), StorageDatabaseConfiguration.STORAGE_CONFIGURATION_KEY + ".xml")))
