@@ -1,7 +1,8 @@
 // Stand-in for the ALBENIX HUB REST services (auth nonce/token, invoice write, invoice read, registry read),
 // written from the calls of 023 (AlbenixConnectionsService, InvoicesV2Api, WriteInvoicesApi). Loopback only.
 // One listener serves all four services under /auth/api, /write/api, /read/api, /registry/api, or by their host names
-// (b2b-auth-service, b2bwrite-api, b2bread-api, registry-read .hub-provider.example mapped to 127.0.0.1; https on port 443).
+// (b2b-auth-service, b2bwrite-api, b2bread-api, registry-read .hub-provider.example, or the test and demo modes' names
+// ending in -test, mapped to 127.0.0.1; https on port 443).
 // Store (a folder): invoices/<hubId>.json (record), .content (file), .att/<name> (attachments), messages/<hubId>/<name>;
 // an incoming invoice is an XML file put into inbox/<recipient id>/[<flow type>/], taken into the store at the next list call;
 // its messages are files put into messages/<hubId or file name>/.
@@ -95,7 +96,7 @@ namespace Stubs.Servers.Hub
             string path = ctx.Request.Url.AbsolutePath.TrimEnd('/');
             // called by the service's own host name (*.hub-provider.example mapped to 127.0.0.1): the host names the service
             string service;
-            if (Hosts.TryGetValue(ctx.Request.Url.Host.Split('.')[0], out service))
+            if (Hosts.TryGetValue(Regex.Replace(ctx.Request.Url.Host.Split('.')[0], "-test$", ""), out service))
                 path = service + path;
             string method = ctx.Request.HttpMethod;
             string body = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
