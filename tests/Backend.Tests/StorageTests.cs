@@ -64,10 +64,6 @@ namespace Backend.Tests
                 DropTables();
                 Sql(File.ReadAllText(Path.Combine(RepoRoot(), "011_SolraDexNorvovanDDCManagerStorag", "src", "EmpyDB", "EmptyDB.mariadb.sql")));
                 HostTests.WriteOfficeList(Code, "archivio", "#336699", "TEST_PA", Port);
-                // the office's storage settings as the settings screen saved them before this start
-                Directory.CreateDirectory(ConfigRoot.Office(Code));
-                using (var writer = XmlWriter.Create(Path.Combine(ConfigRoot.Office(Code), StorageDatabaseConfiguration.STORAGE_CONFIGURATION_KEY + ".xml")))
-                    new DataContractSerializer(typeof(StorageDatabaseConfiguration)).WriteObject(writer, Settings("ddcstorage"));
                 host = HostTests.StartHost(Path.Combine(bin, exe));
                 offices = HostTests.Connect();
                 // the host starts the configured office
@@ -193,10 +189,24 @@ namespace Backend.Tests
         [Fact]
         public void Job_StartUpgradesTheDatabaseRegistersEveryWorkerAndDecodesWithTheGroupsSavedThroughManagerService()
         {
-            // the start upgrades the empty database to the last script and goes on
+            // no storage settings, then a wrong password saved through ManagerService: each start logs it and still registers
+            // every worker, and no group is listed
+            AssertEveryWorkerStarted();
+            var settings = Connect<IConfigurationServices>();
+            settings.SaveStorageDatabasesConfiguration(Settings("sbagliata"));
+            Start();
+            AssertEveryWorkerStarted();
+            Assert.Contains("Access denied for user 'ddcstorage'", Log);
+            Assert.Empty(Connect<IImportEngineConfigurationService>().GetDataDecoderAvailableConfig(new DataDecoderAvailableConfigRequest()).CurrentConfig.GroupList);
+
+            // the right password: the next start upgrades the empty database to the last script, the one after runs none
+            settings.SaveStorageDatabasesConfiguration(Settings("ddcstorage"));
+            Start();
+            Start();
             AssertEveryWorkerStarted();
             int last = typeof(StorageUpdateService).Assembly.GetManifestResourceNames().Where(n => n.StartsWith("SolraDex.Norvovan.DDCManager.Storage.SQL.update_")).Count();
             Assert.Equal(Enumerable.Range(1, last), Versions());
+            Assert.Equal(last, Logged("eseguito correttamente"));
 
             // decoding groups (put in by SQL, as the README says): listed, saved, read through ManagerService
             Sql("INSERT INTO DecodeDataGroup (GroupId, Description) VALUES ('PROV', 'Province'), ('IVA', 'Aliquote')");
@@ -204,20 +214,37 @@ namespace Backend.Tests
             Assert.Equal(new[] { "IVA", "PROV" }, groups.Select(g => g.GroupId));
             Assert.Equal(new[] { "Aliquote", "Province" }, groups.Select(g => g.Description));
 
-            // saved: the answer is the group as stored; saved again: one changed, one left out (deleted), one added, a key in
-            // another case changes its row; another group is not touched
+            // saved: the answer is the group as stored, and each save is in the database at once; saved again: one changed,
+            // one left out (deleted), one added, a key in another case changes its row; another group is not touched
             Assert.Equal(2, Save("PROV", "MI", "Milano", "TO", "Torino").DecoderDataList.Count);
+            Assert.Equal(new Dictionary<string, string> { { "MI", "Milano" }, { "TO", "Torino" } }, Stored("PROV"));
             Save("IVA", "22", "ordinaria");
+            Assert.Equal(new Dictionary<string, string> { { "22", "ordinaria" } }, Stored("IVA"));
             var saved = Save("PROV", "mi", "Milano città", "NA", "Napoli");
             var expected = new Dictionary<string, string> { { "MI", "Milano città" }, { "NA", "Napoli" } };
             Assert.Equal(expected, Stored("PROV"));
-            Assert.Equal(expected, Read("PROV"));
+            Assert.Equal(expected, Read("prov"));
             Assert.Equal(expected, saved.DecoderDataList.ToDictionary(d => d.DecodingKey, d => d.DecodedValue));
             Assert.Equal(new Dictionary<string, string> { { "22", "ordinaria" } }, Stored("IVA"));
             Assert.Empty(Read("NESSUNO"));
 
+            // every save is in the database, whichever thread serves it. The thread that ran StartAppDomain opened the office's
+            // service and then mostly goes on waiting for the host's calls: a call to the host before each save hands it on,
+            // so that thread serves some of the office's calls within 50 saves (each start makes another such thread)
+            Action saves = () =>
+            {
+                for (int i = 0; i < 50; i++)
+                {
+                    offices.GetAppDomainStatus(Code);
+                    Save("IVA", "22", "ordinaria " + i);
+                    Assert.True(Stored("IVA")["22"] == "ordinaria " + i, "save " + i + " not in the database");
+                }
+            };
+            saves();
+            Start();
+            saves();
+
             // a dropped XML mapped to a PdI: the customer is decoded by key in any case, a key the group lacks stays itself
-            var settings = Connect<IConfigurationServices>();
             var service = settings.GetKnosServiceConfiguration();
             service.ServerCSUserName = PreservationTests.User;
             service.ServerCSPassword = PreservationTests.Password;
@@ -250,12 +277,6 @@ namespace Backend.Tests
                     Assert.Equal("C-9", pdi.NumeroFattura);
                 }
             }
-
-            // a wrong password saved through ManagerService: the next start logs it and still registers every worker
-            Connect<IConfigurationServices>().SaveStorageDatabasesConfiguration(Settings("sbagliata"));
-            Start();
-            AssertEveryWorkerStarted();
-            Assert.Contains("Access denied for user 'ddcstorage'", Log);
         }
     }
 }

@@ -59,6 +59,10 @@ namespace SolraDex.Norvovan.DDCManager.WCFService
                 foreach (var contract in new[] { typeof(IConfigurationServices), typeof(IImportEngineConfigurationService), typeof(IDirectoryBrowserServices), typeof(ISyncroControllerServices), typeof(IInvoiceControllerServices), typeof(IMonitorServices) })
                     host.AddServiceEndpoint(contract, binding, "");
                 host.Open();
+                // Mono opens the listener of the service's help and metadata pages (a WSHttpBinding, with transaction flow)
+                // inside a TransactionScope it never disposes: its transaction stays ambient on this pool thread, and a later
+                // call served here would enlist its database work in it, never committed
+                System.Transactions.Transaction.Current = null;
 			}
 			catch (Exception ex)
 			{
