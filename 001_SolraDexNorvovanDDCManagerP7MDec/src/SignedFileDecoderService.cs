@@ -145,7 +145,7 @@ namespace SolraDex.Norvovan.DDCManager.P7MDecoder
             catch (Exception ex)
             {
                 JobHistoryService.Current.AppendEventToJobHistory(work.JobUnit, SERVICE_NAME,
-                    Events.START_DECODE_REQUEST, ex);
+                    Events.ERROR_DECODING_FILE, ex);
 
                 JobErrorEvent.RaiseEvent(work.JobUnit);
             }
