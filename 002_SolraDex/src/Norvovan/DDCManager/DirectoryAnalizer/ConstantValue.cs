@@ -141,7 +141,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
             // call throws instead of returning a default.
             if (DateTime.TryParse(Value, out outVal))
                 return outVal;
-            else if (DateTime.TryParseExact(Value, "yyyyMMdd:hhmmss", null, System.Globalization.DateTimeStyles.AssumeUniversal, out outVal))
+            else if (DateTime.TryParseExact(Value, "yyyyMMdd:HHmmss", null, System.Globalization.DateTimeStyles.AssumeUniversal, out outVal))
                 return outVal;
             throw new Exception("Impossibile convertire la stringa in data");
         }
@@ -150,10 +150,10 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
         {
             double outVal;
             // Parsing uses the current culture, so the decimal separator follows the machine
-            // settings. A Value that cannot be parsed reaches the throw below.
+            // settings. A Value that cannot be parsed returns defaultValue.
             if (double.TryParse(Value, out outVal))
                 return outVal;
-            throw new Exception("Impossibile convertire la stringa in double");
+            return defaultValue;
 
         }
 
@@ -161,10 +161,10 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
         {
             Int32 outVal;
             // "12" gives 12, while "12.5" or a number beyond the Int32 range fails TryParse and
-            // reaches the throw below.
+            // returns defaultValue.
             if (Int32.TryParse(Value, out outVal))
                 return outVal;
-            throw new Exception("Impossibile convertire la stringa in intero");
+            return defaultValue;
         }
 
         public IKnosEnumList ToKnosEnumList()
