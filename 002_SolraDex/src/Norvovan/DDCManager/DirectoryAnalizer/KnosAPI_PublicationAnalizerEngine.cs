@@ -210,6 +210,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                 catch (Exception exx)
                 {
                     LogService.Current.Error("Eccezione durante l'estrazione delle informazioni da knos", exx);
+                    return;
                 }
 
                 global::Knos.API.COM.IKnosObjectView item = null;
@@ -237,7 +238,10 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                         LogService.Current.Debug("View estratta caricamento oggetto Knos id {0}", item.IdObject);
                         var oresult = pubblicazioneKnos.GetAllObjectData(item.IdObject);
                         if (oresult.HasErrors)
+                        {
                             LogService.Current.Error("Errore durante l'estrazione dei dati dell'oggetto Knos" + GetErrorText(oresult));
+                            continue;
+                        }
                         else
                             LogService.Current.Debug("Oggetto Knos caricato correttamente {0}", pubblicazioneKnos.IdObject);
                     }
@@ -248,6 +252,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                     }
 
                     var jUnit = CreateJobUnit(rootPropertyObjectData,mappingConfig.IsActiveCicle, item.IdObject, pubblicazioneKnos.TokenCS,mappingConfig.IsDigitalSignRequired);
+                    bool jobFailed = false;
                     foreach (var mapping in mappingConfig.CopyFieldPattern)
                     {
                         var knosMapping = mapping as KnosToIndexFieldConfiguration;
@@ -308,6 +313,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                                                         JobHistoryService.Current.AppendEventToJobHistory(true, jUnit,
                                                             SERVICE_NAME, "Find attribute value",
                                                             $"Errore durante l'estrazione dell'attributo {knosMapping.SubDetailsSourceDataConfiguration.DbColumnName}, per la pubblicazione {(oViewDelVoceMaster == null ? 0 : oViewDelVoceMaster.IdObject)} collegata alla pubblicazione master {item.IdObject}. Errore: {inner}");
+                                                        oAttr = null;
                                                     }
                                                 }
                                             }
@@ -318,7 +324,8 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                                         JobHistoryService.Current.AppendEventToJobHistory(jUnit,
                                             SERVICE_NAME, "Eccezione durante l'estrazione di un attributo da Knos per l'esportazione verso CCT", ex);
                                         this.OnJobErrorEvent(new JobErrorArg(jUnit));
-                                        continue; // Salta al prossimo campo di estrazione
+                                        jobFailed = true;
+                                        break; // Interrompe l'estrazione dei campi
                                     }
                                 }
 
@@ -338,6 +345,8 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
 
                     }
 
+                    if (jobFailed)
+                        continue;
                     JobHistoryService.Current.AppendEventToJobHistory(false, jUnit, SERVICE_NAME, "Knos extract document", "Pubblicazione creata, estrazione dati dal documento");
                     //2) estrai il documento da salvare con conservazioneso
                     try
@@ -434,8 +443,8 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
 
                                 dc.PdIBase.HashType = HashType.SHA256;
                                 dc.PdIBase.HashValue = HashCodeHelper.CalculateSHA256(dc.PdIBase.FileContent);
-                                var memberInfo = dc.PdIBase.GetType().GetMember("FileType", MemberTypes.Property, BindingFlags.SetProperty);
-                                if (memberInfo != null)
+                                var memberInfo = dc.PdIBase.GetType().GetMember("FileType", MemberTypes.Property, BindingFlags.Public | BindingFlags.Instance);
+                                if (memberInfo != null && memberInfo.Length > 0)
                                 {
                                     PdIFileType pdIFileType = FileName2PdIFileTypeConverter.GetFileType(dc.PdIBase.FileName);
                                     dc.PdIBase.GetType().InvokeMember("FileType", BindingFlags.SetProperty, null, dc.PdIBase, new object[] { pdIFileType });
@@ -573,6 +582,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                     LogService.Current.Error("Errore durante il download file da Knos.");
                     var fileDownloadError = $"Errore dettagliato: {GetErrorText(oresultDwn)} ";
                     LogService.Current.Error(fileDownloadError);
+                    try { File.Delete(destFileName); } catch (Exception) { }
                     throw new Exception($"File download error. Eccezione:{fileDownloadError}");
                 }
                 attachPayload = File.ReadAllBytes(destFileName);
@@ -668,6 +678,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                 }
 
                 StringBuilder sb = new StringBuilder();
+                if (knosResp != null)
                 {
                     sb.AppendLine("*** Informazioni restituite dal servizio Knos durante la registrazione del PDI ERRORI:***");
                     sb.AppendLine("    FaultCode=" + knosResp.FaultCode.ToString());
