@@ -56,8 +56,9 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                     {
                         if (_current == null)
                         {
-                            _current = new KnosAPI_PublicationStatusCheck();
-                            _current.Initialize();
+                            var instance = new KnosAPI_PublicationStatusCheck();
+                            instance.Initialize();
+                            _current = instance;
                         }
                     }
                 }
@@ -182,6 +183,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                 StopTimerForSomeTime();
                 return;
             }
+            looperTimer.Interval = (double)(AppConfiguration.Interval_PublicationStatusCheckSec * 1000);
 
             IKnosObjectSelector knosObjectSelector = null;
             var listCount = 1;
@@ -208,6 +210,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                 catch (Exception ex)
                 {
                     LogService.Current.Error("Eccezione durante l'estrazione delle informazioni da knos", ex);
+                    return;
                 }
                 IKnosObjectItem knosObjectItem = null;
                 System.Reflection.MemberFilter memberMatching = null;
@@ -355,18 +358,18 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
 
                 if (!result.HasErrors && knosResponse.FaultCode == 0)
                 {
-                    LogService.Current.Error($"Impostato il TokenCS = {tokenCs} per l'oggetto {idObject} ");
+                    LogService.Current.Info($"Impostato il TokenCS = {tokenCs} per l'oggetto {idObject} ");
                     return true;
                 }
                 else
                 {
                     var errorLog = new StringBuilder();
                     errorLog.AppendLine("*** Informazioni restituite dal servizio Knos durante la registrazione del PDI ERRORI:***");
-                    errorLog.AppendLine("    FaultCode=" + knosResponse.FaultCode.ToString());
-                    errorLog.AppendLine("    FaultString=" + knosResponse.FaultString);
-                    errorLog.AppendLine("    ErrNumber=" + knosResponse.ErrNumber.ToString());
-                    errorLog.AppendLine("    ErrSource=" + knosResponse.ErrSource);
-                    errorLog.AppendLine("    ErrDescription=" + knosResponse.ErrDescription);
+                    errorLog.AppendLine("    FaultCode=" + knosResponse?.FaultCode.ToString());
+                    errorLog.AppendLine("    FaultString=" + knosResponse?.FaultString);
+                    errorLog.AppendLine("    ErrNumber=" + knosResponse?.ErrNumber.ToString());
+                    errorLog.AppendLine("    ErrSource=" + knosResponse?.ErrSource);
+                    errorLog.AppendLine("    ErrDescription=" + knosResponse?.ErrDescription);
                     LogService.Current.Error(errorLog.ToString());
 
                     return false;
@@ -406,11 +409,11 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                 {
                     var errorLog = new StringBuilder();
                     errorLog.AppendLine("*** Informazioni restituite dal servizio Knos durante la registrazione del PDI ERRORI:***");
-                    errorLog.AppendLine("    FaultCode=" + knosResponse.FaultCode.ToString());
-                    errorLog.AppendLine("    FaultString=" + knosResponse.FaultString);
-                    errorLog.AppendLine("    ErrNumber=" + knosResponse.ErrNumber.ToString());
-                    errorLog.AppendLine("    ErrSource=" + knosResponse.ErrSource);
-                    errorLog.AppendLine("    ErrDescription=" + knosResponse.ErrDescription);
+                    errorLog.AppendLine("    FaultCode=" + knosResponse?.FaultCode.ToString());
+                    errorLog.AppendLine("    FaultString=" + knosResponse?.FaultString);
+                    errorLog.AppendLine("    ErrNumber=" + knosResponse?.ErrNumber.ToString());
+                    errorLog.AppendLine("    ErrSource=" + knosResponse?.ErrSource);
+                    errorLog.AppendLine("    ErrDescription=" + knosResponse?.ErrDescription);
                     LogService.Current.Error("Errore gestito durante il feedback a knos" + errorLog.ToString());
 
                     return false;
