@@ -29,7 +29,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
         const string EXPORT_FROM_KNOS = "ExportFromKnos";
 
         private static object lockObject = new object();
-        private static KnosAPI_PublicationWrongMappedAnalizerEngine _current;
+        private static volatile KnosAPI_PublicationWrongMappedAnalizerEngine _current;
 
         public static KnosAPI_PublicationWrongMappedAnalizerEngine Current
         {
@@ -41,8 +41,9 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                     {
                         if (_current == null)
                         {
-                            _current = new KnosAPI_PublicationWrongMappedAnalizerEngine();
-                            _current.Initialize();
+                            var current = new KnosAPI_PublicationWrongMappedAnalizerEngine();
+                            current.Initialize();
+                            _current = current;
                         }
                     }
                 }
@@ -138,6 +139,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
         {
             if (!Login())
                 return;
+            looperTimer.Interval = 60 * 1000;
 
             if(list == null || list.Count ==0)
             {
@@ -194,9 +196,11 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                 catch (Exception ex)
                 {
                     LogService.Current.Error("Eccezione durante l'estrazione delle informazioni da knos", ex);
+                    return;
                 }
                 listCount = knosObjectSelector.ItemCount;
                 int idObject = 0;
+                var marked = 0;
                 for (int i = 0; i < knosObjectSelector.ItemCount; i++)
                 {
                     try
@@ -204,13 +208,16 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                         idObject = knosObjectSelector.GetItem(i).IdObject;
                         LogService.Current.Debug("Identificativo estratto: {0}", idObject);
 
-                        UpdateErrorStatus(idObject, errorMessage);
+                        if (UpdateErrorStatus(idObject, errorMessage))
+                            marked++;
                     }
                     catch (Exception ex)
                     {
                         LogService.Current.Error($"Eccezione durante l'estrazione della pubblicazione id {idObject}, loopId i: {i}", ex);
                     }
                 }
+                if (marked == 0)
+                    break;
             }
         }
 
@@ -252,11 +259,11 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                 {
                     var errorLog = new StringBuilder();
                     errorLog.AppendLine("*** Informazioni restituite dal servizio Knos durante la registrazione del PDI ERRORI:***");
-                    errorLog.AppendLine("    FaultCode=" + knosResponse.FaultCode.ToString());
-                    errorLog.AppendLine("    FaultString=" + knosResponse.FaultString);
-                    errorLog.AppendLine("    ErrNumber=" + knosResponse.ErrNumber.ToString());
-                    errorLog.AppendLine("    ErrSource=" + knosResponse.ErrSource);
-                    errorLog.AppendLine("    ErrDescription=" + knosResponse.ErrDescription);
+                    errorLog.AppendLine("    FaultCode=" + knosResponse?.FaultCode.ToString());
+                    errorLog.AppendLine("    FaultString=" + knosResponse?.FaultString);
+                    errorLog.AppendLine("    ErrNumber=" + knosResponse?.ErrNumber.ToString());
+                    errorLog.AppendLine("    ErrSource=" + knosResponse?.ErrSource);
+                    errorLog.AppendLine("    ErrDescription=" + knosResponse?.ErrDescription);
                     LogService.Current.Error("Errore gestito durante il feedback a knos" + errorLog.ToString());
 
                     return false;
