@@ -78,7 +78,7 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
 
             if (obj.JobUnit.Metadata == null)
             {
-                JobHistoryService.Current.AppendEventToJobHistory(obj.JobUnit, SERVICE_NAME, Events.AVVIO_LETTURA_METADATI_DA_INDICE, String.Format("Errore durante la lettura del file dei metadati, il file è null"), true);
+                JobHistoryService.Current.AppendEventToJobHistory(obj.JobUnit, SERVICE_NAME, Events.ERRORE_LETTURA_METADATI_DA_INDICE, String.Format("Errore durante la lettura del file dei metadati, il file è null"), true);
 
                 JobErrorEvent.RaiseEvent(obj.JobUnit);
                 return;
@@ -89,18 +89,17 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
             obj.JobUnit.DataContract = CreateEmptyDataContract();
 
 
-            if (obj.JobUnit.Metadata is IXmlDocumentImporterReader)
-            {
-                (obj.JobUnit.DataContract as UploadTypedPdIInputDC).PdIBase = CreateDataContractFromXml(obj.JobUnit);
-            }
-            else
-            {
-                (obj.JobUnit.DataContract as UploadTypedPdIInputDC).PdIBase = CreateDataContractFrom02_00(obj.JobUnit);
-            }
-
-
             try
             {
+                if (obj.JobUnit.Metadata is IXmlDocumentImporterReader)
+                {
+                    (obj.JobUnit.DataContract as UploadTypedPdIInputDC).PdIBase = CreateDataContractFromXml(obj.JobUnit);
+                }
+                else
+                {
+                    (obj.JobUnit.DataContract as UploadTypedPdIInputDC).PdIBase = CreateDataContractFrom02_00(obj.JobUnit);
+                }
+
                 var dcJobUnit = (UploadTypedPdIInputDC)obj.JobUnit.DataContract; //casting
                 
                 if (string.IsNullOrWhiteSpace(dcJobUnit.PdIBase.FileName))
@@ -132,7 +131,7 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
                     }
                 }
 
-                if (dcJobUnit.PdIBase.GetType().GetMember("FileType", System.Reflection.MemberTypes.Property, System.Reflection.BindingFlags.SetProperty) != null)
+                if (dcJobUnit.PdIBase.GetType().GetMember("FileType", System.Reflection.MemberTypes.Property, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).Length > 0)
                 {
                     var fileType = FileName2PdIFileTypeConverter.GetFileType(dcJobUnit.PdIBase.FileName);
                     var value = (dcJobUnit.PdIBase.GetType().InvokeMember("FileType", System.Reflection.BindingFlags.GetProperty, null, dcJobUnit.PdIBase, null));
