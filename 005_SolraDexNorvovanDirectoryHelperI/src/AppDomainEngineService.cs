@@ -58,7 +58,10 @@ namespace SolraDex.Norvovan.DirectoryHelper.InstanceManager
 
 		public void ChangeAutoStartConfigurationOption(string configurationCode, bool newAutostartOption)
 		{
-			AppDomainConfiguration.Current.DomainList.Where(dl => dl.Code == configurationCode).FirstOrDefault().AutoStartControlPanel = newAutostartOption;
+			var domainConfig = AppDomainConfiguration.Current.DomainList.Where(dl => string.Equals(dl.Code, configurationCode, System.StringComparison.InvariantCultureIgnoreCase)).FirstOrDefault();
+			if (domainConfig == null)
+				return;
+			domainConfig.AutoStartControlPanel = newAutostartOption;
 
 			//lo salva
 			AppDomainConfiguration.TrySaveConfiguration(AppDomainConfiguration.Current);
