@@ -25,7 +25,7 @@ namespace SolraDex.Norvovan.DirectoryHelper.InstanceManager.Configuration
 			get { return code; }
 			set
 			{
-				if (!value.Equals(code))
+				if (!string.Equals(value, code))
 				{
 					code = value;
 					OnPropertyChanged("Code");
@@ -40,7 +40,7 @@ namespace SolraDex.Norvovan.DirectoryHelper.InstanceManager.Configuration
 			get { return description; }
 			set
 			{
-				if (!value.Equals(description))
+				if (!string.Equals(value, description))
 				{
 					description = value;
 					OnPropertyChanged("Description");
@@ -86,7 +86,7 @@ namespace SolraDex.Norvovan.DirectoryHelper.InstanceManager.Configuration
 			get { return serviceConfigurationId; }
 			set
 			{
-				if (!value.Equals(serviceConfigurationId))
+				if (!string.Equals(value, serviceConfigurationId))
 				{
 					serviceConfigurationId = value;
 					OnPropertyChanged("ServiceConfigurationId");
