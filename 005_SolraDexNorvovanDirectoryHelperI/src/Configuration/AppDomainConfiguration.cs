@@ -148,6 +148,13 @@ namespace SolraDex.Norvovan.DirectoryHelper.InstanceManager.Configuration
                         return "La porta indicata è utilizzata da un servizio di rete (non directory annalizer)";
                     }
                 }
+                foreach (var endPoint in IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpListeners())
+                {
+                    if (endPoint.Port == configurationToTest.ServiceManagerChannelPort)
+                    {
+                        return "La porta indicata è utilizzata da un servizio di rete (non directory annalizer)";
+                    }
+                }
                 return "OK";
             }
             catch (Exception ex)
