@@ -60,8 +60,10 @@ namespace SolraDex.Norvovan.DirectoryHelper.InstanceManager.ServicesHelper
 				WindowStyle = ProcessWindowStyle.Hidden
 			};
 
-			Process p = Process.Start(psi);
-			p.WaitForExit();
+			using (Process p = Process.Start(psi))
+			{
+				p.WaitForExit();
+			}
 		}
 
 		private static void TryExecuteShellCommand(int port, string user)
@@ -76,8 +78,10 @@ namespace SolraDex.Norvovan.DirectoryHelper.InstanceManager.ServicesHelper
 				WindowStyle = ProcessWindowStyle.Hidden
 			};
 
-			Process p = Process.Start(psi);
-			p.WaitForExit();
+			using (Process p = Process.Start(psi))
+			{
+				p.WaitForExit();
+			}
 		}
 	}
 }
