@@ -152,6 +152,7 @@ namespace SolraDex.KnosDDCManager.KnosApi.DDCSender
                             {                                
                                 Common.Log.JobHistoryService.Current.AppendEventToJobHistory(false, obj.JobUnit, SERVICE_NAME, "Errore durante il salvataggio degli allegati", 
                                     string.Format("Il file {0} non esiste ", singleAttach.FilePath));
+                                uploadErrorMessage = string.Format("Il file {0} non esiste ", singleAttach.FilePath);
                             }
                             else
                             {
@@ -159,7 +160,8 @@ namespace SolraDex.KnosDDCManager.KnosApi.DDCSender
                                 if (fileInfo == null || fileInfo.Length == 0)
                                 {
                                     Common.Log.JobHistoryService.Current.AppendEventToJobHistory(false, obj.JobUnit, SERVICE_NAME, "Errore durante il salvataggio degli allegati",
-                                        string.Format("Il file {0} non è leggibile o è vuoto ", singleAttach.FilePath, fileInfo==null?"file info non elaborato":fileInfo.Length.ToString()));
+                                        string.Format("Il file {0} non è leggibile o è vuoto {1}", singleAttach.FilePath, fileInfo==null?"file info non elaborato":fileInfo.Length.ToString()));
+                                    uploadErrorMessage = string.Format("Il file {0} non è leggibile o è vuoto ", singleAttach.FilePath);
 
                                 }
                                 else
@@ -295,7 +297,8 @@ namespace SolraDex.KnosDDCManager.KnosApi.DDCSender
                 || columnName.StartsWith("text", StringComparison.InvariantCultureIgnoreCase))
             {
                 stringFilterExpression = "IdClass IN ( {0} ) AND ([{1}] = '{2}')";
-                filterStringValue = MakeSafeString(filterStringValue);
+                if (filterStringValue != null)
+                    filterStringValue = MakeSafeString(filterStringValue);
 
             }
             else if (
@@ -311,6 +314,12 @@ namespace SolraDex.KnosDDCManager.KnosApi.DDCSender
                     filterStringValue = "'" + MakeSafeString(filterStringValue) + "'";
             }
             else if (columnName.StartsWith("datetime"))
+            {
+                stringFilterExpression = "IdClass IN ( {0} ) AND ([{1}] = '{2}')";
+                if (filterStringValue != null)
+                    filterStringValue = MakeSafeString(filterStringValue);
+            }
+            else
             {
                 stringFilterExpression = "IdClass IN ( {0} ) AND ([{1}] = '{2}')";
                 if (filterStringValue != null)
