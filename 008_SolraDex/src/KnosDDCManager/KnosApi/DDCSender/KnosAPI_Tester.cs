@@ -104,6 +104,11 @@ namespace SolraDex.KnosDDCManager.KnosApi.DDCSender
                         return;
                     }
                 }
+                else
+                {
+                    obj.TestMessageResult = "La connessione a Knos ha restituito i seguenti ERRORI: " + GetErrorText(kresultIndirectLogin);
+                    return;
+                }
             }
             catch
             {
