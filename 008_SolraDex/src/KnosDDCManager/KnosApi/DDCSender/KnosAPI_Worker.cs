@@ -120,7 +120,7 @@ namespace SolraDex.KnosDDCManager.KnosApi.DDCSender
                     return false;
                 }
 
-                LogService.Current.Error($"L'estrazione del current proxy completata correttamente");
+                LogService.Current.Info($"L'estrazione del current proxy completata correttamente");
 
                 knosClient.AvoidLoginForAlreadyLoggedUser = true;
                 knosClient.Default_KnosObjectSelector_PageSize = 10;
@@ -199,7 +199,10 @@ namespace SolraDex.KnosDDCManager.KnosApi.DDCSender
 
             idObjectToUpdate = null;
 
-            Login();
+            if (!Login())
+            {
+                throw new Exception("Impossibile effettuare il login per la ricerca della pubblicazione");
+            }
 
             IKnosObjectSelector objSelector = null;
 
@@ -252,6 +255,7 @@ namespace SolraDex.KnosDDCManager.KnosApi.DDCSender
                 if (searchResult.HasErrors)
                 {
                     LogService.Current.Error("Errore durante l'invocazione delle informazioni da knos " + GetErrorText(searchResult));
+                    throw new Exception("Errore durante l'invocazione delle informazioni da knos " + GetErrorText(searchResult));
                 }
 
                 objSelector.GetView();
@@ -260,6 +264,7 @@ namespace SolraDex.KnosDDCManager.KnosApi.DDCSender
             catch(Exception ex)
             {
                 LogService.Current.Error("Eccezione durante l'estrazione delle informazioni da knos", ex);
+                throw;
             }
 
             objCount = objSelector.ItemCount;
