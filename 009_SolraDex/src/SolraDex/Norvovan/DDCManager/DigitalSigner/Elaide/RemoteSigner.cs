@@ -137,6 +137,14 @@ namespace SolraDex.Norvovan.DDCManager.DigitalSigner.Ealide
         {
             if (this.elaideService != null)
             {
+                try
+                {
+                    this.elaideService.Close();
+                }
+                catch (Exception)
+                {
+                    this.elaideService.Abort();
+                }
                 this.elaideService = null;
             }
         }
