@@ -32,17 +32,14 @@ namespace SolraDex.Norvovan.DDCManager.DigitalSigner.Intesi
 		private Dictionary<string, ClientSigner> EnvelopeList { get; set; }
 		public ClientSigner GetSigner(string envelopeKey)
 		{
-			if (!EnvelopeList.ContainsKey(envelopeKey))
+			lock (EnvelopeList)
 			{
-				lock (EnvelopeList)
+				if (!EnvelopeList.ContainsKey(envelopeKey))
 				{
-					if (!EnvelopeList.ContainsKey(envelopeKey))
-					{
-						EnvelopeList.Add(envelopeKey, CreateNewSigner());
-					}
+					EnvelopeList.Add(envelopeKey, CreateNewSigner());
 				}
+				return EnvelopeList[envelopeKey];
 			}
-			return EnvelopeList[envelopeKey];
 		}
 		private ClientSigner CreateNewSigner()
 		{
