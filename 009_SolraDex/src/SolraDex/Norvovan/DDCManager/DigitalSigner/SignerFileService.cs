@@ -126,6 +126,10 @@ namespace SolraDex.Norvovan.DDCManager.DigitalSigner
                 {
                     SignWithAlbenix(work.JobUnit);
                 }
+                else
+                {
+                    return;
+                }
                 JobHistoryService.Current.AppendEventToJobHistory(true, work.JobUnit, SERVICE_NAME, Events.SIGN_COMPLETE);
                 SignFileCompletedEvent.RaiseEvent(new SignFileCompletedArg(work.JobUnit));
             }
