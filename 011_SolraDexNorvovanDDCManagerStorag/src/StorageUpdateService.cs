@@ -86,6 +86,7 @@ namespace SolraDex.Norvovan.DDCManager.Storage
 
             LogService.Current.Debug("Avvio VerifyOrCreateDB");
             #region Creazione file MDF
+            bool fileMdfCreato = false;
             try
             {
                 LogService.Current.Debug("Avvio verifica file MDF");
@@ -99,6 +100,7 @@ namespace SolraDex.Norvovan.DDCManager.Storage
                     // creo il file anche se non esiste risorsa
                     using (var fileStream = File.Create(DataLayerBaseClass.DatabaseFilePath))
                     {
+                        fileMdfCreato = true;
                         // File.Create has already made the target file before this copy, so a
                         // failure during the copy goes to the catch below with the file already on
                         // disk.
@@ -112,6 +114,10 @@ namespace SolraDex.Norvovan.DDCManager.Storage
             catch (System.Exception ex)
             {
                 LogService.Current.Error("Errore durante la verifica esistenza del file database MDF", ex);
+                if (fileMdfCreato)
+                {
+                    File.Delete(DataLayerBaseClass.DatabaseFilePath);
+                }
                 // Rethrown after logging, so the log file step is skipped and
                 // CheckDatabaseAndUpdate skips the upgrade.
                 throw ex;
@@ -120,6 +126,7 @@ namespace SolraDex.Norvovan.DDCManager.Storage
             #endregion
 
             #region Creazione file LDF
+            bool fileLdfCreato = false;
             try
             {
                 LogService.Current.Debug("Avvio verifica file LDF");
@@ -133,6 +140,7 @@ namespace SolraDex.Norvovan.DDCManager.Storage
                     // even when the data file already exists.
                     using (var fileStream = File.Create(DataLayerBaseClass.DatabaseLogFilePath))
                     {
+                        fileLdfCreato = true;
                         var emptyDB = typeof(StorageUpdateService).Assembly.GetManifestResourceStream("SolraDex.Norvovan.DDCManager.Storage.EmpyDB.EmptyDB_log.ldf");
                         emptyDB.CopyTo(fileStream);
                         fileStream.Close();
@@ -143,6 +151,10 @@ namespace SolraDex.Norvovan.DDCManager.Storage
             catch (System.Exception ex)
             {
                 LogService.Current.Error("Errore durante la verifica esistenza del file database LDF", ex);
+                if (fileLdfCreato)
+                {
+                    File.Delete(DataLayerBaseClass.DatabaseLogFilePath);
+                }
                 // Rethrown so CheckDatabaseAndUpdate skips the upgrade.
                 throw ex;
             }
