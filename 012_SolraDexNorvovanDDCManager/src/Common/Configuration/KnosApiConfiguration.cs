@@ -81,9 +81,9 @@ namespace SolraDex.Norvovan.DDCManager.Common.Configuration
                 if (!object.Equals(this.knosUrl, value))
                 {
                     knosUrl = value;
-                    // The event name is lowercase here, unlike the property name, so a listener
-                    // matching on "KnosUrl" will not see this change.
-                    this.OnPropertyChanged("knosUrl");
+                    // The event name matches the property name, so a listener
+                    // matching on "KnosUrl" will see this change.
+                    this.OnPropertyChanged("KnosUrl");
                 }
             }
         }
