@@ -486,20 +486,22 @@ namespace SolraDex.Norvovan.DDCManager.Common.Configuration
 
         public static KnosServiceConfiguration TryLoadConfiguration()
         {
-            // Loads and caches in one step, so Current sees the new instance even before the
-            // derived fields below are filled in.
-            _current = KnosServiceConfiguration.TryLoadConfiguration<KnosServiceConfiguration>(KNOSSERVICE_CONFIGURATION_KEY);
+            // Loads into a local instance and caches it only after the derived fields below are
+            // filled in, so Current never sees a partly filled instance.
+            var loaded = KnosServiceConfiguration.TryLoadConfiguration<KnosServiceConfiguration>(KNOSSERVICE_CONFIGURATION_KEY);
 
             // The done flag is always recomputed from the marker file rather than taken from the
             // stored settings.
-            _current.IsConfigurationDone = GetIsConfigurationDone();
+            loaded.IsConfigurationDone = GetIsConfigurationDone();
 
-            _current.CurrentCompanyCode = AppConfiguration.CurrentCompanyCode;
-            _current.CurrentCompanyDescription = AppConfiguration.CurrentCompanyDescription;
+            loaded.CurrentCompanyCode = AppConfiguration.CurrentCompanyCode;
+            loaded.CurrentCompanyDescription = AppConfiguration.CurrentCompanyDescription;
 
-            _current.OfficeHexColor = AppConfiguration.OfficeHexColor;
+            loaded.OfficeHexColor = AppConfiguration.OfficeHexColor;
 
-            return _current;
+            System.Threading.Volatile.Write(ref _current, loaded);
+
+            return loaded;
         }
 
         //Determina se è già stata poste le informazioni di configurazione.
