@@ -197,14 +197,13 @@ namespace SolraDex.Norvovan.DDCManager.Common.Configuration
         // Le impostazioni minimali per la configurazione sono sufficienti.
         public bool IsValidConfiguration
         {
-            // Reads the static _current, not the instance it is called on. A freshly built,
-            // unsaved instance is therefore judged by the cached settings, and the call throws if
-            // nothing has been loaded. Only a recipient and an SMTP host are required; credentials
+            // Reads the instance it is called on, so a freshly built, unsaved instance is judged
+            // by its own settings. Only a recipient and an SMTP host are required; credentials
             // and port are not checked.
             get
             {
-                return !string.IsNullOrWhiteSpace(_current.errorsRecipient) 
-                    && !string.IsNullOrWhiteSpace(_current.smtpHost);
+                return !string.IsNullOrWhiteSpace(errorsRecipient) 
+                    && !string.IsNullOrWhiteSpace(smtpHost);
             }
         }
 
