@@ -191,7 +191,7 @@ namespace SolraDex.Norvovan.DDCManager.Common.Configuration.Services
                 "https://cct-wcf-test.provider.example/KnoS/wcf/CS/UserAuthentication.svc/https/mtom", "HttpSecureMTOMEndpointBinding");
 
             testMinCfg.AddEndPointAddress("httpEndpoint_CSCServizioCS_Info",
-                "https://cct-wcf-test.provider.example/KnoS/wcf/CS/ServizioCS.svc/https/mtom", "HttpSecureMTOMEndpointBinding");
+                "https://cct-wcf-test.provider.example/KnoS/wcf/CS/ServizioCS.svc/https", "HttpSecureEndpointBinding");
             testMinCfg.AddEndPointAddress("httpMTOMEndpoint_CSCServizioCS_Info",
                 "https://cct-wcf-test.provider.example/KnoS/wcf/CS/ServizioCS.svc/https/mtom", "HttpSecureMTOMEndpointBinding");
 
@@ -397,7 +397,7 @@ namespace SolraDex.Norvovan.DDCManager.Common.Configuration.Services
             testPa.AddEndPointAddress(RemoteServerConfiguration.HTTP_ENDPOINT_ALBENIX_INVOICE_WRITE_API,
                "https://b2bwrite-api-test.hub-provider.example/api/", "HUBServerServiceBinding");
             testPa.AddEndPointAddress(RemoteServerConfiguration.HTTP_ENDPOINT_ALBENIX_AUTOINVIO_API_V1,
-               "https://autoinvio-soap-api.hub-provider.example/AutoInvioApi_v1/AutoInvioApi.ws", "HUBServerServiceBinding");
+               "https://autoinvio-soap-api-test.hub-provider.example/AutoInvioApi_v1/AutoInvioApi.ws", "HUBServerServiceBinding");
             testPa.AddEndPointAddress(RemoteServerConfiguration.HTTP_ENDPOINT_ALBENIX_REGISTRY_READ_API,
                 "https://registry-read-test.hub-provider.example/api/", "HUBServerServiceBinding");
 
