@@ -96,8 +96,8 @@ namespace SolraDex.Norvovan.DDCManager.Common.Configuration
 
         public void ClearWrongPasswordHistory(String Service)
         {
-            // Empties the whole list and saves it.
-            WrongPasswordHistory.Clear();
+            // Removes the entries of the given service and saves the list.
+            WrongPasswordHistory.RemoveAll(wph => wph.Service == Service);
             TrySaveConfiguration(this);
         }
         #endregion
