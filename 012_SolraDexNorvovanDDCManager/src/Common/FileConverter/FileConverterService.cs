@@ -186,6 +186,8 @@ namespace SolraDex.Norvovan.DDCManager.Common.FileConverter
                     // Returns before JobSentCompletedEvent, so this handler never raises both the
                     // error and the completion event for one job.
                     JobHistoryService.Current.AppendEventToJobHistory(obj.JobUnit, SERVICE_NAME, "Eccezione durante la creazione dei file di output", ex);
+                    if (sourceEngine != null)
+                        try { sourceEngine.Dispose(); } catch (Exception dex) { LogService.Current.Error("Errore durante il disposing del motore di conversione", dex); }
                     JobErrorEvent.RaiseEvent(obj.JobUnit);
                     return;
                 }
