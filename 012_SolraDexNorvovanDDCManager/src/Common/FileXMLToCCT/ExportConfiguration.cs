@@ -84,7 +84,7 @@ namespace SolraDex.Norvovan.DDCManager.Common.FileXMLToCCT
             get { return id; }
             set
             {
-                if (!value.Equals(id))
+                if (!string.Equals(value, id))
                 {
                     id = value;
                     OnPropertyChanged("Id");
@@ -99,7 +99,7 @@ namespace SolraDex.Norvovan.DDCManager.Common.FileXMLToCCT
             get { return source; }
             set
             {
-                if (!value.Equals(source))
+                if (!Equals(value, source))
                 {
                     source = value;
                     OnPropertyChanged("Source");
