@@ -30,11 +30,11 @@ namespace SolraDex.Norvovan.DDCManager.Common.HubModel
                     {
                         if (_current == null)
                         {
-                            _current = new HubFlowFactory();
-                            // Flows are loaded before _current is returned to other threads only
-                            // through the second check; a thread passing the outer check in
-                            // between may see a partly filled list.
-                            _current.InitializeWellKnownFlows();
+                            var factory = new HubFlowFactory();
+                            // Flows are loaded before the instance is stored in _current, so a
+                            // thread passing the outer check never sees a partly filled list.
+                            factory.InitializeWellKnownFlows();
+                            _current = factory;
                         }
                     }
                 }
