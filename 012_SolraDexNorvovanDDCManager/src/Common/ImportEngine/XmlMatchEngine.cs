@@ -181,7 +181,7 @@ namespace SolraDex.Norvovan.DDCManager.Common.ImportEngine
             //sono rimaste delle corrispondenze non direttamente discriminabili?
             if (finalMatch.Count == 0)
             {
-                JobHistoryService.Current.AppendEventToJobHistory(true, job, XMLMATCHENGINE, "FindXmlReaderConfig", string.Format("Sono state trovate {0} configurazioni utili per l'XML con rootElement {1} ma nessuna è compatibile per via dei filtri in mappatura", finalMatch.Count, rootElement));
+                JobHistoryService.Current.AppendEventToJobHistory(true, job, XMLMATCHENGINE, "FindXmlReaderConfig", string.Format("Sono state trovate {0} configurazioni utili per l'XML con rootElement {1} ma nessuna è compatibile per via dei filtri in mappatura", matchs.Count(), rootElement));
                 return null;
             }
             else if (finalMatch.Count() > 1)
