@@ -6,6 +6,7 @@ namespace SolraDex.Norvovan.DDCManager.Common.JobHistoryService {
     using SolraDex.Norvovan.DDCManager.Common.Configuration;
     using SolraDex.Norvovan.DDCManager.Common.Model;
     
+    [DataContract]
     public class JobHistory {
 
         private JobHistory() {
