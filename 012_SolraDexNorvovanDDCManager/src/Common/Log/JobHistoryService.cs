@@ -138,8 +138,8 @@ namespace SolraDex.Norvovan.DDCManager.Common.Log {
         }
 
         /// <summary>
-        /// Returns null when the job is null or has no history. Otherwise it returns the path of
-        /// the file written.
+        /// Returns null when the job is null or has no history, or when the write fails. Otherwise
+        /// it returns the path of the file written.
         /// </summary>
         public string FlushJobHistory(JobUnit jobUnit, string destinationDirectory, bool writeFullHistory) {
             if (jobUnit == null) {
@@ -178,6 +178,7 @@ namespace SolraDex.Norvovan.DDCManager.Common.Log {
                     fileSerializer.WriteObject(writer, historyToSave);
                 } catch (Exception e) {
                     LogService.Current.Error(string.Format("Errore nella scrittura della history per il file {0}", fileFullName), e);
+                    return null;
                 } finally {
                     writer.Close();
                 }
@@ -216,6 +217,9 @@ namespace SolraDex.Norvovan.DDCManager.Common.Log {
 
             if (jobHistory != null) {
                 var baseString = GetJobHistoryText(jobHistory, getFullHistory);
+                if (baseString == null) {
+                    return null;
+                }
                 // Inserts a version attribute by text replacement on the root tag written by the
                 // serializer.
                 baseString = baseString.Replace("<JobHistory ", @"<JobHistory version=""1.0"" ");
@@ -246,6 +250,7 @@ namespace SolraDex.Norvovan.DDCManager.Common.Log {
                     fileSerializer.WriteObject(writer, historyToSave);
                 } catch (Exception e) {
                     LogService.Current.Error(string.Format("Errore nella serializzazione della history"), e);
+                    return null;
                 } finally {
                     writer.Close();
                 }
