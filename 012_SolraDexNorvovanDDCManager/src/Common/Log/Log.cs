@@ -187,9 +187,9 @@ namespace SolraDex.Norvovan.DDCManager.Common.Log {
         public void Error(string message, params object[] args) {
             if (log.IsErrorEnabled) {
                 CheckInitialize();
-                // Only the first argument is used when it is enumerable. A string also counts, so
-                // its characters become the arguments.
-                if (args != null && args.Length > 0 && args[0] is System.Collections.IEnumerable) {
+                // Only the first argument is used when it is enumerable. A string is treated as a
+                // single argument.
+                if (args != null && args.Length > 0 && args[0] is System.Collections.IEnumerable && !(args[0] is string)) {
                     System.Collections.IEnumerable args1 = args[0] as System.Collections.IEnumerable;
                     ErrorVariableArgs(message, ref args1);
                     return;
