@@ -69,6 +69,7 @@ namespace SolraDex.Norvovan.DDCManager.Common.Notifier.Templates
                            using (XmlTextWriter myWriter = new XmlTextWriter(target, null))
                            {
                                myXslTrans.Transform(myXPathDoc, null, myWriter);
+                               myWriter.Flush();
                                // Read while the writer is still open; the bytes are taken before
                                // the writer is disposed.
                                binResult = target.ToArray();
