@@ -193,14 +193,13 @@ namespace SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine
         }
 
         /// <summary>
-        /// The hash is case-sensitive while Equals ignores case, so "A" and "a" are equal yet can
-        /// hash differently.
+        /// The hash ignores case like Equals, so "A" and "a" are equal and hash the same.
         /// </summary>
         public override int GetHashCode()
         {
             if(dbColumnName == null)
                 return -1;
-            return dbColumnName.GetHashCode();
+            return StringComparer.InvariantCultureIgnoreCase.GetHashCode(dbColumnName);
         }
 
         [DataMember]
