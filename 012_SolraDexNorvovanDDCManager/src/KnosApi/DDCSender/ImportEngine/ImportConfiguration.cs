@@ -78,8 +78,8 @@ namespace SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine
             get { return id; }
             set
             {
-                // Calls Equals on the incoming value, so assigning null throws.
-                if (!value.Equals(id))
+                // Static Equals, so null is accepted on either side.
+                if (!object.Equals(value, id))
                 {
                     id = value;
                     OnPropertyChanged("Id");
@@ -98,8 +98,8 @@ namespace SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine
             get { return source; }
             set
             {
-                // Calls Equals on the new value; a null source throws.
-                if (!value.Equals(source))
+                // Static Equals, so a null source is accepted.
+                if (!object.Equals(value, source))
                 {
                     source = value;
                     OnPropertyChanged("Source");
