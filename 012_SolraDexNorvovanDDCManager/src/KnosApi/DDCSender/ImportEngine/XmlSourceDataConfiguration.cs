@@ -29,7 +29,7 @@ namespace SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine
                 try
                 {
                     //Riconosce, se cè un tag di ambiente (ex: de:BPLBodyContent/de:BPLVariant/de:BPLVariantField)
-                    if (!string.IsNullOrWhiteSpace(xmlPath) && (xmlPath.Contains(":")))
+                    if (!string.IsNullOrWhiteSpace(xmlPath) && (xmlPath.Contains(":")) && !xmlPath.StartsWith("//*[local-name()=", StringComparison.Ordinal))
                     {
                         int indiceOfColon = xmlPath.IndexOf(':') + 1;
                         int indiceOfNextSlash = xmlPath.IndexOf("/", indiceOfColon);
