@@ -56,12 +56,12 @@ namespace SolraDex.Norvovan.DDCManager.Common.FileXMLToCCT
         /// Unique Id
         /// </summary>
         [DataMember]
-        public String Id { get { return id; } set { if (!value.Equals(id)) { id = value; OnPropertyChanged("Id"); } } }
+        public String Id { get { return id; } set { if (!String.Equals(value, id)) { id = value; OnPropertyChanged("Id"); } } }
         /// <summary>
         /// xml configuration source
         /// </summary>
         [DataMember]
-        public ExportSourceT Source { get { return source; } set { if (!value.Equals(source)) { source = value; OnPropertyChanged("Source"); } } }
+        public ExportSourceT Source { get { return source; } set { if (!Object.Equals(value, source)) { source = value; OnPropertyChanged("Source"); } } }
 
         [DataMember]
         public ExportDestination Destination
