@@ -25,7 +25,10 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.Biz
                 configurationServiceProxy.SaveDigitalSignatureConfiguration(currentConfiguration);
                 return true;
             }
-            catch { }
+            catch (Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show("Errore durante il salvataggio della configurazione: " + ex.Message);
+            }
             return false;
         }
 
