@@ -52,8 +52,9 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.Biz
                     configurationServiceProxy.SaveImportXmlToDbConfiguration(currentConfiguration);
                     return true;
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show("Il salvataggio della configurazione non è andato a buon fine: " + ex.Message);
                 }
             }
             else
@@ -153,7 +154,7 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.Biz
 
         internal ImportXmlToDbMappingConfig GetMappedXml(string p)
         {
-            var myXml = CurrentConfiguration.MappedXml.Where(m => m.Id == "FEPA").FirstOrDefault();
+            var myXml = CurrentConfiguration.MappedXml.Where(m => m.Id == p).FirstOrDefault();
 
             EnsureExportConfig(myXml);
             return myXml;
@@ -180,7 +181,7 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.Biz
             var instance = new ImportXmlToDbMappingConfig();
             instance.Source = new XmlImportSource();
             instance.Destination = new ExportDestination();
-            instance.Id = string.Format("ID :{0}", DateTime.Now.ToString()); ;
+            instance.Id = string.Format("ID :{0} {1}", DateTime.Now.ToString(), Guid.NewGuid()); ;
 
             this.CurrentConfiguration.MappedXml.Add(instance);
 
