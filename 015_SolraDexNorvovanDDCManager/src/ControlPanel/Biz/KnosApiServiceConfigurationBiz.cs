@@ -51,8 +51,9 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.Biz
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("Errore durante il salvataggio della configurazione: " + ex.Message);
             }
             return false;
         }
