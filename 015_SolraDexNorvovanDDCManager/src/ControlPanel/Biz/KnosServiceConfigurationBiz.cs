@@ -45,7 +45,10 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.Biz
 
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Errore durante il salvataggio della configurazione: " + ex.Message);
+            }
             return false;
         }
 
