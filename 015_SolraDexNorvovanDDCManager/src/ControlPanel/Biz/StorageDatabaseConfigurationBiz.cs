@@ -45,7 +45,8 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.Biz
             if (CurrentConfiguration.Database.UseLocalDBConfiguration)
             {
                 CurrentConfiguration.Database.IsValidated = true;
-                configurationServiceProxy.TestStorageDatabaseConfiguration(CurrentConfiguration);
+                string localResult = configurationServiceProxy.TestStorageDatabaseConfiguration(CurrentConfiguration);
+                CurrentConfiguration.Database.IsValidated = localResult == "OK";
                 return CurrentConfiguration.Database.IsValidated;
             }
             else
