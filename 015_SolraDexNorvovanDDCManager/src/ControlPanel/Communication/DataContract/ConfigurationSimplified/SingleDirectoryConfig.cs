@@ -23,7 +23,7 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.Communication.DataContract.C
 
             set
             {
-                if (!value.Equals(directoryPath))
+                if (!String.Equals(value, directoryPath))
                 {
                     directoryPath = value;
                     OnPropertyChanged("DirectoryPath");
@@ -72,7 +72,7 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.Communication.DataContract.C
 
             set
             {
-                if (!value.Equals(directoryTitle))
+                if (!String.Equals(value, directoryTitle))
                 {
                     directoryTitle = value;
                     OnPropertyChanged("DirectoryTitle");
