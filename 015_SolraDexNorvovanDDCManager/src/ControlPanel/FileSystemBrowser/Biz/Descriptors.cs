@@ -33,6 +33,6 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.FileSystemBrowser.Biz
     [DataContract]
     public class FolderDescriptor : NodeDescriptor
     {
-        public string Name { get { return Path == null ? null : System.IO.Path.GetDirectoryName(Path); } }
+        public string Name { get { return Path == null ? null : System.IO.Path.GetFileName(Path); } }
     }
 }
