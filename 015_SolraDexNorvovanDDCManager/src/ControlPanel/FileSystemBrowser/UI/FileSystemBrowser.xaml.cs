@@ -123,7 +123,9 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.FileSystemBrowser.UI
 
             try
             {
-                System.Diagnostics.Process.Start("explorer.exe", explorerTree.SelectedPath);
+                using (System.Diagnostics.Process.Start("explorer.exe", explorerTree.SelectedPath))
+                {
+                }
             }
             catch (Exception ex)
             {
