@@ -17,11 +17,11 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.SimplifiedConfig
             Loaded += ConfigurationPanelSelector_Loaded;
         }
 
-        private void ConfigurationPanelSelector_Loaded(object sender, RoutedEventArgs e)
+        private async void ConfigurationPanelSelector_Loaded(object sender, RoutedEventArgs e)
         {
             try
             {
-                Task.Run(() =>
+                await Task.Run(() =>
                 {
                     KnosServiceConfigurationBiz ksCfgBiz = new KnosServiceConfigurationBiz();
                     ksCfgBiz.LoadConfiguration();
