@@ -135,7 +135,7 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Configuration
                     if (!currentConfiguration.RemoteServiceUrl.Contains("SignEngineWeb")
                         || !currentConfiguration.RemoteServiceUrl.Contains("services"))
                     {
-                        currentConfiguration.RemoteServiceUrl = "http://[IP_SWS_VIRTUAL_MACHINE]:8080/SignEngineWeb/services";
+                        MessageBox.Show("Avviso: Controllare l'url della servizio remoto, non sembra corrispondere al percorso noto http://[IP_SWS_VIRTUAL_MACHINE]:8080/SignEngineWeb/services");
                     }
                 }
                 MessageBox.Show(iBiz.TestCurrentConfiguration(), "Risultato test configurazione notifica", MessageBoxButton.OK);
