@@ -32,6 +32,10 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Configuration
             this.chbIsPrecompiled.IsEnabled = this.chbIsCicloAttivo.IsEnabled && this.chbIsCicloAttivo.IsChecked.HasValue && this.chbIsCicloAttivo.IsChecked.Value == true;
             this.chbSaveUnsignedFiles.IsEnabled = this.chbIsCicloAttivo.IsEnabled && this.chbIsCicloAttivo.IsChecked.HasValue && this.chbIsCicloAttivo.IsChecked.Value == false;
             this.chbMergeMTWithInvoice.IsEnabled = this.chbIsCicloAttivo.IsEnabled && this.chbIsCicloAttivo.IsChecked.HasValue && this.chbIsCicloAttivo.IsChecked.Value == false;
+            JobMode? mode = this.cmbJobMode.SelectedValue as JobMode?;
+            if (mode.HasValue && mode.Value != JobMode.UploadToFEPA) this.chbIsPrecompiled.IsEnabled = false;
+            if (mode.HasValue && mode.Value != JobMode.FEPASyncro) this.chbSaveUnsignedFiles.IsEnabled = false;
+            if (mode == JobMode.HUBSyncro || mode == JobMode.ALBENIXSyncro) this.chbMergeMTWithInvoice.IsEnabled = false;
         }
 
         private void btnTestCurrentConfiguration_Click(object sender, RoutedEventArgs e)
