@@ -80,7 +80,7 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Configuration
             }
             catch (Exception)
             {
-                return true;
+                return false;
             }
         }
 
