@@ -72,8 +72,9 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Configuration
                     MessageBox.Show("Attenzione, è attiva una configurazione di test, tutte le attività fatte con questa configurazione NON HANNO VALORE FISCALE e sono da considerarsi prove o demo", "CONFIGURAZIONE DI TEST", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Impossibile caricare le informazioni di configurazione del servizio: " + ex.Message, "Configurazione servizio", MessageBoxButton.OK, MessageBoxImage.Warning);
             }
         }
         private void btnWinServiceManger_Click(object sender, RoutedEventArgs e)
