@@ -63,6 +63,13 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Configuration
                         foreach (OfficeDescriptor od in officeDescriptor)
                             od.PropertyChanged += od_PropertyChanged;
                 }
+                catch (Exception ex)
+                {
+                    this.Dispatcher.Invoke(() =>
+                    {
+                        MessageBox.Show(this, ex.Message, this.Title, MessageBoxButton.OK, MessageBoxImage.Error);
+                    });
+                }
                 finally
                 {
                     this.Dispatcher.Invoke(() =>
