@@ -102,6 +102,9 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.ExportKnosPubb
 
         void XmlToFieldMappingDetails_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
+            var oldContext = e.OldValue as INotifyPropertyChanged;
+            if (oldContext != null)
+                oldContext.PropertyChanged -= KnosFieldToIndexFieldMappingDetails_PropertyChanged;
 
             RefreshBinding();
         }
@@ -172,6 +175,8 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.ExportKnosPubb
         {
 
             var map = this.DataContext as KnosToIndexFieldConfiguration;
+            if (map == null)
+                return;
             this.ConstantValueInfo.Visibility = map.IsConstantValue ?
                             System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
 
