@@ -19,7 +19,7 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.ImportXml
 
         private void BtnClose_Click(object sender, RoutedEventArgs e)
         {
-            Hide();
+            Close();
         }
 
         public static void ShowDialog(string fileToOpen)
@@ -46,7 +46,7 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.ImportXml
             {
                 try
                 {
-                    if (FileOpened != dlg.FileName)
+                    if (!string.Equals(FileOpened, dlg.FileName, StringComparison.OrdinalIgnoreCase))
                     {
                         try
                         {
