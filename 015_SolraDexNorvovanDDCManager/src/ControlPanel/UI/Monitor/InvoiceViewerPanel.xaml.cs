@@ -199,7 +199,10 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Monitor
                     lstFiles.ItemsSource = null;
                 }
             }
-            catch {
+            catch (Exception fexc) {
+                fileList = null;
+                lstFiles.ItemsSource = null;
+                MessageBox.Show(String.Format("Impossibile leggere il contenuto della cartella selezionata. Errore: {0}", fexc.Message));
             }
         }
 
@@ -241,6 +244,7 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Monitor
                         }
                         catch(Exception sexc){
                             MessageBox.Show(String.Format("Impossibile decodificare il file firmato. {0}, {1}", sexc.Message, exc.Message));
+                            return;
                         }  
                     }
                     fileBO = signedCms.ContentInfo.Content;
@@ -397,7 +401,8 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Monitor
                 int count = 0;
                 if(string.IsNullOrWhiteSpace(this.txtSearch.Text))
                 {
-                    lstFiles.ItemsSource = fileList;
+                    lstFiles.ItemsSource = fileList != null ? fileList.OrderBy(t => t.Name) : null;
+                    count = fileList != null ? fileList.Count : 0;
                    
                 }
                 else if(fileList != null  && this._selectedDirectory != null)
