@@ -75,7 +75,7 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Monitor
             }
             catch (Exception exc)
             {
-                MessageBox.Show(string.Format("Attenzione, si è verificato un errore nell'estrazione del livello di log corrente", exc));
+                MessageBox.Show(string.Format("Attenzione, si è verificato un errore nell'estrazione del livello di log corrente {0}", exc));
             }
         }
 
@@ -92,7 +92,23 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Monitor
 
                 Task.Run(() =>
                 {
-                    this.logServiceBiz.GetNextData();
+                    try
+                    {
+                        this.logServiceBiz.GetNextData();
+                    }
+                    catch (Exception ex)
+                    {
+                        this.Dispatcher.BeginInvoke(new Action(() =>
+                        {
+                            if (!this.IsVisible)
+                                return;
+                            bool autoRefresh = this.tmr.Enabled;
+                            this.tmr.Stop();
+                            MessageBox.Show(string.Format("Attenzione, si è verificato un errore nell'aggiornamento dei dati {0}", ex));
+                            if (autoRefresh)
+                                this.tmr.Start();
+                        }));
+                    }
                 });
             }
             catch (Exception exc)
@@ -109,7 +125,14 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Monitor
 
                 Task.Run(() =>
                 {
-                    this.logServiceBiz.GetPrevData();
+                    try
+                    {
+                        this.logServiceBiz.GetPrevData();
+                    }
+                    catch (Exception ex)
+                    {
+                        this.Dispatcher.BeginInvoke(new Action(() => MessageBox.Show(string.Format("Attenzione, si è verificato un errore nell'aggiornamento dei dati {0}", ex))));
+                    }
                 });
             }
             catch (Exception exc)
