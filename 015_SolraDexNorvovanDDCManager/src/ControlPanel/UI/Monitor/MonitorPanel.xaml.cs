@@ -136,6 +136,7 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Monitor
             catch (Exception exc)
             {
                 MessageBox.Show(string.Format("Attenzione, si è verificato un errore nell'aggiornamento dei dati {0}", exc));
+                this.timerCheckServer.Start();
             }
         }
 
@@ -202,8 +203,12 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Monitor
                 {
                     this.monitorBiz.RequestHUBSyncNow();
                 }
-                catch
+                catch (Exception exc)
                 {
+                    this.Dispatcher.Invoke(() =>
+                    {
+                        MessageBox.Show("Errore impossibile sincronizzare " + exc.Message);
+                    });
                 }
                 finally
                 {
@@ -220,14 +225,18 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Monitor
                 try
                 {
                     this.monitorBiz.RequestSyncReferenceNow();
+                    MessageBox.Show("Lista aggiornata");
                 }
-                catch
+                catch (Exception exc)
                 {
+                    this.Dispatcher.Invoke(() =>
+                    {
+                        MessageBox.Show("Errore impossibile aggiornare la lista " + exc.Message);
+                    });
                 }
                 finally
                 {
                     Controls.Busy.BusyControl.Stop(this.syncHubBusy);
-                    MessageBox.Show("Lista aggiornata");
                 }
             });
         }
