@@ -68,7 +68,10 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Monitor
                                 }));
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    this.Dispatcher.Invoke(new Action(() => MessageBox.Show(string.Format("Errore durante il reset delle attività per la directory {0}. Errore: {1} ", dar != null ? dar.DirectoryId : null, ex.Message))));
+                }
                 finally
                 {
                     BusyControl.Stop(busy);
@@ -99,7 +102,10 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Monitor
                             }));
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    this.Dispatcher.Invoke(new Action(() => MessageBox.Show(string.Format("Errore durante l'avvio dell'elaborazione della directory {0}. Errore: {1}", dar != null ? dar.DirectoryId : null, ex.Message))));
+                }
                 finally
                 {
                     BusyControl.Stop(busy);
