@@ -258,7 +258,7 @@ namespace SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine
                 return -1;
             }
 
-            return this.dbColumnName.GetHashCode();
+            return StringComparer.InvariantCultureIgnoreCase.GetHashCode(this.dbColumnName);
         }
 
 
