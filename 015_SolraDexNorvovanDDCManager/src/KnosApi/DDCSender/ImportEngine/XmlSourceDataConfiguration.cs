@@ -26,10 +26,11 @@ namespace SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine
                 try
                 {
                     if (!string.IsNullOrWhiteSpace(xmlPath)
-                           && xmlPath.Contains(@":"))
+                           && xmlPath.Contains(@":") && !xmlPath.StartsWith(@"//*[local-name()=", StringComparison.Ordinal))
                     {
                         int firstIndex = xmlPath.IndexOf(':') + 1;
                         int lastIndex = xmlPath.IndexOf(@"/", firstIndex);
+                        if (lastIndex < 0) lastIndex = xmlPath.Length;
                         string ns = xmlPath.Substring(firstIndex, lastIndex - firstIndex);
                         string xpathleght = xmlPath.Substring(lastIndex);
                         xmlPath = @"//*[local-name()='" + ns + @"']" + xpathleght;
