@@ -54,14 +54,17 @@ namespace SolraDex.Norvovan.DDCManager.DataDecoder
 
             try
             {
-                var dataGroupDetail = new DecodeData_BR().GetDataGroupDetail(obj.GroupId, obj.DecodingKey);
-                if (dataGroupDetail == null)
+                using (var dataDecoders = new DecodeData_BR())
                 {
-                    obj.DecodedData = obj.DecodingKey;
-                }
-                else
-                {
-                    obj.DecodedData = dataGroupDetail.DecodedData;
+                    var dataGroupDetail = dataDecoders.GetDataGroupDetail(obj.GroupId, obj.DecodingKey);
+                    if (dataGroupDetail == null)
+                    {
+                        obj.DecodedData = obj.DecodingKey;
+                    }
+                    else
+                    {
+                        obj.DecodedData = dataGroupDetail.DecodedData;
+                    }
                 }
 
             }
@@ -77,14 +80,17 @@ namespace SolraDex.Norvovan.DDCManager.DataDecoder
             if (AppConfiguration.EnableDatabaseSupport)
                 try
                 {
-                    var groupList = new DecodeData_BR().GetDataGroups();
-                    foreach (var decodeDataGroup in groupList)
+                    using (var dataDecoders = new DecodeData_BR())
                     {
-                        obj.DataDecoderConfig.GroupList.Add(new DecoderGroup()
+                        var groupList = dataDecoders.GetDataGroups();
+                        foreach (var decodeDataGroup in groupList)
                         {
-                            Description = decodeDataGroup.Description,
-                            GroupId = decodeDataGroup.GroupId
-                        });
+                            obj.DataDecoderConfig.GroupList.Add(new DecoderGroup()
+                            {
+                                Description = decodeDataGroup.Description,
+                                GroupId = decodeDataGroup.GroupId
+                            });
+                        }
                     }
 
                 }
@@ -98,19 +104,21 @@ namespace SolraDex.Norvovan.DDCManager.DataDecoder
             try
             {
                 LogService.Current.Debug($"Estrazione informazioni dettagliate del gruppo {obj.DataDecoderConfig.GroupId}");
-                var dataDecoders = new DecodeData_BR();
-                LogService.Current.Debug($"Creazione Decode Data BR completata");
-                var groupData = dataDecoders.GetDataGroup(obj.DataDecoderConfig.GroupId);
-                LogService.Current.Debug($"Estrazione delle informazioni della DataGroup");
-                if (groupData != null)
+                using (var dataDecoders = new DecodeData_BR())
                 {
-                    foreach (var data in groupData.DecodeDataDetails)
+                    LogService.Current.Debug($"Creazione Decode Data BR completata");
+                    var groupData = dataDecoders.GetDataGroup(obj.DataDecoderConfig.GroupId);
+                    LogService.Current.Debug($"Estrazione delle informazioni della DataGroup");
+                    if (groupData != null)
                     {
-                        obj.DataDecoderConfig.DecoderDataList.Add(new DecoderData()
+                        foreach (var data in groupData.DecodeDataDetails)
                         {
-                            DecodingKey = data.DecodeKey,
-                            DecodedValue = data.DecodedData
-                        });
+                            obj.DataDecoderConfig.DecoderDataList.Add(new DecoderData()
+                            {
+                                DecodingKey = data.DecodeKey,
+                                DecodedValue = data.DecodedData
+                            });
+                        }
                     }
                 }
 
