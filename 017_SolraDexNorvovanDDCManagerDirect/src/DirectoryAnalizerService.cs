@@ -66,8 +66,9 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                     {
                         if (_current == null)
                         {
-                            _current = new DirectoryAnalizerService();
-                            _current.Initialize();
+                            var instance = new DirectoryAnalizerService();
+                            instance.Initialize();
+                            _current = instance;
                         }
                     }
                 return _current;
@@ -88,6 +89,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
 
         public bool IsWorking { get; set; }
         private bool IsDisabled { get; set; }
+        private readonly object workLock = new object();
 
         public const int MAX_FILES_TO_WORK_AT_STEP = 10;
         public override void RegisterService()
@@ -120,6 +122,8 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
         private void OnDirectoryConfigurationTestArg(DirectoryConfigurationTestArg obj)
         {
            
+            if (obj == null)
+                return;
             obj.TestMessageResult = "OK";
 
             if (obj == null || obj.DirectoryToTest == null)
@@ -420,7 +424,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                 catch (Exception e)
                 {
                     JobHistoryService.Current.AppendEventToJobHistory(jobUnit, SERVICE_NAME, string.Format("Errore durante lo spostamento del file file allegato {0} in {1}", attchPath, destAttchPath), e);
-                    JobHistoryService.Current.CloseJobHistory(jobUnit, Path.GetDirectoryName(sourcePath), true);
+                    JobHistoryService.Current.CloseJobHistory(jobUnit, sourcePath, true);
                     return false;
                 }
 
@@ -475,10 +479,13 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                 return;
             }
 
-            if (IsWorking)
-                return;
+            lock (workLock)
+            {
+                if (IsWorking)
+                    return;
 
-            IsWorking = true;
+                IsWorking = true;
+            }
             looperTimer.Stop();
 
             try
@@ -686,7 +693,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
 
                     try
                     {
-                        if (sameDirFilesCount > MAX_FILES_TO_WORK_AT_STEP)
+                        if (sameDirFilesCount >= MAX_FILES_TO_WORK_AT_STEP)
                             return;
 
                         string filePathTemp = file + ".working";
@@ -717,7 +724,10 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                             if (status == LoadAttachStatus.ATTACH_NOT_FOUND)
                                 File.Move(filePathTemp, file + ".wait4attach");
                             else if (status == LoadAttachStatus.ATTACH_ACCESS_ERROR)
+                            {
                                 OnJobErrorEvent(new Common.Events.Errors.JobErrorArg(acquiredWorkArg.JobUnit));
+                                continue;
+                            }
                             else if (status == LoadAttachStatus.OK)
                                 isAcquiredWorkSendable = true;
                         }
@@ -751,7 +761,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                     {
                         LogService.Current.Error(String.Format("L'avvio dell'elaborazione del file {0} nella directory {1} ha dato errore.", file, directory), e);
                         if (acquiredWorkArg != null)
-                            JobHistoryService.Current.CloseJobHistory(acquiredWorkArg.JobUnit, directory.DirectoryPath, true);
+                            OnJobErrorEvent(new Common.Events.Errors.JobErrorArg(acquiredWorkArg.JobUnit));
                     }
                 }
             }
@@ -828,6 +838,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                     catch (Exception e)
                     {
                         JobHistoryService.Current.AppendEventToJobHistory(receivedWorkArg.JobUnit, SERVICE_NAME, DirectoryAnalizerService.Events.ERRORE_LETTURA_FILE_METADATI, e);
+                        throw;
                     }
                     finally
                     {
@@ -839,6 +850,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
             catch (Exception e)
             {
                 JobHistoryService.Current.AppendEventToJobHistory(receivedWorkArg.JobUnit, SERVICE_NAME, DirectoryAnalizerService.Events.ERRORE_APERTURA_FILE_METADATI, e);
+                throw;
             }
             #endregion
         }
@@ -905,8 +917,16 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                         foreach (DirectoryConfig directory in DirectoryAnalizerConfiguration.Current.Directories.Where(d => d.JobMode == JobMode.UploadToFEPA || d.JobMode == JobMode.UploadToCs || d.JobMode == JobMode.UploadToCsOnSite || d.JobMode == JobMode.UploadToHub))
                         {
                             TryRecoverWorkingFiles(directory.DirectoryPath);
-                            foreach (var dir in Directory.GetDirectories(directory.DirectoryPath))
-                                TryRecoverWorkingFiles(dir);
+                            try
+                            {
+                                foreach (var dir in Directory.GetDirectories(directory.DirectoryPath))
+                                    if (!IsServiceSubDirectory(dir))
+                                        TryRecoverWorkingFiles(dir);
+                            }
+                            catch (Exception ex)
+                            {
+                                LogService.Current.Error(String.Format("La riconciliazione delle sottodirectory di {0} ha generato un errore.", directory.DirectoryPath), ex);
+                            }
                         }
                     }
                 }
@@ -970,6 +990,13 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                 LogService.Current.Error(string.Format("Lo spostamento dei file di log nella directory {0} ha generato un errore.", directoryPath), e);
 
             }
+        }
+
+        private static bool IsServiceSubDirectory(string dirPath)
+        {
+            string name = Path.GetFileName(dirPath);
+            return new[] { ERRORS, SENT_TO_CS, SENT_TO_CS_ONSITE, ELABORATION_COMPLETE, SENT_TO_ALBENIX, REENQUEUED, SENT_TO_FEPA_SERVICE }
+                .Any(n => n.Equals(name, StringComparison.InvariantCultureIgnoreCase));
         }
 
         #endregion
@@ -1075,7 +1102,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
 
             #region CalcolaFiles Scartati /errati
 
-            string[] existingfilesFount = Directory.GetFiles(directory.DirectoryPath);
+            string[] existingfilesFount = Directory.Exists(directory.DirectoryPath) ? Directory.GetFiles(directory.DirectoryPath) : new string[0];
             foreach (string fileName in existingfilesFount)
             {
                 if (!attachFilesFound.Contains(fileName))
