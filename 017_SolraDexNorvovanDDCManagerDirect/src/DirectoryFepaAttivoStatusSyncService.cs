@@ -92,8 +92,9 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                     {
                         if (_current == null)
                         {
-                            _current = new DirectoryFepaAttivoStatusSyncService();
-                            _current.Initialize();
+                            var instance = new DirectoryFepaAttivoStatusSyncService();
+                            instance.Initialize();
+                            _current = instance;
                         }
                     }
                 }
@@ -175,7 +176,9 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
 
         internal void OnDirectorySyncConfigurationTestEvent(DirectorySyncConfigurationTestArg obj)
         {
-            if (obj == null || obj.DirectoryToTest == null)
+            if (obj == null)
+                return;
+            if (obj.DirectoryToTest == null)
             {
                 obj.TestMessageResult = "Errore nei parametri da testare, configurazione non valida per il server.";
                 return;
@@ -450,9 +453,9 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                             }
                     }
             }
-            catch (Exception)
+            catch (Exception exc)
             {
-
+                LogService.Current.Error("Errore nella rimozione dei file dalle altre directory di stato", exc);
             }
 
         }
@@ -483,10 +486,13 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
 
         private void TryDoWork()
         {
-            if (IsWorking == true)
-                return;
+            lock (lockObject)
+            {
+                if (IsWorking == true)
+                    return;
 
-            IsWorking = true;
+                IsWorking = true;
+            }
             try
             {
                 looperTimer.Interval = SHORT_INTERVAL;
@@ -672,8 +678,8 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
             }
             else
             {
-                CurrentSyncInfo.PageCount = obj.PageCount.Value;
-                CurrentSyncInfo.LastPageElaborated = obj.LastPageElaborated.Value;
+                CurrentSyncInfo.PageCount = obj.PageCount;
+                CurrentSyncInfo.LastPageElaborated = obj.LastPageElaborated;
                 mustReDoWork = true;
             }
 
