@@ -65,8 +65,9 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                     {
                         if (_current == null)
                         {
-                            _current = new DirectoryFepaPassivoStatusSyncService();
-                            _current.Initialize();
+                            var instance = new DirectoryFepaPassivoStatusSyncService();
+                            instance.Initialize();
+                            Volatile.Write(ref _current, instance);
                         }
                     }
                 }
