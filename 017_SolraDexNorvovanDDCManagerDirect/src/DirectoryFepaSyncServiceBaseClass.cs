@@ -52,7 +52,9 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
         }
         internal void OnDirectorySyncConfigurationTestEvent(DirectorySyncConfigurationTestArg obj)
         {
-            if (obj == null || obj.DirectoryToTest == null)
+            if (obj == null)
+                return;
+            if (obj.DirectoryToTest == null)
             {
                 obj.TestMessageResult = "Errore nei parametri da testare, configurazione non valida per il server.";
                 return;
@@ -187,6 +189,8 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
 
         public bool IsWorking { get; set; }
 
+        private readonly object workLock = new object();
+
         #region TIMER CONTROL METHODS    
         protected void Initialize()
         {
@@ -204,10 +208,13 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
 
         protected void TryDoWork()
         {
-            if (this.IsWorking)
-                return;
+            lock (workLock)
+            {
+                if (this.IsWorking)
+                    return;
 
-            this.IsWorking = true;
+                this.IsWorking = true;
+            }
 
             try
             {
@@ -339,8 +346,8 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
             else
             {
                
-                CurrentSyncInfo.PageCount = obj.PageCount.Value;
-                CurrentSyncInfo.LastPageElaborated = obj.LastPageElaborated.Value;
+                CurrentSyncInfo.PageCount = obj.PageCount;
+                CurrentSyncInfo.LastPageElaborated = obj.LastPageElaborated;
 
                 restart = true;
 
