@@ -42,8 +42,9 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                     {
                         if (_current == null)
                         {
-                            _current = new DirectoryHUBStatusSyncService();
-                            _current.Initialize();
+                            var instance = new DirectoryHUBStatusSyncService();
+                            instance.Initialize();
+                            _current = instance;
                         }
                     }
                 }
@@ -91,7 +92,9 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
 
         internal void OnDirectorySyncConfigurationTestEvent(DirectorySyncConfigurationTestArg obj)
         {
-            if (obj == null || obj.DirectoryToTest == null)
+            if (obj == null)
+                return;
+            if (obj.DirectoryToTest == null)
             {
                 obj.TestMessageResult = "Errore nei parametri da testare, configurazione non valida per il server.";
                 return;
@@ -264,6 +267,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
             catch (Exception ex)
             {
                 LogService.Current.Error(string.Format("Errore durante la scrittura del file per la syncunit HubId {0}", obj.SyncUnit.HubId), ex);
+                return;
             }
             if (obj.SyncUnit.IsConfirmDownloadRequested && HubFlowFilterConfiguration.Current.IsDownloadConfirmAllowed(obj.SyncUnit.SourceFlow, obj.SyncUnit.IsActiveCicle, obj.SyncUnit.StatusName))
             {
@@ -342,9 +346,12 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                 Common.Log.Log.I("Il tool di sincronizzazione è stato disattivato da configurazione remota. E' necessario aggiornare il software ocn una versione aggiornata.");
             }
 
-            if (IsWorking)
-                return;
-            IsWorking = true;
+            lock (lockObject)
+            {
+                if (IsWorking)
+                    return;
+                IsWorking = true;
+            }
             try
             {
                 looperTimer.Interval = SHORT_INTERVAL;
@@ -505,14 +512,17 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
 
                 var filePath = Path.Combine(syncronizedDirectoryPath, "SyncHubFile.info");
                 FileSystemHelper.EnsureDirectoryExist(syncronizedDirectoryPath);
+                var tempPath = filePath + ".tmp";
+                bool written = false;
                 try
                 {
-                    using (var writer = XmlWriter.Create(filePath, new XmlWriterSettings { Indent = true, OmitXmlDeclaration = true, WriteEndDocumentOnClose = true }))
+                    using (var writer = XmlWriter.Create(tempPath, new XmlWriterSettings { Indent = true, OmitXmlDeclaration = true, WriteEndDocumentOnClose = true }))
                     {
                         try
                         {
 
                             serializer.WriteObject(writer, _currentSyncInfo);
+                            written = true;
                         }
                         catch (Exception ex)
                         {
@@ -522,6 +532,13 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                         {
                             writer.Close();
                         }
+                    }
+                    if (written)
+                    {
+                        if (File.Exists(filePath))
+                            File.Replace(tempPath, filePath, null);
+                        else
+                            File.Move(tempPath, filePath);
                     }
                 }
                 catch (Exception ex)
