@@ -21,14 +21,14 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
             toReturn.SoggettoFornitore = new SoggettoDC();
 
             // NOTA BENE : questi campi, benchè siano facoltativi in SDI vengono resi obbligatori nel sistema di fornitura.
-            toReturn.SoggettoFornitore.IdPaese = metadataDocument.Data.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici.EstraiIdPaese();
-            toReturn.SoggettoFornitore.PartitaIVA = metadataDocument.Data.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici.EstraiPartitaIva();
+            toReturn.SoggettoFornitore.IdPaese = metadataDocument.Data.FatturaElettronicaHeader.CedentePrestatore.DatiAnagrafici.EstraiIdPaese();
+            toReturn.SoggettoFornitore.PartitaIVA = metadataDocument.Data.FatturaElettronicaHeader.CedentePrestatore.DatiAnagrafici.EstraiPartitaIva();
 
-            toReturn.SoggettoFornitore.CodiceFiscale = metadataDocument.Data.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici.EstraiCodiceFiscale(CodiceFiscaleMode.Default);
+            toReturn.SoggettoFornitore.CodiceFiscale = metadataDocument.Data.FatturaElettronicaHeader.CedentePrestatore.DatiAnagrafici.EstraiCodiceFiscale(CodiceFiscaleMode.Default);
 
-            toReturn.SoggettoFornitore.Nome = metadataDocument.Data.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici.EstraiNome();
-            toReturn.SoggettoFornitore.Cognome = metadataDocument.Data.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici.EstraiCognome();
-            toReturn.SoggettoFornitore.Denominazione = metadataDocument.Data.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici.EstraiDenominazione();
+            toReturn.SoggettoFornitore.Nome = metadataDocument.Data.FatturaElettronicaHeader.CedentePrestatore.DatiAnagrafici.EstraiNome();
+            toReturn.SoggettoFornitore.Cognome = metadataDocument.Data.FatturaElettronicaHeader.CedentePrestatore.DatiAnagrafici.EstraiCognome();
+            toReturn.SoggettoFornitore.Denominazione = metadataDocument.Data.FatturaElettronicaHeader.CedentePrestatore.DatiAnagrafici.EstraiDenominazione();
 
             if (!string.Equals(toReturn.SoggettoFornitore.IdPaese, "IT", StringComparison.InvariantCultureIgnoreCase) && string.IsNullOrWhiteSpace(toReturn.SoggettoFornitore.PartitaIVA))
             {
