@@ -218,6 +218,18 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
                         obj.JobUnit,
                         obj.JobUnit.Metadata as KnownSchemas.MessaggiTypes_Ade_v1.RicevutaConsegna_Type);
                 }
+                else if (obj.JobUnit.Metadata is KnownSchemas.MessaggiTypes_Ade_v1.RicevutaScarto_Type)
+                {
+                    obj.JobUnit.DataContract = CreateDataContractFrom_AdE_Message_01_00(
+                        obj.JobUnit,
+                        obj.JobUnit.Metadata as KnownSchemas.MessaggiTypes_Ade_v1.RicevutaScarto_Type);
+                }
+                else if (obj.JobUnit.Metadata is KnownSchemas.MessaggiTypes_Ade_v1.RicevutaImpossibilitaRecapito_Type)
+                {
+                    obj.JobUnit.DataContract = CreateDataContractFrom_AdE_Message_01_00(
+                        obj.JobUnit,
+                        obj.JobUnit.Metadata as KnownSchemas.MessaggiTypes_Ade_v1.RicevutaImpossibilitaRecapito_Type);
+                }
 
                 #endregion Parte Ade
 
@@ -294,6 +306,7 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
                     FEPADDCDatacontractCreatorService.Events.ERRORE_ESTRAZIONE_INFORMAZIONI_FILE_DOCUMENTO,
                     ex);
                 JobErrorEvent.RaiseEvent(obj.JobUnit);
+                return;
             }
             FEPA_CS_DataContractCreatedEvent.RaiseEvent(new FEPA_CS_DataContractCreatedArg(obj.JobUnit));
         }
