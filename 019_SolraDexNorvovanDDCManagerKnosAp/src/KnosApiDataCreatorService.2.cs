@@ -25,10 +25,13 @@ namespace SolraDex.Norvovan.DDCManager.KnosApiDataCreator
             uploadKnosDataInfo.SetAttribute(CopyFromXmlToDbConfigurations.Config_AT.DATA_DOCUMENTO, attestazioneTrasmissioneFattura_Type.DataOraRicezione);
             uploadKnosDataInfo.SetAttribute(CopyFromXmlToDbConfigurations.Config_AT.TIPO_DOCUMENTO, KnosApiDataCreatorService.KnosWellKnownType.NotificaFatturaPA);
             uploadKnosDataInfo.SetAttribute(CopyFromXmlToDbConfigurations.Config_AT.IDENTIFICATIVO_SDI, attestazioneTrasmissioneFattura_Type.IdentificativoSdI);
-            uploadKnosDataInfo.SetAttribute(CopyFromXmlToDbConfigurations.Config_AT.DESTINATARIO, attestazioneTrasmissioneFattura_Type.Destinatario.ToString());
+            if (attestazioneTrasmissioneFattura_Type.Destinatario != null)
+            {
+                uploadKnosDataInfo.SetAttribute(CopyFromXmlToDbConfigurations.Config_AT.DESTINATARIO, String.Format("{0} - {1}", attestazioneTrasmissioneFattura_Type.Destinatario.Codice, attestazioneTrasmissioneFattura_Type.Destinatario.Descrizione));
+            }
             uploadKnosDataInfo.SetAttribute(CopyFromXmlToDbConfigurations.Config_AT.MESSAGE_ID, attestazioneTrasmissioneFattura_Type.MessageId.ToString());
             uploadKnosDataInfo.SetAttribute(CopyFromXmlToDbConfigurations.Config_AT.NOME_FILE, attestazioneTrasmissioneFattura_Type.NomeFile.ToString());
-            uploadKnosDataInfo.SetAttribute(CopyFromXmlToDbConfigurations.Config_AT.NOTE, attestazioneTrasmissioneFattura_Type.Note.ToString());
+            uploadKnosDataInfo.SetAttribute(CopyFromXmlToDbConfigurations.Config_AT.NOTE, attestazioneTrasmissioneFattura_Type.Note);
             uploadKnosDataInfo.SetAttribute(CopyFromXmlToDbConfigurations.Config_AT.PEC_MESSAGE_ID, attestazioneTrasmissioneFattura_Type.PecMessageId);
 
             if (attestazioneTrasmissioneFattura_Type.RiferimentoArchivio != null)
@@ -99,10 +102,13 @@ namespace SolraDex.Norvovan.DDCManager.KnosApiDataCreator
             {
                 int.TryParse(notificaEsito_Type.EsitoCommittente.RiferimentoFattura.AnnoFattura, out annoFattura);
             }
-            uploadKnosDataInfo.SetAttribute(CopyFromXmlToDbConfigurations.Config_NE.STANDARD_NOTIFICA_ESITO, notificaEsito_Type.IdentificativoSdI);
+            uploadKnosDataInfo.SetAttribute(CopyFromXmlToDbConfigurations.Config_NE.IDENTIFICATIVO_SDI, notificaEsito_Type.IdentificativoSdI);
             uploadKnosDataInfo.SetAttribute(CopyFromXmlToDbConfigurations.Config_NE.PERIODO_DI_IMPOSTA, annoFattura);
             uploadKnosDataInfo.SetAttribute(CopyFromXmlToDbConfigurations.Config_NE.TIPO_DOCUMENTO, KnosApiDataCreatorService.KnosWellKnownType.NotificaFatturaPA);
-            uploadKnosDataInfo.SetAttribute(CopyFromXmlToDbConfigurations.Config_NE.ESITO_COMMITTENTE, notificaEsito_Type.EsitoCommittente.ToString());
+            if (notificaEsito_Type.EsitoCommittente != null)
+            {
+                uploadKnosDataInfo.SetAttribute(CopyFromXmlToDbConfigurations.Config_NE.ESITO_COMMITTENTE, notificaEsito_Type.EsitoCommittente.Esito.ToString());
+            }
             uploadKnosDataInfo.SetAttribute(CopyFromXmlToDbConfigurations.Config_NE.INTERMEDIARIO_CON_DUPLICE_RUOLO, notificaEsito_Type.IntermediarioConDupliceRuolo);
             uploadKnosDataInfo.SetAttribute(CopyFromXmlToDbConfigurations.Config_NE.MESSAGE_ID, notificaEsito_Type.MessageId);
             uploadKnosDataInfo.SetAttribute(CopyFromXmlToDbConfigurations.Config_NE.NOME_FILE, notificaEsito_Type.NomeFile);

@@ -120,6 +120,7 @@ namespace SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine
         public static class Config_NE
         {
             public static string STANDARD_NOTIFICA_ESITO = "FEPA Notifica esito (NE)";
+            public static string IDENTIFICATIVO_SDI = "Identificativo SDI";
             public static string OGGETTO = "Oggetto";
             public static string PERIODO_DI_IMPOSTA = "Periodo di imposta";
             public static string TIPO_DOCUMENTO = "Tipo documento";
