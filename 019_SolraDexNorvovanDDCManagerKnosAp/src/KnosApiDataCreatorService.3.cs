@@ -75,7 +75,7 @@ namespace SolraDex.Norvovan.DDCManager.KnosApiDataCreator
 
             if (((dynamic)metadataDocument.FatturaElettronicaHeader.DatiTrasmissione.CodiceDestinatario == IMPORT_METADATA_IPA_CODE) && !String.IsNullOrWhiteSpace(sourceJob.AttachFileName))
             {
-                AttachData attachData = ((UploadKnosDataInfo)(object)sourceJob.DataContract).CreataAndAddAttachData();
+                AttachData attachData = uploadKnosDataContract.CreataAndAddAttachData();
                 attachData.FileName = sourceJob.AttachFileName;
                 attachData.FilePath = sourceJob.AttachFileNamePath;
                 attachData.HashValue = HashCodeHelper.CalculateSHA256(sourceJob.SourceAttachPayLoad);

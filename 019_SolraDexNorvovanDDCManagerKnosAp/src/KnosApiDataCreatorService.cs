@@ -145,7 +145,7 @@ namespace SolraDex.Norvovan.DDCManager.KnosApiDataCreator
                         voceFile.HashValue = HashCodeHelper.CalculateSHA256(obj.JobUnit.SourceMetadataPayLoad);
                     }
 
-                    if (!string.IsNullOrWhiteSpace(obj.JobUnit.AttachFileName) && obj.JobUnit.SourceAttachPayLoad!=null)
+                    if (!string.IsNullOrWhiteSpace(obj.JobUnit.AttachFileName) && obj.JobUnit.SourceAttachPayLoad!=null && !knosData.IsAttachAdded(obj.JobUnit.AttachFileName))
                     {
                         AttachData voceFileDaFattura = knosData.CreataAndAddAttachData();
                         voceFileDaFattura.FileName = obj.JobUnit.AttachFileName;
