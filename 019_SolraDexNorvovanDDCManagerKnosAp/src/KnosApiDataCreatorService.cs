@@ -161,6 +161,7 @@ namespace SolraDex.Norvovan.DDCManager.KnosApiDataCreator
                 JobHistoryService.Current.AppendEventToJobHistory(obj.JobUnit, SERVICE_NAME, Events.ERRORE_ESTRAZIONE_INFORMAZIONI_FILE_DOCUMENTO,
                 ex);
                 JobErrorEvent.RaiseEvent(obj.JobUnit);
+                return;
             }
 
             WellKnownNorvovanUploadDataCreateCompleteEvent.RaiseEvent(new WellKnownNorvovanUploadDataCreateCompleteArg(obj.JobUnit));
