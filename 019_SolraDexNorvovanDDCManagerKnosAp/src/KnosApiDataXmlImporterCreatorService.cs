@@ -207,6 +207,7 @@ namespace SolraDex.Norvovan.DDCManager.KnosApiDataCreator
 				JobHistoryService.Current.AppendEventToJobHistory(obj.JobUnit, SERVICE_NAME, Events.ERRORE_ESTRAZIONE_INFORMAZIONI_FILE_DOCUMENTO, x);
 
 				JobErrorEvent.RaiseEvent(obj.JobUnit);
+				return;
 			}
 
 			SolraDex.Norvovan.DDCManager.Common.Events.GenericXmlNorvovanUploadDataCreateCompleteEvent.RaiseEvent(new GenericXmlNorvovanUploadDataCreateCompleteArg(obj.JobUnit));
