@@ -220,6 +220,9 @@ namespace SolraDex.Norvovan.DDCManager.WCF.DDCSender
 					JobErrorEvent.RaiseEvent(new JobErrorArg(obj.JobUnit));
 				}
 			}
+
+			try { syncroService.Close(); }
+			catch (Exception) { syncroService.Abort(); }
 		}
 
 		private FepaCscSyncro.FileTransfer.CreateSchedaUtenteInputDC CreateUserGroupMessage(ISyncroData dataToSync)
@@ -240,9 +243,12 @@ namespace SolraDex.Norvovan.DDCManager.WCF.DDCSender
 				SecuritySubjectPswd = dataToSync.SyncUtenteGruppo.Security_Subject_Pswd,
 				Telefono = dataToSync.SyncUtenteGruppo.Telefono,
 				Title = dataToSync.SyncUtenteGruppo.Title,
-				Username = dataToSync.SyncUtenteGruppo.UserName,
-				IdDestinazioneProduttore = dataToSync.SyncProduttore.IdDestinazioneProduttore
+				Username = dataToSync.SyncUtenteGruppo.UserName
 			};
+			if (dataToSync.SyncProduttore != null)
+			{
+				userData.IdDestinazioneProduttore = dataToSync.SyncProduttore.IdDestinazioneProduttore;
+			}
 			if (dataToSync.SyncRete != null)
 			{
 				userData.IdDestinazioneRete = dataToSync.SyncRete.IdDestinazioneRete;
@@ -339,7 +345,6 @@ namespace SolraDex.Norvovan.DDCManager.WCF.DDCSender
 			FepaCscSyncro.FileTransfer.CreateDeleganteInputDC deleganteData = new FepaCscSyncro.FileTransfer.CreateDeleganteInputDC
 			{
 				OverwriteData = false,
-				IdDestinazioneProduttore = dataToSync.SyncProduttore.IdDestinazioneProduttore,
 				Provenienza = dataToSync.SourceSiteId,
 				CodiceFiscale = dataToSync.SyncDelegante.Delegante_CodiceFiscale,
 				Denominazione = dataToSync.SyncDelegante.Delegante_Denominazione,
@@ -361,6 +366,10 @@ namespace SolraDex.Norvovan.DDCManager.WCF.DDCSender
 				Cognome = dataToSync.SyncDelegante.Delegante_Cognome,
 				IdDestinazione = dataToSync.SyncDelegante.IdDestinazioneDelegante
 			};
+			if (dataToSync.SyncProduttore != null)
+			{
+				deleganteData.IdDestinazioneProduttore = dataToSync.SyncProduttore.IdDestinazioneProduttore;
+			}
 			if (dataToSync.SyncRete != null)
 			{
 				deleganteData.IdDestinazioneRete = dataToSync.SyncRete.IdDestinazioneRete;
@@ -475,6 +484,11 @@ namespace SolraDex.Norvovan.DDCManager.WCF.DDCSender
 					else
 					{
 						LogService.Current.Debug(string.Format("Il servizio non ha ritornato valori validi "));
+					}
+
+					if (userTicket == null)
+					{
+						return false;
 					}
 
 					string UPperSHA1Password = HashCodeHelper.CalculateSHA1(username.ToLower() + password.ToLower());
