@@ -134,13 +134,13 @@ namespace SolraDex.Norvovan.DDCManager.WCF.FE.Passivo
                     LogService.Current.Debug("Prova Digest authentication. Username: {0} - Ticket: {1}", username, ticket.Ticket);
 
                     digestAuthDC = client.DigestAuthentication(new DigestAuthenticationInputDC() { Digest = toBeHashedDigest, Ticket = ticket.Ticket, UserName = username });
-                    if (ticket != null && ticket.ServiceInfo != null)
+                    if (digestAuthDC != null && digestAuthDC.ServiceInfo != null)
                     {
                         LogService.Current.Debug("Il servizio ha ritornato i valori ServiceInfo.Version: {0}\n", digestAuthDC.ServiceInfo.ServiceVersion);
                     }
                 }
 
-                return true;
+                return digestAuthDC != null;
             }
             catch (Exception ex)
             {
