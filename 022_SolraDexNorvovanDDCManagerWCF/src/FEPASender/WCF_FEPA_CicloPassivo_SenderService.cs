@@ -101,6 +101,17 @@ namespace SolraDex.Norvovan.DDCManager.WCF.FEPASender
                     JobErrorEvent.RaiseEvent(new JobErrorArg(obj.JobUnit));
                 }
             }
+            try
+            {
+                if (client.State == CommunicationState.Faulted)
+                    client.Abort();
+                else
+                    client.Close();
+            }
+            catch (Exception)
+            {
+                client.Abort();
+            }
         }
 
         /// <summary>
