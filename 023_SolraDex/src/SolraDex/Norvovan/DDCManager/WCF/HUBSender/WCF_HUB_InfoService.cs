@@ -278,7 +278,7 @@ namespace SolraDex.Norvovan.DDCManager.WCF.HUBSender
                     resp2.DirectoryPath = obj.DirectoryPath;
                     resp2.LastChangeStatusReceived = obj.StartEvaluateTime;
 
-                    if (list.Content == null || (list.Content.InvoiceList != null && list.Content.InvoiceList.Count == 0))
+                    if (list.Content == null || list.Content.InvoiceList == null || list.Content.InvoiceList.Count == 0)
                     {
                         return;
                     }
@@ -305,10 +305,6 @@ namespace SolraDex.Norvovan.DDCManager.WCF.HUBSender
                         {
 
                             resp2.LastChangeStatusReceived = DateTimeUnixConverter.FromUnixTime(invoice.LastTimestamp.Value);
-                            if (continuationToken == null)
-                            {
-                                obj.StartEvaluateTime = resp2.LastChangeStatusReceived;
-                            }
                         }
 
                     }
@@ -317,6 +313,10 @@ namespace SolraDex.Norvovan.DDCManager.WCF.HUBSender
                     if (resp2.LastChangeStatusReceived > obj.StartEvaluateTime)
                     {
                         EvaluateLastChangeDateReceivedEvent.RaiseEvent(resp2);
+                        if (continuationToken == null)
+                        {
+                            obj.StartEvaluateTime = resp2.LastChangeStatusReceived;
+                        }
                     }
                 }
             }
