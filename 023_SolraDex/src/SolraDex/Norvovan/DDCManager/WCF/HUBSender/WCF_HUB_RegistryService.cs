@@ -75,13 +75,14 @@ namespace SolraDex.Norvovan.DDCManager.WCF.HUBSender
 
         public bool AutenticateHUBService(string username, string password, out string newAuthSecurityToken, out string newUsername)
         {
+            AuthApiPortType_v1Client client = null;
             try
             {
                 LogService.Current.Info($"Chiamata al servizio di autenticazione di ALBENIX per utente {username}");
 
                 EndPointInfo endPointInfo = RemoteServerConfiguration.CurrentConfiguration.GetEndPointAddress(RemoteServerConfiguration.HTTP_ENDPOINT_HUB_AUTHAPI);
                 /* method: getNonce */
-                AuthApiPortType_v1Client client = new AuthApiPortType_v1Client(endPointInfo.GetBinding(), endPointInfo.GetEndPointAddress());
+                client = new AuthApiPortType_v1Client(endPointInfo.GetBinding(), endPointInfo.GetEndPointAddress());
                 var nonce = client.getNonce(username);
 
                 var hashPassword = HashCodeHelper.Compute256HashPerB2B(username.ToLowerInvariant() +
@@ -91,6 +92,7 @@ namespace SolraDex.Norvovan.DDCManager.WCF.HUBSender
 
                 /* method: verifyDigest */
                 newAuthSecurityToken = client.verifyDigest(username, nonceHash);
+                client.Close();
                 newUsername = username;
                 lock (lockObj)
                 {
@@ -105,19 +107,23 @@ namespace SolraDex.Norvovan.DDCManager.WCF.HUBSender
             catch (Exception ex)
             {
                 LogService.Current.Error($"Errore durante l'autenticazione del servizio", ex);
+                client?.Abort();
                 throw;
             }
         }
 
         public Auth GetCurrentRegistryAuth(string username, string password)
         {
-            GetCurrentAuth(username, password);
-            return new Auth()
+            lock (lockObj)
             {
-                securityToken = authSecurityToken,
-                id = authId,
-                appName = AlbenixConst.TS200ProdCode
-            };
+                GetCurrentAuth(username, password);
+                return new Auth()
+                {
+                    securityToken = authSecurityToken,
+                    id = authId,
+                    appName = AlbenixConst.TS200ProdCode
+                };
+            }
         }
 
         private void GetCurrentAuth(string username, string password)
@@ -288,6 +294,7 @@ namespace SolraDex.Norvovan.DDCManager.WCF.HUBSender
                 catch (FaultException fexc)
                 {
                     authenticationToken = null;
+                    WCF_HUB_AuthenticateService.Current.ResetCurrentAuth();
                     authToken = null;
                     obj.Error = fexc.Message;
                     LogService.Current.Error($"OnHubRegistryCompanyListRequestEvent, Fault exception", fexc);
@@ -295,10 +302,22 @@ namespace SolraDex.Norvovan.DDCManager.WCF.HUBSender
                 catch (Exception ex)
                 {
                     authenticationToken = null;
+                    WCF_HUB_AuthenticateService.Current.ResetCurrentAuth();
                     authToken = null;
                     obj.Error = ex.Message;
                     LogService.Current.Error($"OnHubRegistryCompanyListRequestEvent, Fault exception", ex);
                 }
+            }
+            try
+            {
+                if (client.State == CommunicationState.Faulted)
+                    client.Abort();
+                else
+                    client.Close();
+            }
+            catch
+            {
+                client.Abort();
             }
         }
 
