@@ -11,7 +11,10 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.FileSystemBrowser.Biz
             get
             {
                 if (Path != null)
-                    return System.IO.Path.GetDirectoryName(Path);
+                {
+                    var name = System.IO.Path.GetFileName(Path.TrimEnd(System.IO.Path.DirectorySeparatorChar, System.IO.Path.AltDirectorySeparatorChar));
+                    return string.IsNullOrEmpty(name) ? Path : name;
+                }
                 return null;
             }
         }
