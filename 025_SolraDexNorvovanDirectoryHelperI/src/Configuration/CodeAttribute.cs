@@ -13,7 +13,7 @@ namespace SolraDex.Norvovan.DirectoryHelper.InstanceManager.Configuration
         public override bool IsValid(object value)
         {
             string pattern = "^[a-zA-Z0-9_]{" + intMinLength.ToString() + ",50}$";
-            if (Regex.IsMatch(value.ToString(), pattern, RegexOptions.IgnoreCase))
+            if (Regex.IsMatch((value ?? string.Empty).ToString(), pattern, RegexOptions.IgnoreCase))
             {
                 return true;
             }
