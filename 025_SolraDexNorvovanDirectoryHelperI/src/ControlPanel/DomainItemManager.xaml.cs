@@ -94,7 +94,7 @@ namespace SolraDex.Norvovan.DirectoryHelper.InstanceManager.ControlPanel
 
 
             //Imposta i dati di partenza per la configurazione
-            if (configurationBiz.CurrentConfiguration.DomainList.Any())
+            if (configurationBiz.CurrentConfiguration != null && configurationBiz.CurrentConfiguration.DomainList.Any())
             {
                 configEdit.StartDefaultPort = configurationBiz.CurrentConfiguration.DomainList.Max(d => d.ServiceManagerChannelPort) + 1;
                 int suffix = 1;
