@@ -63,7 +63,7 @@ namespace SolraDex.Norvovan.DirectoryHelper.InstanceManager.ControlPanel
             }
             else
             {
-                if (this.configurationBiz.CurrentConfiguration.DomainList.Any(d => DDCManager.Common.Configuration.Services.ModeConfigurationList.IsTestConfiguration(d.ServiceConfiguration.ServiceConfigurationId)))
+                if (this.configurationBiz.CurrentConfiguration != null && this.configurationBiz.CurrentConfiguration.DomainList.Any(d => DDCManager.Common.Configuration.Services.ModeConfigurationList.IsTestConfiguration(d.ServiceConfiguration.ServiceConfigurationId)))
                 {
                     string path =  DDCManager.Common.Configuration.RemoteUriRepository.REMOTE_DISCLAIMER_ONLINE;
                     if (DDCManager.ControlPanel.Framework.HttpUrlHelper.UrlIsValid(path))
@@ -129,7 +129,7 @@ namespace SolraDex.Norvovan.DirectoryHelper.InstanceManager.ControlPanel
             ShowStatusBar("Configurazione nuovo ufficio in corso");
             DomainItemManager win = new DomainItemManager();
             win.AutoStartNewWizard = autoStartAddNewWizard;
-            win.AutoConfigAndAutoClose = true;
+            win.AutoConfigAndAutoClose = autoConfigAndClose;
             this.Hide();
 
 
