@@ -159,7 +159,7 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.Biz
             var instance = new XMLToCCTMappingConfig();
             instance.Source = new XmlImportSource();
             instance.Destination = new ExportDestination();
-            instance.Id = string.Format("ID :{0}", DateTime.Now.ToString()); ;
+            instance.Id = string.Format("ID :{0} {1}", DateTime.Now.ToString(), Guid.NewGuid()); ;
 
             this.CurrentConfiguration.MappedXml.Add(instance);
 
