@@ -455,6 +455,28 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void XmlFieldPathsFindTheirNodesAndStayAsSavedWhenReadBack()
+        {
+            // XML to DMS mapping editor: the fields of a sample, one of them prefixed
+            string xml = "<Fattura xmlns:ds=\"urn:firma\"><Numero>77</Numero><ds:Firma>abc</ds:Firma></Fattura>";
+            string root;
+            var fields = PanelBiz.XmlDocumentImporterHelper.ExtractAllAvailableSource(System.Text.Encoding.UTF8.GetBytes(xml), out root);
+            var sample = new System.Xml.XmlDocument();
+            sample.LoadXml(xml);
+            Assert.Equal(new[] { "77", "abc" }, fields.Select(f => sample.SelectSingleNode(((panel::SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine.XmlSourceDataConfiguration)f).XmlPath).InnerText));
+
+            // a path with several prefixed tags, saved and read back as the office and the panel exchange it
+            var field = new panel::SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine.XmlSourceDataConfiguration { XmlPath = "de:BPLBodyContent/de:BPLVariant/de:BPLVariantField" };
+            var serializer = new System.Runtime.Serialization.DataContractSerializer(field.GetType());
+            using (var stream = new MemoryStream())
+            {
+                serializer.WriteObject(stream, field);
+                stream.Position = 0;
+                Assert.Equal(field.XmlPath, ((panel::SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ImportEngine.XmlSourceDataConfiguration)serializer.ReadObject(stream)).XmlPath);
+            }
+        }
+
+        [Fact]
         public void InvoiceViewerAcceptsAndRejectsTheShownInvoice()
         {
             string result = jobs.AcceptAndReject("IT01234567890_00011_(5566771).xml", "IT01234567890_00012_(5566772).xml");
