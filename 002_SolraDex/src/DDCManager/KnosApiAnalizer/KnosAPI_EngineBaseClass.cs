@@ -80,7 +80,7 @@ namespace SolraDex.DDCManager.KnosApiAnalizer
 
                 // Success needs both a client result without errors and a reply fault code of
                 // zero. Any other combination falls through to the error report and returns false.
-                if (!updateResultado.HasErrors && updateResponse.FaultCode == 0)
+                if (!updateResultado.HasErrors && updateResponse?.FaultCode == 0)
                 {
                     LogService.Current.Info("Impostato il RemoteCS = {0} per l'oggetto {1} ", newRemoteCSStatus, idObject);
                     return true;
@@ -91,11 +91,11 @@ namespace SolraDex.DDCManager.KnosApiAnalizer
                     // a failed update can be diagnosed from a single message.
                     var sb = new StringBuilder();
                     sb.AppendLine("*** Informazioni restituite dal servizio Knos durante la registrazione del PDI ERRORI:***");
-                    sb.AppendLine($"    FaultCode={updateResponse.FaultCode}");
-                    sb.AppendLine($"    FaultString={updateResponse.FaultString}");
-                    sb.AppendLine($"    ErrNumber={updateResponse.ErrNumber}");
-                    sb.AppendLine($"    ErrSource={updateResponse.ErrSource}");
-                    sb.AppendLine($"    ErrDescription={updateResponse.ErrDescription}");
+                    sb.AppendLine($"    FaultCode={updateResponse?.FaultCode}");
+                    sb.AppendLine($"    FaultString={updateResponse?.FaultString}");
+                    sb.AppendLine($"    ErrNumber={updateResponse?.ErrNumber}");
+                    sb.AppendLine($"    ErrSource={updateResponse?.ErrSource}");
+                    sb.AppendLine($"    ErrDescription={updateResponse?.ErrDescription}");
 
                     LogService.Current.Error(sb.ToString());
                 }
