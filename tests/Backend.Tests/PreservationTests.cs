@@ -476,6 +476,20 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void Rule_AnIndexWithoutAPdIDataContractEndsTheJobInError()
+        {
+            byte[] content = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"UTF-8\"?><EsitoFattura xmlns=\"http://www.solradex.com/hub/messaggi/esitofattura/v1.0\"><HubId>H-1</HubId></EsitoFattura>");
+            var job = new JobUnit
+            {
+                JobMode = JobMode.UploadToCs, AcquiredFileName = "esito.xml", SourceMetadataPayLoad = content, Metadata = Deserialize("esito.xml", content),
+                JobIdentifier = new InMemoryJobIdentifier { JobId = Guid.NewGuid().ToString() }
+            };
+            Outcome outcome = SendPdI(job);
+            Assert.True(outcome.Error);
+            Assert.Equal(0, StoredCount);
+        }
+
+        [Fact]
         public void Rule_AnExpiredTokenFailsOneUploadThenALoginRenewsIt()
         {
             server.Dispose();
