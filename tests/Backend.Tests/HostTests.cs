@@ -126,6 +126,10 @@ namespace Backend.Tests
                     service.ChangeAutoStartConfigurationOption("UFFICIO_C", true);
                     Assert.Contains(System.Xml.Linq.XDocument.Load(SettingsFile).Descendants().Where(e => e.Name.LocalName == "AppDomainConfig"),
                         e => e.Elements().Any(c => c.Name.LocalName == "Code" && c.Value == "UFFICIO_C") && e.Elements().Any(c => c.Name.LocalName == "AutoStartControlPanel" && c.Value == "true"));
+                    // the office named by a code that differs only in letter case
+                    service.ChangeAutoStartConfigurationOption("ufficio_c", false);
+                    Assert.Contains(System.Xml.Linq.XDocument.Load(SettingsFile).Descendants().Where(e => e.Name.LocalName == "AppDomainConfig"),
+                        e => e.Elements().Any(c => c.Name.LocalName == "Code" && c.Value == "UFFICIO_C") && e.Elements().Any(c => c.Name.LocalName == "AutoStartControlPanel" && c.Value == "false"));
                     Assert.Equal("OK", service.DeleteConfiguration("UFFICIO_C"));
                     Assert.DoesNotContain("UFFICIO_C", File.ReadAllText(SettingsFile));
                 }
