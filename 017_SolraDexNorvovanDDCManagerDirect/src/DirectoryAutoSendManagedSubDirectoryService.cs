@@ -36,8 +36,9 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                     {
                         if (_current == null)
                         {
-                            _current = new DirectoryAutoSendManagedSubDirectoryService();
-                            _current.Initialize();
+                            var instance = new DirectoryAutoSendManagedSubDirectoryService();
+                            instance.Initialize();
+                            _current = instance;
                         }
                     }
                 }
@@ -51,9 +52,12 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
         }
         protected void TryDoWork(AlbenixRegistryManagedUpdateRequestArg arg)
         {
-            if (this.IsWorking)
-                return;
-            this.IsWorking = true;
+            lock (lockObject)
+            {
+                if (this.IsWorking)
+                    return;
+                this.IsWorking = true;
+            }
             try
             {
 
