@@ -440,6 +440,47 @@ INSERT INTO Object (IdClass, Title) VALUES (200, 'Fornitore di prova');";
         }
 
         [Fact]
+        public void AWellKnownInvoiceWithTheImportCodeIsWrittenWithItsAttachmentOnce()
+        {
+            var saved = CopyFromXmlToDbConfigurations.Current;
+            var fepa = saved.MappedXml.Single(m => m.Id == CopyFromXmlToDbConfigurations.Config_FEPA.STANDARD_CONFIG_FEPA);
+            var number = fepa.CopyFieldPattern.OfType<CopyXmlToDbFieldConfiguration>().Single(p => p.Source.Key == CopyFromXmlToDbConfigurations.Config_FEPA.NUMERO_DOCUMENTO);
+            var before = Tuple.Create(fepa.Destination, number.Destination.DbColumnName, number.Destination.ColumnName, number.IsKeyProperty);
+            try
+            {
+                fepa.Destination = new ExportDestination { IdClass = Fatture, ClassName = "FATTURE" };
+                number.Destination.DbColumnName = number.Destination.ColumnName = "varchar_2";
+                number.IsKeyProperty = true;
+                CopyFromXmlToDbConfigurations.TrySaveConfiguration(saved);
+
+                string xml = Fattura.Replace("NUMERO", "I-88").Replace("ABC1234", "******");
+                var job = Job("IT01234567890_I0001.xml", xml);
+                job.AttachFileName = "IT01234567890_I0001.pdf";
+                job.AttachFileNamePath = Path.Combine(work, job.AttachFileName);
+                File.WriteAllText(job.AttachFileNamePath, "%PDF-1.4 fattura");
+                job.SourceAttachPayLoad = File.ReadAllBytes(job.AttachFileNamePath);
+                using (var reader = new StringReader(xml))
+                    job.Metadata = (Fepa12)new XmlSerializer(typeof(Fepa12)).Deserialize(reader);
+                using (var outcome = new Outcome())
+                {
+                    WellKnownNorvovanUploadDataCreateRequestEvent.RaiseEvent(new WellKnownNorvovanUploadDataCreateArg(job));
+                    Assert.Contains(job, outcome.Sent);
+                }
+                var row = Assert.Single(Rows("SELECT * FROM Object WHERE IdClass = @p0 AND varchar_2 = 'I-88'", Fatture));
+                Assert.Equal(new[] { "IT01234567890_I0001.pdf", "IT01234567890_I0001.xml" },
+                    Rows("SELECT FileName FROM Document WHERE IdObject = @p0 ORDER BY FileName", row["IdObject"]).Select(d => (string)d["FileName"]).ToArray());
+            }
+            finally
+            {
+                fepa.Destination = before.Item1;
+                number.Destination.DbColumnName = before.Item2;
+                number.Destination.ColumnName = before.Item3;
+                number.IsKeyProperty = before.Item4;
+                CopyFromXmlToDbConfigurations.TrySaveConfiguration(saved);
+            }
+        }
+
+        [Fact]
         public void ThePanelLooksUpClassesFieldsAndPublicationsInTheStore()
         {
             var destinations = new FindKnosAvailableExportDestinationArg();
