@@ -385,6 +385,25 @@ INSERT INTO Object (IdClass, Title) VALUES (200, 'Fornitore di prova');";
         }
 
         [Fact]
+        public void AMappingSavedBeforeItsIdWasSetIsLoadedBackWithTheOthers()
+        {
+            var mappings = CopyFromXmlToDbConfigurations.Current;
+            var draft = new ImportXmlToDbMappingConfig { XmlRoot = "Bozza", Source = new XmlImportSource { Description = "bozza" } };
+            mappings.MappedXml.Add(draft);
+            try
+            {
+                var loaded = CopyFromXmlToDbConfigurations.TrySaveConfiguration(mappings);
+                Assert.Equal(mappings.MappedXml.Select(m => m.Id), loaded.MappedXml.Select(m => m.Id));
+                Assert.Equal("bozza", loaded.MappedXml.Single(m => m.XmlRoot == "Bozza").Source.Description);
+            }
+            finally
+            {
+                mappings.MappedXml.Remove(draft);
+                CopyFromXmlToDbConfigurations.TrySaveConfiguration(mappings);
+            }
+        }
+
+        [Fact]
         public void WellKnownInvoiceIsWrittenThroughTheStandardMappingAndUpdatedByItsNumber()
         {
             var saved = CopyFromXmlToDbConfigurations.Current;
