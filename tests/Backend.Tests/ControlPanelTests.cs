@@ -71,7 +71,7 @@ namespace Backend.Tests
                 PanelProxy.RemoteServiceConfiguration.ManagerPort = port;
             }
 
-            /// <summary>ConfigurationPanelSelector (J1): the office shown by the panel, as the selector fills OfficeConfiguration</summary>
+            /// <summary>ConfigurationPanelSelector: the office shown by the panel, as the selector fills OfficeConfiguration</summary>
             public string[] LoadOffice()
             {
                 var biz = new PanelBiz.KnosServiceConfigurationBiz();
@@ -85,7 +85,7 @@ namespace Backend.Tests
                 return new[] { office.CompanyCode, office.CompanyDescription, office.OfficeHexColor, office.IsPAConfig.ToString() };
             }
 
-            /// <summary>KnosServiceConfigurationUI "Salva" (J4): one field changed and saved; returns what a new load reads</summary>
+            /// <summary>KnosServiceConfigurationUI "Salva": one field changed and saved; returns what a new load reads</summary>
             public string SaveHubUser(string user)
             {
                 var biz = new PanelBiz.KnosServiceConfigurationBiz();
@@ -102,7 +102,7 @@ namespace Backend.Tests
                 return read;
             }
 
-            /// <summary>NotificationConfigurationUI (J6): save the mail settings with an SMTP login, then "Test"; the settings found before are put back</summary>
+            /// <summary>NotificationConfigurationUI: save the mail settings with an SMTP login, then "Test"; the settings found before are put back</summary>
             public string SaveAndTestNotification(int smtpPort)
             {
                 var biz = new PanelBiz.NotificationConfigurationBiz();
@@ -127,7 +127,7 @@ namespace Backend.Tests
             }
 
             /// <summary>
-            /// DirectoryAnalizerConfigurationUI "Crea configurazione di default" then save (J7): the standard folders under
+            /// DirectoryAnalizerConfigurationUI "Crea configurazione di default" then save: the standard folders under
             /// root are made, tested by the office and saved; returns the saved folders.
             /// </summary>
             public string[] CreateStandardFolders(string root)
@@ -189,7 +189,7 @@ namespace Backend.Tests
             }
 
             /// <summary>
-            /// CCTExportToFile then CCTImportFromFile (J17, DMS to preservation): the mappings ticked are written to a .map
+            /// CCTExportToFile then CCTImportFromFile (DMS to preservation): the mappings ticked are written to a .map
             /// file with the panel's serializer and read back; returns what the import shows.
             /// </summary>
             public string[] MapRoundTrip(string file)
@@ -227,8 +227,8 @@ namespace Backend.Tests
             }
 
             /// <summary>
-            /// KnosApiServiceConfigurationUI (J5), HubFilterFlowConfigurationUI (J11), DigitalSignConfigurationUI (J8) and
-            /// StorageDatabaseConfigurationUI (J10): one change saved, a new load reads it, then "Test". Returns what was read.
+            /// KnosApiServiceConfigurationUI, HubFilterFlowConfigurationUI, DigitalSignConfigurationUI and
+            /// StorageDatabaseConfigurationUI: one change saved, a new load reads it, then "Test". Returns what was read.
             /// </summary>
             public string[] SaveSettingsScreens(string user, string signUrl)
             {
@@ -263,7 +263,7 @@ namespace Backend.Tests
             }
 
             /// <summary>
-            /// XML to DMS (J14) and XML file to preservation (J16) mapping lists: "Nuova" then "Salva" (the office tests each
+            /// XML to DMS and XML file to preservation mapping lists: "Nuova" then "Salva" (the office tests each
             /// mapping first), a new load shows it; "Elimina" saves the list without it. Returns what each step read.
             /// </summary>
             public string[] AddAndRemoveXmlMappings(string id)

@@ -16,7 +16,7 @@ using Xunit;
 namespace Backend.Tests
 {
     /// <summary>
-    /// Jobs 3 to 7 of the core: office start, workflow routing and sync fan-out on the event bus,
+    /// The core: office start, workflow routing and sync fan-out on the event bus,
     /// settings storage, log service and job history, in the office the tests start in this process.
     /// </summary>
     [Collection("machine")]

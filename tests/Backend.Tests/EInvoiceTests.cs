@@ -101,7 +101,7 @@ namespace Backend.Tests
     }
 
     /// <summary>
-    /// Issue 5, e-invoices: active-cycle send (004 → WCF_FEPA_CicloAttivo_SenderService), buyer's response (004 → 022 sender),
+    /// E-invoices: active-cycle send (004 → WCF_FEPA_CicloAttivo_SenderService), buyer's response (004 → 022 sender),
     /// active and passive status sync into folders (017 ← 006 / 022 info services), the tests and reports the panel asks for,
     /// all through the running office against the e-invoice stand-in.
     /// </summary>

@@ -12,7 +12,7 @@ using Xunit;
 namespace Backend.Tests
 {
     /// <summary>
-    /// Job 1 and 2: the host as a user starts it (mono InstanceManager.exe), its office-list service called over WCF as the launcher does.
+    /// The host as a user starts it (mono InstanceManager.exe), its office-list service called over WCF as the launcher does.
     /// </summary>
     [Collection("machine")]
     public class HostTests

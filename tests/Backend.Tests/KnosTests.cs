@@ -23,7 +23,7 @@ using Fepa12 = SolraDex.Norvovan.DDCManager.KnownSchemas.Schema0121.FatturaElett
 namespace Backend.Tests
 {
     /// <summary>
-    /// Issue 8, the local document system ("Knos", parts 019, 008, 002): jobs start at the event where the parts begin, in
+    /// The local document system ("Knos", parts 019, 008, 002): jobs start at the event where the parts begin, in
     /// the running office, against the Knos stand-in's store (stubs/Knos.API) seeded here; what the store holds is read back.
     /// </summary>
     [Collection("machine")]

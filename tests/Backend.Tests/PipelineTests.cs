@@ -29,7 +29,7 @@ using Xunit;
 namespace Backend.Tests
 {
     /// <summary>
-    /// Issue 3, the job pipeline of a running office (017 watched folders, 001 signed files, 013 metadata, 012 conversion and
+    /// The job pipeline of a running office (017 watched folders, 001 signed files, 013 metadata, 012 conversion and
     /// error mail): files are dropped into watched folders whose settings are saved through the settings classes, "process now"
     /// runs a pass, and the result is read on disk or from the events that hand the job on.
     /// </summary>

@@ -32,7 +32,7 @@ using Xunit;
 namespace Backend.Tests
 {
     /// <summary>
-    /// Issue 4, preservation upload (018 / 003 data contracts, 021 sender and queries) against the preservation stand-in
+    /// Preservation upload (018 / 003 data contracts, 021 sender and queries) against the preservation stand-in
     /// (stubs/Servers/Preservation, started as a program on loopback). The office's current mode points its CS endpoints
     /// at the stand-in; each job starts at the event where these parts begin and what the stand-in stored is read back.
     /// </summary>

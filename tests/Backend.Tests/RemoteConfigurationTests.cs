@@ -13,7 +13,7 @@ using Xunit;
 namespace Backend.Tests
 {
     /// <summary>
-    /// Job 7 of the management issue: the remote configuration (RemoteConfigurationEngine) of an office. The stop event it
+    /// The remote configuration (RemoteConfigurationEngine) of an office. The stop event it
     /// raises would stop the directory jobs of OfficeFixture's office, so this office (T_REMOTE) runs in an AppDomain of its
     /// own, as the host runs each office; the JSON is served from a loopback HttpListener in that domain. The domain is not
     /// unloaded (Mono fails to create domains again after an unload): the office ends with the test process.

@@ -21,7 +21,7 @@ using Xunit;
 namespace Backend.Tests
 {
     /// <summary>
-    /// Part 009, job 1 (sign a job's attachment) and job 2 (signature settings test), through the running office:
+    /// Part 009, signing a job's attachment and the signature settings test, through the running office:
     /// the signature settings are saved as the panel saves them, the job is made as the directory analyzer makes it
     /// (certificate and engine from the settings) and SignFileRequestEvent is raised; each engine signs against its
     /// stand-in (PKNet: a PFX file; Ealide, Namirial, Albenix: loopback servers, Albenix through the HUB stand-in), and the output is verified.
@@ -152,7 +152,7 @@ namespace Backend.Tests
 
         #endregion
 
-        #region job 1: sign a job's attachment, once per engine
+        #region sign a job's attachment, once per engine
 
         [Fact]
         public void PkNet_signs_attachment_with_the_certificate_file_and_adds_a_second_signature_to_a_signed_file()
@@ -295,7 +295,7 @@ namespace Backend.Tests
 
         #endregion
 
-        #region job 2: signature settings test
+        #region signature settings test
 
         [Fact]
         public void Settings_test_over_wcf_answers_ok_for_good_settings_and_the_engine_message_for_bad_ones()
