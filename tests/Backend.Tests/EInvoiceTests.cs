@@ -282,7 +282,7 @@ namespace Backend.Tests
 
         #region jobs
         [Fact]
-        public void Job1_ActiveInvoice_BuiltSentAndStoredAtTheIntermediary()
+        public void ActiveInvoice_BuiltSentAndStoredAtTheIntermediary()
         {
             string name = NewBase("IT01234567890") + ".xml";
             byte[] content = Invoice("A1");
@@ -298,7 +298,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job1_InvoiceDroppedIntoTheEInvoiceFolder_IsSentAndMovedToSentToFEPAService()
+        public void InvoiceDroppedIntoTheEInvoiceFolder_IsSentAndMovedToSentToFEPAService()
         {
             string dir = Path.Combine(EInvoiceStandIn.Root, NewBase("fepa-attivo"));
             Directory.CreateDirectory(dir);
@@ -325,7 +325,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job2_BuyerResponse_AcceptAndRejectFromTheInMemoryJob_AreStoredWithTheInvoice()
+        public void BuyerResponse_AcceptAndRejectFromTheInMemoryJob_AreStoredWithTheInvoice()
         {
             var accepted = ReceivedInvoice(NewBase("IT09876543210") + ".xml", Invoice("P1"));
             var rejected = ReceivedInvoice(NewBase("IT09876543210") + ".xml", Invoice("P2"));
@@ -354,7 +354,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job2_BuyerResponseDroppedIntoThePassiveFolder_IsSentAndStored()
+        public void BuyerResponseDroppedIntoThePassiveFolder_IsSentAndStored()
         {
             var received = ReceivedInvoice(NewBase("IT08888888888") + ".xml", Invoice("P3"));
             string dir = Path.Combine(EInvoiceStandIn.Root, NewBase("fepa-passivo"));
@@ -380,7 +380,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job3_ActiveStatusSync_WritesEachInvoiceIntoItsStatusFolderWithItsNotifications()
+        public void ActiveStatusSync_WritesEachInvoiceIntoItsStatusFolderWithItsNotifications()
         {
             string name = NewBase("IT01234567890") + ".xml";
             byte[] content = Invoice("S1");
@@ -409,7 +409,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job4_PassiveSync_ReceivedInvoicesAndTheirMessagesLandInThePassiveFolders()
+        public void PassiveSync_ReceivedInvoicesAndTheirMessagesLandInThePassiveFolders()
         {
             string name = NewBase("IT05555555555") + ".xml";
             byte[] content = Invoice("R1");
@@ -435,7 +435,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job5_CredentialsTests_OfBothCycles_RightAndWrongPassword()
+        public void CredentialsTests_OfBothCycles_RightAndWrongPassword()
         {
             var right = new KnosRemoteFE_ServicesTestArg();
             KnosRemoteFE_CicloAttivo_ServicesTestEvent.RaiseEvent(right);
@@ -456,7 +456,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job5_SyncFolderConfigurationTests_CreateTheStatusFolders()
+        public void SyncFolderConfigurationTests_CreateTheStatusFolders()
         {
             string attivo = Path.Combine(EInvoiceStandIn.Root, NewBase("test-attivo"));
             var a = new DirectorySyncConfigurationTestArg(new DirectoryConfig { DirectoryPath = attivo, IsCicloAttivo = true, JobMode = JobMode.FEPASyncro });
@@ -479,7 +479,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job5_HostReports_NameTheHostOfEachCycle()
+        public void HostReports_NameTheHostOfEachCycle()
         {
             var active = new ServiceConfigurationRequest();
             ServiceActiveConfigurationRequestTestEvent.RaiseEvent(active);

@@ -172,7 +172,7 @@ namespace Backend.Tests
 
         #region jobs
         [Fact]
-        public void Job1_Send_InvoiceIsBuiltUploadedWithDecodedSenderAndStored()
+        public void Send_InvoiceIsBuiltUploadedWithDecodedSenderAndStored()
         {
             byte[] xml = Encoding.UTF8.GetBytes(Invoice("A-1"));
             Assert.True(RunJob(UploadJob("IT09876543210_A0001.xml", xml)));
@@ -186,7 +186,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job1_Send_FromWatchedFolder_FileMovesToSentToALBENIX()
+        public void Send_FromWatchedFolder_FileMovesToSentToALBENIX()
         {
             Directory.CreateDirectory(sendDir);
             File.WriteAllText(Path.Combine(sendDir, "IT09876543210_A0002.xml"), Invoice("A-2"));
@@ -197,7 +197,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job1_AcceptAndReject_ReceivedInvoicesChangeStatusOnTheHub()
+        public void AcceptAndReject_ReceivedInvoicesChangeStatusOnTheHub()
         {
             string accepted = Receive("IT09876543210_P0001.xml"), rejected = Receive("IT09876543210_P0002.xml");
             Func<string, EsitoCommittente_Type, string, JobUnit> esito = (id, e, d) => new JobUnit
@@ -215,7 +215,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job2_ConnectionTest_RightAndWrongSecret_AndHostReport()
+        public void ConnectionTest_RightAndWrongSecret_AndHostReport()
         {
             var right = new HUBRemote_ServicesTestArg { ConfigToTest = new KnosServiceConfiguration { ServerHUBTecnicalUser = User, ServerHUBSecretCode = Secret } };
             HUBRemoteServicesTestEvent.RaiseEvent(right);
@@ -236,7 +236,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job3_Registry_CompaniesOfTheAccount_AndOneSubFolderPerCompany()
+        public void Registry_CompaniesOfTheAccount_AndOneSubFolderPerCompany()
         {
             var list = new HubRegistryCompanyListRequestArg { TempCompanyRequested = Studio };
             HubRegistryCompanyListRequestEvent.RaiseEvent(list);
@@ -255,7 +255,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job4_StatusSync_ForcedDownloadsFilesAndMessagesIntoStatusFolders_AndConfirms()
+        public void StatusSync_ForcedDownloadsFilesAndMessagesIntoStatusFolders_AndConfirms()
         {
             string hubId = Receive("IT09876543210_P0003.xml");
             string msgDir = Directory.CreateDirectory(Path.Combine(store, "messages", "IT09876543210_P0004.xml")).FullName;
@@ -281,7 +281,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job5_SavingNewCredentials_MakesTheNextCallLogInAgain()
+        public void SavingNewCredentials_MakesTheNextCallLogInAgain()
         {
             string first = AlbenixConnectionsService.Current.GetCredential();
             Assert.NotNull(first);

@@ -156,7 +156,7 @@ namespace Backend.Tests
         #region jobs
 
         [Fact]
-        public void Job1_IndexAndAttachmentAreTakenAndAnIndexWithoutAttachmentWaitsForIt()
+        public void IndexAndAttachmentAreTakenAndAnIndexWithoutAttachmentWaitsForIt()
         {
             using (var acquired = new Recorder<AcquiredWorkEvent, AcquiredWorkArg>())
             {
@@ -183,7 +183,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job2_SignedIndexFilesAreUnwrappedAndADamagedOneEndsInError()
+        public void SignedIndexFilesAreUnwrappedAndADamagedOneEndsInError()
         {
             byte[] der = Sign(Fattura);
             using (var acquired = new Recorder<AcquiredWorkEvent, AcquiredWorkArg>())
@@ -208,7 +208,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job3_InvoicePdIIndexAndMappedXmlBecomeMetadataAndAnXmlThatFitsNothingEndsInError()
+        public void InvoicePdIIndexAndMappedXmlBecomeMetadataAndAnXmlThatFitsNothingEndsInError()
         {
             var mappings = CopyFromXmlToDbConfigurations.Current;
             mappings.MappedXml.Add(new ImportXmlToDbMappingConfig { Id = "p3-ordini", XmlRoot = "Ordine", Source = new XmlImportSource(),
@@ -243,7 +243,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job3_AnXmlMatchedByAnXmlToCctMappingGetsItsReaderInElaborateMode()
+        public void AnXmlMatchedByAnXmlToCctMappingGetsItsReaderInElaborateMode()
         {
             var mappings = CopyFromXMLToCCTMainConfiguration.Current;
             mappings.MappedXml.Add(new XMLToCCTMappingConfig { Id = "p3-pratiche", XmlRoot = "Pratica", Source = new XmlImportSource() });
@@ -262,7 +262,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job4_CsvAndXlsxRowsBecomeOneXmlEachUnderExpandedAndTheJobCompletes()
+        public void CsvAndXlsxRowsBecomeOneXmlEachUnderExpandedAndTheJobCompletes()
         {
             Drop(csv, "righe.csv", "Codice;Descrizione\r\nA1;Primo\r\nB2;Secondo\r\n");
             WriteXlsx(P(xlsx, "righe.xlsx"), new[] { "Codice", "Descrizione" }, new[] { "C3", "Terzo" }, new[] { "D4", "Quarto" });
@@ -296,7 +296,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job5_CompletedFailedAndReEnqueuedJobsAreFiledAndAFailureIsMailed()
+        public void CompletedFailedAndReEnqueuedJobsAreFiledAndAFailureIsMailed()
         {
             JobUnit done = WorkingJob("fine", JobMode.UploadToCsOnSite);
             JobSentCompletedEvent.RaiseEvent(new JobSentCompletedArg(done));
@@ -323,7 +323,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job6_DirectoryTestCreatesANewFolderWithItsSubFoldersOrAnswersTheError()
+        public void DirectoryTestCreatesANewFolderWithItsSubFoldersOrAnswersTheError()
         {
             var fresh = new DirectoryConfig { DirectoryPath = Path.Combine(root, "nuova", "cartella"), JobMode = JobMode.UploadToCs, IndexFileExtension = "xml" };
             var arg = new DirectoryConfigurationTestArg(fresh);
@@ -338,7 +338,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job7_InMemoryPayloadStartsAJobAndReturnsItsHistory()
+        public void InMemoryPayloadStartsAJobAndReturnsItsHistory()
         {
             var arg = new InMemoryFileSendRequestArgs { WorkingFileName = "memoria.xml", SourceMetadataPayLoad = Encoding.UTF8.GetBytes(Fattura), JobMode = JobMode.ALBENIXSyncro };
             using (var acquired = new Recorder<AcquiredWorkEvent, AcquiredWorkArg>())

@@ -283,7 +283,7 @@ namespace Backend.Tests
         #region jobs
 
         [Fact]
-        public void Job1_InvoiceIsPreservedWithTheInvoiceData()
+        public void InvoiceIsPreservedWithTheInvoiceData()
         {
             JobUnit job = InvoiceJob("IT01234567890_00042.xml", Invoice("FT-42", "Comune di Prova", "IT", "09876543210"), true);
 
@@ -310,7 +310,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job1_PdIIndexIsPreservedWithItsAttachment()
+        public void PdIIndexIsPreservedWithItsAttachment()
         {
             string index = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><PdI2001DC xmlns=\"http://www.solradex.it/CS/PdIIndex/PdI2001DC/v1.0\">" +
                 "<CodiceDestinatario>0000000</CodiceDestinatario><DataEmissione>2026-02-01T00:00:00</DataEmissione><NumeroFattura>77/B</NumeroFattura>" +
@@ -341,7 +341,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job1_InvoiceDroppedInAPreservationFolderIsSentAndFiled()
+        public void InvoiceDroppedInAPreservationFolderIsSentAndFiled()
         {
             DirectoryConfig folder = WatchedFolder("conservazione");
             File.WriteAllText(Path.Combine(folder.DirectoryPath, "IT01234567890_00050.xml"), Invoice("FT-50", "Comune di Prova", "IT", "09876543210"));
@@ -354,7 +354,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job1_DroppedInvoiceWaitsWhileThePasswordIsWrongAndIsSentOnceItIsRight()
+        public void DroppedInvoiceWaitsWhileThePasswordIsWrongAndIsSentOnceItIsRight()
         {
             KnosServiceConfiguration.Current.ServerCSPassword = "sbagliata";
             DirectoryConfig folder = WatchedFolder("conservazione-attesa");
@@ -375,7 +375,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job1_WrongPasswordEndsTheJobInErrorAndNothingIsStored()
+        public void WrongPasswordEndsTheJobInErrorAndNothingIsStored()
         {
             KnosServiceConfiguration.Current.ServerCSPassword = "sbagliata";
             JobUnit job = InvoiceJob("IT01234567890_00043.xml", Invoice("FT-43", "Comune di Prova", "IT", "09876543210"), true);
@@ -388,7 +388,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job2_StatusOfAnUploadedPdIIsTheOneTheServerHolds()
+        public void StatusOfAnUploadedPdIIsTheOneTheServerHolds()
         {
             JobUnit job = InvoiceJob("IT01234567890_00044.xml", Invoice("FT-44", "Comune di Prova", "IT", "09876543210"), true);
             Assert.True(SendInvoice(job).Sent);
@@ -402,7 +402,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job3_DocumentTypesCarryTheServerNames()
+        public void DocumentTypesCarryTheServerNames()
         {
             var arg = new FindExportToCCTDestinationTypesArgs();
             FindExportToCCTDestinationTypesEvent.RaiseEvent(arg);
@@ -417,7 +417,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job4_CredentialsTestAnswersOkOrTheServerMessage()
+        public void CredentialsTestAnswersOkOrTheServerMessage()
         {
             Assert.Equal("OK", TestCredentials(User, Password, false));
 
@@ -427,7 +427,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job5_HostReportIsTheAuthenticationEndpointHost()
+        public void HostReportIsTheAuthenticationEndpointHost()
         {
             var arg = new ServiceConfigurationRequest();
             ServiceCsConfigurationRequestTestEvent.RaiseEvent(arg);
