@@ -31,7 +31,7 @@ namespace Backend.Tests
     public class ControlPanelTests : IDisposable
     {
         private const int SmtpPort = 20111;
-        private readonly string work = Path.Combine(Path.GetTempPath(), "p11-panel-" + Guid.NewGuid().ToString("N"));
+        private readonly string work = Path.Combine(Path.GetTempPath(), "panel-" + Guid.NewGuid().ToString("N"));
         private readonly AppDomain domain;
         private readonly PanelJobs jobs;
 
@@ -339,7 +339,7 @@ namespace Backend.Tests
             Assert.Equal("#336699", office[2]);
             Assert.Equal("False", office[3]);
 
-            string user = "p11-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string user = "panel-" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Assert.Equal(user, jobs.SaveHubUser(user));
         }
 
@@ -383,16 +383,16 @@ namespace Backend.Tests
         [Fact]
         public void LogScreenShowsTheOfficeLogAndItsLevel()
         {
-            LogService.Current.Debug("p11 prima riga " + work);
-            LogService.Current.Debug("p11 seconda riga " + work);
-            Assert.Contains("p11 seconda riga " + work, jobs.ReadLog());
+            LogService.Current.Debug("prima riga " + work);
+            LogService.Current.Debug("seconda riga " + work);
+            Assert.Contains("seconda riga " + work, jobs.ReadLog());
 
             // the next read brings what came after the last line shown (the office leaves out its newest line)
-            LogService.Current.Debug("p11 terza riga " + work);
-            LogService.Current.Debug("p11 quarta riga " + work);
+            LogService.Current.Debug("terza riga " + work);
+            LogService.Current.Debug("quarta riga " + work);
             string[] shown = jobs.ReadLog();
-            Assert.Contains("p11 terza riga " + work, shown);
-            Assert.Single(shown, m => m == "p11 seconda riga " + work);
+            Assert.Contains("terza riga " + work, shown);
+            Assert.Single(shown, m => m == "seconda riga " + work);
 
             Assert.Equal(LogService.Current.GetLogLevel().ToString(), jobs.LogLevelShown());
         }
@@ -424,7 +424,7 @@ namespace Backend.Tests
             var sign = DigitalSignServiceConfiguration.TryLoadConfiguration();
             try
             {
-                string user = "p11-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                string user = "panel-" + Guid.NewGuid().ToString("N").Substring(0, 8);
                 int enabled = filters.HubFlowFilters == null ? 0 : filters.HubFlowFilters.Count(f => f.IsFlowFilterEnabled);
                 Assert.Equal(new[] { "True|" + user, "False", "True|" + (enabled + 1), "True|http://127.0.0.1:9/firma", "False", "OK" },
                     jobs.SaveSettingsScreens(user, "http://127.0.0.1:9/firma"));
@@ -440,7 +440,7 @@ namespace Backend.Tests
         [Fact]
         public void XmlMappingEditorsSaveANewMappingAndDeleteIt()
         {
-            string id = "p11-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string id = "panel-" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Assert.Equal(new[] { "True|True", "False", "True|True", "False" }, jobs.AddAndRemoveXmlMappings(id));
         }
 

@@ -46,13 +46,13 @@ namespace Backend.Tests
                 {
                     OfficeFixture.EnsureStarted();
                     // what an earlier test process could not finish removing at its exit
-                    foreach (var stale in Directory.GetDirectories(Path.GetTempPath(), "p5-einvoice-*"))
+                    foreach (var stale in Directory.GetDirectories(Path.GetTempPath(), "einvoice-*"))
                     {
                         int pid;
                         if (int.TryParse(stale.Substring(stale.LastIndexOf('-') + 1), out pid) && !Directory.Exists("/proc/" + pid))
                             try { Directory.Delete(stale, true); } catch (Exception) { }
                     }
-                    Root = Path.Combine(Path.GetTempPath(), "p5-einvoice-" + System.Diagnostics.Process.GetCurrentProcess().Id);
+                    Root = Path.Combine(Path.GetTempPath(), "einvoice-" + System.Diagnostics.Process.GetCurrentProcess().Id);
                     Server = new EInvoiceServer(Port, Path.Combine(Root, "server"), AttivoUser, AttivoPassword, PassivoUser, PassivoPassword);
                     AttivoSync = new DirectoryConfig { JobMode = JobMode.FEPASyncro, IsCicloAttivo = true, DirectoryPath = Path.Combine(Root, "attivo-sync") };
                     PassivoSync = new DirectoryConfig { JobMode = JobMode.FEPASyncro, IsCicloAttivo = false, DirectoryPath = Path.Combine(Root, "passivo-sync"), DecodeSignedFiles = true };

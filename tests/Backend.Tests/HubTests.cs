@@ -35,7 +35,7 @@ namespace Backend.Tests
         private const int HubPort = 20061;
         private const string User = "tecnico.hub", Secret = "Segreto-1", Studio = "01234567890";
         private const string ClientCf = "RSSMRA80A01H501U", ClientPiva = "09876543210", ClientName = "Rossi Mario";
-        private readonly string work = Path.Combine(Path.GetTempPath(), "p6-hub-" + Guid.NewGuid().ToString("N"));
+        private readonly string work = Path.Combine(Path.GetTempPath(), "hub-" + Guid.NewGuid().ToString("N"));
         private readonly string store, sendDir, syncDir, studioDir;
         private readonly HubServer hub;
         private readonly Dictionary<EndPointInfo, string> endpoints = new Dictionary<EndPointInfo, string>();
@@ -138,7 +138,7 @@ namespace Backend.Tests
         {
             return new JobUnit
             {
-                JobIdentifier = new InMemoryJobIdentifier { JobId = "p6-" + Guid.NewGuid() }, AcquiredFileName = fileName, JobMode = JobMode.UploadToHub,
+                JobIdentifier = new InMemoryJobIdentifier { JobId = "hub-" + Guid.NewGuid() }, AcquiredFileName = fileName, JobMode = JobMode.UploadToHub,
                 HubFlow = HUBFlow.SDI, IsActiveCicle = true, Transmitter = Studio, SourceMetadataPayLoad = xml, Metadata = Deserialize(xml)
             };
         }
@@ -202,7 +202,7 @@ namespace Backend.Tests
             string accepted = Receive("IT09876543210_P0001.xml"), rejected = Receive("IT09876543210_P0002.xml");
             Func<string, EsitoCommittente_Type, string, JobUnit> esito = (id, e, d) => new JobUnit
             {
-                JobIdentifier = new InMemoryJobIdentifier { JobId = "p6-" + Guid.NewGuid() }, AcquiredFileName = "esito.xml", JobMode = JobMode.UploadToHub,
+                JobIdentifier = new InMemoryJobIdentifier { JobId = "hub-" + Guid.NewGuid() }, AcquiredFileName = "esito.xml", JobMode = JobMode.UploadToHub,
                 SourceMetadataPayLoad = new byte[] { 1 }, Metadata = new EsitoFattura_Type { HubId = id, Esito = e, Descrizione = d }
             };
             Assert.True(RunJob(esito(accepted, EsitoCommittente_Type.EC01, null)));

@@ -50,7 +50,7 @@ INSERT INTO Object (IdClass, Title) VALUES (200, 'Fornitore di prova');";
 
         static readonly Lazy<string> Store = new Lazy<string>(() =>
         {
-            string dir = Path.Combine(Path.GetTempPath(), "p8-knos-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "knos-" + Guid.NewGuid().ToString("N"));
             string path = Path.Combine(dir, "knos.db");
             KnosStore.Create(path, Seed);
             KnosStore.Execute(path, "UPDATE Object SET varchar_7 = '01234567890', varchar_8 = 'Fornitore Srl' WHERE IdClass = 200");
@@ -58,7 +58,7 @@ INSERT INTO Object (IdClass, Title) VALUES (200, 'Fornitore di prova');";
             return path;
         });
 
-        readonly string work = Path.Combine(Path.GetTempPath(), "p8-work-" + Guid.NewGuid().ToString("N"));
+        readonly string work = Path.Combine(Path.GetTempPath(), "work-" + Guid.NewGuid().ToString("N"));
 
         public KnosTests()
         {
@@ -79,7 +79,7 @@ INSERT INTO Object (IdClass, Title) VALUES (200, 'Fornitore di prova');";
 
         class TestJobId : IJobIdentifier
         {
-            public string Id { get; } = "p8-" + Guid.NewGuid().ToString("N");
+            public string Id { get; } = "knos-" + Guid.NewGuid().ToString("N");
         }
 
         /// <summary>Records the jobs that reach the end of the upload (DDCSentCompleted) or an error.</summary>
@@ -118,7 +118,7 @@ INSERT INTO Object (IdClass, Title) VALUES (200, 'Fornitore di prova');";
         /// <summary>Generic XML → class FATTURE: key Numero, typed fields, a constant, the supplier found by its VAT number, files.</summary>
         static ImportXmlToDbMappingConfig GenericMapping()
         {
-            var config = new ImportXmlToDbMappingConfig { Id = "p8 documenti", XmlRoot = "Documento", Source = new XmlImportSource { Description = "documenti" } };
+            var config = new ImportXmlToDbMappingConfig { Id = "documenti", XmlRoot = "Documento", Source = new XmlImportSource { Description = "documenti" } };
             config.Destination = new ExportDestination { IdClass = Fatture, ClassName = "FATTURE" };
             config.CopyFieldPattern = new List<ImportFieldMappingDefBase>
             {
@@ -344,13 +344,13 @@ INSERT INTO Object (IdClass, Title) VALUES (200, 'Fornitore di prova');";
             string folder = Path.Combine(work, "importa");
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "contratto.pdf"), "%PDF-1.4 contratto D-1");
-            var watched = new DirectoryConfig { DirectoryPath = folder, Description = "p8 importazione", JobMode = JobMode.UploadToCsOnSite, IndexFileExtension = "xml" };
+            var watched = new DirectoryConfig { DirectoryPath = folder, Description = "importazione", JobMode = JobMode.UploadToCsOnSite, IndexFileExtension = "xml" };
             var directories = DirectoryAnalizerConfiguration.Current;
             directories.Directories = (directories.Directories ?? new List<DirectoryConfig>()).Concat(new[] { watched }).ToList();
             DirectoryAnalizerConfiguration.TrySaveConfiguration(directories);
             var mappings = CopyFromXmlToDbConfigurations.Current;
             var mapping = GenericMapping();
-            mapping.Id = "p8-documenti";
+            mapping.Id = "documenti-importazione";
             mappings.MappedXml.Add(mapping);
             CopyFromXmlToDbConfigurations.TrySaveConfiguration(mappings);
             try
@@ -376,7 +376,7 @@ INSERT INTO Object (IdClass, Title) VALUES (200, 'Fornitore di prova');";
             }
             finally
             {
-                CopyFromXmlToDbConfigurations.Current.MappedXml.RemoveAll(m => m.Id == "p8-documenti");
+                CopyFromXmlToDbConfigurations.Current.MappedXml.RemoveAll(m => m.Id == "documenti-importazione");
                 CopyFromXmlToDbConfigurations.TrySaveConfiguration(CopyFromXmlToDbConfigurations.Current);
                 directories = DirectoryAnalizerConfiguration.Current;
                 directories.Directories = directories.Directories.Where(d => d.DirectoryPath != folder).ToList();
@@ -555,7 +555,7 @@ INSERT INTO Object (IdClass, Title) VALUES (200, 'Fornitore di prova');";
             var exportConfig = new SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ExportEngine.CopyFromKnosToCCTMainConfiguration();
             exportConfig.MappedPubbTypes.Add(new SolraDex.Norvovan.DDCManager.Common.ExportEngine.ExportKnosToDbMappingConfig
             {
-                Id = "p8 fatture", IsActive = true, IsActiveCicle = true,
+                Id = "fatture", IsActive = true, IsActiveCicle = true,
                 Source = new ExportPubblicationSource { IdClass = Fatture, ClassName = "FATTURE" },
                 Destination = new ExportToIndiceDaConservare { DataContractName = typeof(SolraDex.Norvovan.DDCManager.WCF.DDCSender.CscUpload.FileTransfer.PdI2001DC).FullName },
                 CopyFieldPattern = new List<SolraDex.Norvovan.DDCManager.Common.ExportEngine.ExportFieldMappingDefBase>
@@ -574,7 +574,7 @@ INSERT INTO Object (IdClass, Title) VALUES (200, 'Fornitore di prova');";
             int notFlagged = Publication(Fatture, "E-4", 0, Tuple.Create("fattura-E4.pdf", 0));
             exportConfig.MappedPubbTypes.Add(new SolraDex.Norvovan.DDCManager.Common.ExportEngine.ExportKnosToDbMappingConfig
             {
-                Id = "p8 archivio", IsActive = false,
+                Id = "archivio", IsActive = false,
                 Source = new ExportPubblicationSource { IdClass = Disabilitata, ClassName = "ARCHIVIO" },
                 Destination = new ExportToIndiceDaConservare { DataContractName = typeof(SolraDex.Norvovan.DDCManager.WCF.DDCSender.CscUpload.FileTransfer.PdI2001DC).FullName },
                 CopyFieldPattern = new List<SolraDex.Norvovan.DDCManager.Common.ExportEngine.ExportFieldMappingDefBase>()

@@ -33,7 +33,7 @@ namespace Backend.Tests
     public class ManagerServiceTests : IDisposable
     {
         private const int SmtpPort = 20101, HubPort = 20102;
-        private readonly string work = Path.Combine(Path.GetTempPath(), "p10-manager-" + Guid.NewGuid().ToString("N"));
+        private readonly string work = Path.Combine(Path.GetTempPath(), "manager-" + Guid.NewGuid().ToString("N"));
 
         // handlers stay subscribed for the whole process: they record what the office raised
         private static readonly ConcurrentQueue<InMemoryFileSendRequestArgs> inMemoryRequests = new ConcurrentQueue<InMemoryFileSendRequestArgs>();
@@ -279,10 +279,10 @@ namespace Backend.Tests
                 service.SetLogLevel(level, false);
             }
 
-            LogService.Current.Warn("p10 voce di monitor");
+            LogService.Current.Warn("voce di monitor");
             Thread.Sleep(20);
             var report = service.GetLogReport(DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1));
-            Assert.Contains(report.LoggedItems, i => i.Message.Contains("p10 voce di monitor"));
+            Assert.Contains(report.LoggedItems, i => i.Message.Contains("voce di monitor"));
 
             Assert.Equal("OK", service.TryActiveSyncNow());
             Assert.Equal("OK", service.TryPassiveSyncNow());
@@ -382,20 +382,20 @@ namespace Backend.Tests
             var service = Connect<IMonitorServices>();
             DateTime t0 = DateTime.Now;
             Thread.Sleep(30);
-            LogService.Current.Warn("p10 prima voce");
+            LogService.Current.Warn("prima voce");
             Thread.Sleep(30);
             DateTime t1 = DateTime.Now;
             Thread.Sleep(30);
-            LogService.Current.Warn("p10 seconda voce");
+            LogService.Current.Warn("seconda voce");
             Thread.Sleep(30);
             DateTime t2 = DateTime.Now;
 
             var first = service.GetLogReport(t0, t1).LoggedItems.Select(i => i.Message).ToList();
             var second = service.GetLogReport(t1, t2).LoggedItems.Select(i => i.Message).ToList();
-            Assert.Contains(first, m => m.Contains("p10 prima voce"));
-            Assert.DoesNotContain(first, m => m.Contains("p10 seconda voce"));
-            Assert.Contains(second, m => m.Contains("p10 seconda voce"));
-            Assert.DoesNotContain(second, m => m.Contains("p10 prima voce"));
+            Assert.Contains(first, m => m.Contains("prima voce"));
+            Assert.DoesNotContain(first, m => m.Contains("seconda voce"));
+            Assert.Contains(second, m => m.Contains("seconda voce"));
+            Assert.DoesNotContain(second, m => m.Contains("prima voce"));
         }
 
         [Fact]

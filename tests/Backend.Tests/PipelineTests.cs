@@ -42,14 +42,14 @@ namespace Backend.Tests
 
         static readonly Lazy<SmtpStandIn> Smtp = new Lazy<SmtpStandIn>(() =>
         {
-            var server = new SmtpStandIn(20031, Path.Combine(Path.GetTempPath(), "p3-pipeline-mails-" + Guid.NewGuid().ToString("N")));
+            var server = new SmtpStandIn(20031, Path.Combine(Path.GetTempPath(), "pipeline-mails-" + Guid.NewGuid().ToString("N")));
             EventHandler cleanup = (s, e) => { server.Dispose(); try { Directory.Delete(server.MailFolder, true); } catch (Exception) { } };
             AppDomain.CurrentDomain.DomainUnload += cleanup;
             AppDomain.CurrentDomain.ProcessExit += cleanup;
             return server;
         });
 
-        readonly string root = Path.Combine(Path.GetTempPath(), "p3-pipeline-" + Guid.NewGuid().ToString("N"));
+        readonly string root = Path.Combine(Path.GetTempPath(), "pipeline-" + Guid.NewGuid().ToString("N"));
         readonly DirectoryConfig attach, hub, plain, csv, xlsx;
 
         public PipelineTests()
@@ -90,7 +90,7 @@ namespace Backend.Tests
         void SaveWatched(params DirectoryConfig[] mine)
         {
             var cfg = DirectoryAnalizerConfiguration.Current;
-            cfg.Directories = (cfg.Directories ?? new List<DirectoryConfig>()).Where(d => !d.DirectoryPath.StartsWith(Path.Combine(Path.GetTempPath(), "p3-pipeline-"))).Concat(mine).ToList();
+            cfg.Directories = (cfg.Directories ?? new List<DirectoryConfig>()).Where(d => !d.DirectoryPath.StartsWith(Path.Combine(Path.GetTempPath(), "pipeline-"))).Concat(mine).ToList();
             DirectoryAnalizerConfiguration.TrySaveConfiguration(cfg);
         }
 
@@ -211,7 +211,7 @@ namespace Backend.Tests
         public void InvoicePdIIndexAndMappedXmlBecomeMetadataAndAnXmlThatFitsNothingEndsInError()
         {
             var mappings = CopyFromXmlToDbConfigurations.Current;
-            mappings.MappedXml.Add(new ImportXmlToDbMappingConfig { Id = "p3-ordini", XmlRoot = "Ordine", Source = new XmlImportSource(),
+            mappings.MappedXml.Add(new ImportXmlToDbMappingConfig { Id = "ordini", XmlRoot = "Ordine", Source = new XmlImportSource(),
                 XmlFilterValues = new List<XmlFilterValue> { new XmlFilterValue { XmlFilterPath = "/Ordine/Tipo", FilteringValue = "ACQ" } } });
             CopyFromXmlToDbConfigurations.TrySaveConfiguration(mappings);
             try
@@ -227,7 +227,7 @@ namespace Backend.Tests
 
                     Assert.IsType<SolraDex.Norvovan.DDCManager.KnownSchemas.Schema0121.FatturaElettronicaType>(acquired.Job("fattura.xml").Metadata);
                     Assert.IsType<SolraDex.Norvovan.DDCManager.KnownSchemas.IndiceDDC_0200.NSPdI2001DC.PdI2001DC>(acquired.Job("indice.xml").Metadata);
-                    Assert.Equal("p3-ordini", Assert.IsType<XmlDocumentImporterReader>(acquired.Job("ordine.xml").Metadata).Configuration.Id);
+                    Assert.Equal("ordini", Assert.IsType<XmlDocumentImporterReader>(acquired.Job("ordine.xml").Metadata).Configuration.Id);
                     foreach (string name in new[] { "vendita.xml", "ignoto.xml" })
                     {
                         Assert.Null(acquired.Job(name).Metadata);
@@ -237,7 +237,7 @@ namespace Backend.Tests
             }
             finally
             {
-                CopyFromXmlToDbConfigurations.Current.MappedXml.RemoveAll(m => m.Id == "p3-ordini");
+                CopyFromXmlToDbConfigurations.Current.MappedXml.RemoveAll(m => m.Id == "ordini");
                 CopyFromXmlToDbConfigurations.TrySaveConfiguration(CopyFromXmlToDbConfigurations.Current);
             }
         }
@@ -246,17 +246,17 @@ namespace Backend.Tests
         public void AnXmlMatchedByAnXmlToCctMappingGetsItsReaderInElaborateMode()
         {
             var mappings = CopyFromXMLToCCTMainConfiguration.Current;
-            mappings.MappedXml.Add(new XMLToCCTMappingConfig { Id = "p3-pratiche", XmlRoot = "Pratica", Source = new XmlImportSource() });
+            mappings.MappedXml.Add(new XMLToCCTMappingConfig { Id = "pratiche", XmlRoot = "Pratica", Source = new XmlImportSource() });
             CopyFromXMLToCCTMainConfiguration.TrySaveConfiguration(mappings);
             try
             {
                 JobUnit job = MemoryJob(JobMode.UploadToCs, "pratica.xml", "<Pratica><Numero>7</Numero></Pratica>");
                 JobMetadataDeserializationRequestEvent.RaiseEvent(new JobMetadataDeserializationArg(job));
-                Assert.Equal("p3-pratiche", Assert.IsType<XmlToCCTReader>(job.Metadata).Configuration.Id);
+                Assert.Equal("pratiche", Assert.IsType<XmlToCCTReader>(job.Metadata).Configuration.Id);
             }
             finally
             {
-                CopyFromXMLToCCTMainConfiguration.Current.MappedXml.RemoveAll(m => m.Id == "p3-pratiche");
+                CopyFromXMLToCCTMainConfiguration.Current.MappedXml.RemoveAll(m => m.Id == "pratiche");
                 CopyFromXMLToCCTMainConfiguration.TrySaveConfiguration(CopyFromXMLToCCTMainConfiguration.Current);
             }
         }
@@ -408,8 +408,8 @@ namespace Backend.Tests
         public void AnXmlFittingTwoMappingsIsAnErrorNotAGuess()
         {
             var mappings = CopyFromXmlToDbConfigurations.Current;
-            mappings.MappedXml.Add(new ImportXmlToDbMappingConfig { Id = "p3-doppia-1", XmlRoot = "Doppia", Source = new XmlImportSource() });
-            mappings.MappedXml.Add(new ImportXmlToDbMappingConfig { Id = "p3-doppia-2", XmlRoot = "x:Doppia", Source = new XmlImportSource() });
+            mappings.MappedXml.Add(new ImportXmlToDbMappingConfig { Id = "doppia-1", XmlRoot = "Doppia", Source = new XmlImportSource() });
+            mappings.MappedXml.Add(new ImportXmlToDbMappingConfig { Id = "doppia-2", XmlRoot = "x:Doppia", Source = new XmlImportSource() });
             try
             {
                 using (var failed = new Recorder<JobErrorEvent, JobErrorArg>())
@@ -420,7 +420,7 @@ namespace Backend.Tests
             }
             finally
             {
-                mappings.MappedXml.RemoveAll(m => m.Id.StartsWith("p3-doppia"));
+                mappings.MappedXml.RemoveAll(m => m.Id.StartsWith("doppia"));
             }
         }
 

@@ -44,7 +44,7 @@ namespace Backend.Tests
         const int Port = 20041;
         static readonly string[] CsKeys = { "httpEndpoint_CSCIUserAuthentication_Upload", RemoteServerConfiguration.HTTP_ENDPOINT_CSC_FILETRANSFER_UPLOAD, "httpEndpoint_CSCServizioCS_Info" };
 
-        readonly string work = Path.Combine(Path.GetTempPath(), "p4-preservation-" + Guid.NewGuid().ToString("N"));
+        readonly string work = Path.Combine(Path.GetTempPath(), "preservation-" + Guid.NewGuid().ToString("N"));
         readonly Dictionary<string, EndPointInfo> savedEndpoints = new Dictionary<string, EndPointInfo>();
         readonly string savedUser, savedPassword, savedTitolare;
         Server server;

@@ -31,7 +31,7 @@ namespace Backend.Tests
     {
         private const int EalidePort = 20071, NamirialPort = 20072, AlbenixPort = 20073, HubPort = 20074;
         private static readonly byte[] Invoice = Encoding.UTF8.GetBytes("<?xml version=\"1.0\"?><FatturaElettronica><Numero>7</Numero></FatturaElettronica>");
-        private readonly string workDir = Path.Combine(Path.GetTempPath(), "p7-signer-" + Guid.NewGuid().ToString("N"));
+        private readonly string workDir = Path.Combine(Path.GetTempPath(), "signer-" + Guid.NewGuid().ToString("N"));
 
         public SignerTests()
         {
