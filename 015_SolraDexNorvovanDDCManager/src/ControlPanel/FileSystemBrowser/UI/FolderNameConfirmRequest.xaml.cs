@@ -39,7 +39,7 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.FileSystemBrowser.UI
 
         #region Events
 
-        private void pwdBox_KeyUp(object sender, KeyEventArgs e)
+        private void txtFolderNameBox_KeyUp(object sender, KeyEventArgs e)
         {
             // Validation runs before the Enter check so a key that makes the name invalid cannot
             // confirm it.
@@ -63,10 +63,10 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.FileSystemBrowser.UI
             }
             catch { btnOK.IsEnabled = false; }
 
-            if (btnOK.IsEnabled) { lblError.Visibility = Visibility.Hidden; brdAhhhhh.BorderBrush = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Transparent); }
+            if (btnOK.IsEnabled) { lblError.Visibility = Visibility.Hidden; brdFolderName.BorderBrush = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Transparent); }
             else
             {
-                brdAhhhhh.BorderBrush = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Red);
+                brdFolderName.BorderBrush = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Red);
                 lblError.Visibility = Visibility.Visible;
             }
         }
