@@ -41,14 +41,12 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Configuration
             {
                 KnosApiServiceConfigurationBiz knosApiServiceConfigurationBiz = new KnosApiServiceConfigurationBiz();
                 string text = knosApiServiceConfigurationBiz.TestConfiguration(this.DataContext as KnosApiConfiguration);
-                bool flag = text == "OK";
-                if (flag)
+                if (text == "OK")
                 {
                     text = "Test completato con successo";
                     if (MessageBox.Show("Il test è stato completato correttamente, salvare la configurazione?", "Salva configurazione", MessageBoxButton.YesNo, MessageBoxImage.Question, MessageBoxResult.Yes) == MessageBoxResult.Yes)
                     {
-                        bool flag2 = this.kscb.CurrentConfiguration.IsConfigurationChanged && this.kscb.SaveConfiguration();
-                        if (flag2)
+                        if (this.kscb.CurrentConfiguration.IsConfigurationChanged && this.kscb.SaveConfiguration())
                         {
                             MessageBox.Show("Configurazione salvata correttamente");
                         }
@@ -86,14 +84,11 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Configuration
             openFileDialog.FilterIndex = 1;
             openFileDialog.Multiselect = false;
             openFileDialog.CheckFileExists = true;
-            bool? flag = openFileDialog.ShowDialog();
-            bool flag2 = flag.GetValueOrDefault() == true && flag != false;
-            if (flag2)
+            if (openFileDialog.ShowDialog() == true)
             {
                 fileMapPath = openFileDialog.FileName;
             }
-            bool flag3 = fileMapPath != null;
-            if (flag3)
+            if (fileMapPath != null)
             {
                 ImportFromFile importFromFile = new ImportFromFile();
                 importFromFile.LoadConfigurationsFromFile(fileMapPath);
@@ -118,14 +113,11 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Configuration
             openFileDialog.FilterIndex = 1;
             openFileDialog.Multiselect = false;
             openFileDialog.CheckFileExists = true;
-            bool? flag = openFileDialog.ShowDialog();
-            bool flag2 = flag.GetValueOrDefault() == true && flag != false;
-            if (flag2)
+            if (openFileDialog.ShowDialog() == true)
             {
                 fileMapPath = openFileDialog.FileName;
             }
-            bool flag3 = fileMapPath != null;
-            if (flag3)
+            if (fileMapPath != null)
             {
                 CCTImportFromFile cCTImportFromFile = new CCTImportFromFile();
                 cCTImportFromFile.LoadConfigurationsFromFile(fileMapPath);

@@ -61,13 +61,11 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Configuration
                 this.txtHubServer.Text = this.kscb.CurrentServiceConfigurationInfo.HUBServerUrl;
                 this.txtServiceConfigId.Text = this.kscb.CurrentServiceConfigurationInfo.GetServiceConfigurationDescription();
                 this.configurationSelectPanel.Background = new SolidColorBrush(Colors.LightGreen);
-                bool flag = this.kscb.CurrentServiceConfigurationInfo.IsTestConfiguration();
-                if (flag)
+                if (this.kscb.CurrentServiceConfigurationInfo.IsTestConfiguration())
                 {
                     this.configurationSelectPanel.Background = new SolidColorBrush(Colors.Yellow);
                 }
-                bool flag2 = this.kscb.CurrentServiceConfigurationInfo.IsTestConfiguration();
-                if (flag2)
+                if (this.kscb.CurrentServiceConfigurationInfo.IsTestConfiguration())
                 {
                     MessageBox.Show("Attenzione, è attiva una configurazione di test, tutte le attività fatte con questa configurazione NON HANNO VALORE FISCALE e sono da considerarsi prove o demo", "CONFIGURAZIONE DI TEST", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 }
@@ -101,16 +99,14 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Configuration
         {
             KnosServiceConfigurationBiz knosServiceConfigurationBiz = new KnosServiceConfigurationBiz();
             string connectionTestResult = knosServiceConfigurationBiz.TestConfiguration(this.DataContext as Common.Configuration.KnosServiceConfiguration, testToDo, ignoreKnownWrongPassword);
-            bool flag = connectionTestResult.Contains("OK");
-            if (flag)
+            if (connectionTestResult.Contains("OK"))
             {
                 MessageBox.Show("Test completato con successo", "Risultato test", MessageBoxButton.OK, MessageBoxImage.None);
             }
             else
             {
                 MessageBox.Show(connectionTestResult, "Risultato test", MessageBoxButton.OK, MessageBoxImage.None);
-                bool flag2 = testToDo == TestToDo.CS_Server && MessageBox.Show("Al 5° errore di password sbagliata l'utenza verrà bloccata e dovrà essere sbloccata dal servizio. Riprovare l'autenticazione ignorando gli errori passati?", "Conferma tentativo login", MessageBoxButton.YesNo, MessageBoxImage.Question, MessageBoxResult.No) == MessageBoxResult.Yes;
-                if (flag2)
+                if (testToDo == TestToDo.CS_Server && MessageBox.Show("Al 5° errore di password sbagliata l'utenza verrà bloccata e dovrà essere sbloccata dal servizio. Riprovare l'autenticazione ignorando gli errori passati?", "Conferma tentativo login", MessageBoxButton.YesNo, MessageBoxImage.Question, MessageBoxResult.No) == MessageBoxResult.Yes)
                 {
                     this.TestConfiguration(testToDo, true);
                 }
@@ -134,14 +130,11 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.UI.Configuration
             openFileDialog.FilterIndex = 1;
             openFileDialog.Multiselect = false;
             openFileDialog.CheckFileExists = true;
-            bool? flag = openFileDialog.ShowDialog();
-            bool flag2 = flag.GetValueOrDefault() == true && flag != false;
-            if (flag2)
+            if (openFileDialog.ShowDialog() == true)
             {
                 fileMapPath = openFileDialog.FileName;
             }
-            bool flag3 = fileMapPath != null;
-            if (flag3)
+            if (fileMapPath != null)
             {
                 XmlImportFromFile xmlImportFromFile = new XmlImportFromFile();
                 xmlImportFromFile.LoadConfigurationsFromFile(fileMapPath);
