@@ -348,13 +348,11 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
         private PdI1005DC CreatePdI1005(
             JobUnit sourceJob)
         {
-            var pdiDC = new PdI1005DC()
+            return new PdI1005DC()
             {
                 FileType = FileName2PdIFileTypeConverter.GetFileType(sourceJob.AcquiredFileName),
                 NomeFileOriginale = FileName2PdIFileTypeConverter.NotificationFileToNomeFileOriginaleDecode(sourceJob.AcquiredFileName)
             };
-
-            return pdiDC;
         }
 
         private UploadTypedPdIInputDC CreateDataContractFromMessage_01_01(

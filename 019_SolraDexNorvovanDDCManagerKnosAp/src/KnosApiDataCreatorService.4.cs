@@ -40,8 +40,7 @@ namespace SolraDex.Norvovan.DDCManager.KnosApiDataCreator
 
         private string EstraiRiferimento(dynamic metadataDocument)
         {
-            var riferimento = string.Format("Paese:{0} Codice:{1} ProgressivoInvio:{2}", metadataDocument.FatturaElettronicaHeader.DatiTrasmissione.IdTrasmittente.IdPaese, metadataDocument.FatturaElettronicaHeader.DatiTrasmissione.IdTrasmittente.IdCodice, metadataDocument.FatturaElettronicaHeader.DatiTrasmissione.ProgressivoInvio);
-            return riferimento;
+            return string.Format("Paese:{0} Codice:{1} ProgressivoInvio:{2}", metadataDocument.FatturaElettronicaHeader.DatiTrasmissione.IdTrasmittente.IdPaese, metadataDocument.FatturaElettronicaHeader.DatiTrasmissione.IdTrasmittente.IdCodice, metadataDocument.FatturaElettronicaHeader.DatiTrasmissione.ProgressivoInvio);
         }
 
         private UploadKnosDataInfo CreateEmptyKnosDataInfo(JobUnit currentJob, string standardConfigurationId)

@@ -52,8 +52,7 @@ namespace SolraDex.Norvovan.DDCManager.Common.Helper
 
         public static string CombinePath(string fileNamePath, string newFileNameToAppend)
         {
-            var combine = Path.Combine(Path.GetDirectoryName(fileNamePath), newFileNameToAppend);
-            return combine;
+            return Path.Combine(Path.GetDirectoryName(fileNamePath), newFileNameToAppend);
         }
 
         public static bool SafeFileExist(string filePath)

@@ -159,8 +159,7 @@ namespace SolraDex.Norvovan.DDCManager.KnosApi.DDCSender
 
         public List<string> GetFilesToMove()
         {
-            var finalList = Attaches.Select(t => t.FilePath).ToList();
-            return finalList;
+            return Attaches.Select(t => t.FilePath).ToList();
         }
 
         public bool ContainAttach(string filePathToCheck)
