@@ -11,7 +11,7 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
         {
             UploadTypedPdIInputDC res = CreateEmptyDataContract(sourceJob);
             res.SoggettoTitolare = SetupDefaultTitolare(sourceJob, res);
-            res.PdIBase = (PdIBase)this.CreatePdI1005(sourceJob);
+            res.PdIBase = this.CreatePdI1005(sourceJob);
             return res;
         }
 
@@ -19,14 +19,14 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
         {
             UploadTypedPdIInputDC res = CreateEmptyDataContract(sourceJob);
             res.SoggettoTitolare = SetupDefaultTitolare(sourceJob, res);
-            res.PdIBase = (PdIBase)this.CreatePdI1005(sourceJob);
+            res.PdIBase = this.CreatePdI1005(sourceJob);
             return res;
         }
         private UploadTypedPdIInputDC CreateDataContractFromMessage_01_01(JobUnit sourceJob, NotificaScarto_Type notificaScarto_Type)
         {
             UploadTypedPdIInputDC res = CreateEmptyDataContract(sourceJob);
             res.SoggettoTitolare = SetupDefaultTitolare(sourceJob, res);
-            res.PdIBase = (PdIBase)this.CreatePdI1005(sourceJob);
+            res.PdIBase = this.CreatePdI1005(sourceJob);
             return res;
         }
 
