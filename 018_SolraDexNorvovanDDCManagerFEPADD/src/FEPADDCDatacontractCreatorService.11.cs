@@ -50,8 +50,8 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
             {
                 if (isFepa)
                 {
-                    if (isLotto) return 1003;
-                    else return 1001;
+                    if (isLotto) return PDITypes.Lotto_fatturaPA_emesso;
+                    else return PDITypes.FatturaPA_emessa;
                 }
                 else
                 {
@@ -59,14 +59,14 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
                     {
                         case KnownSchemas.Schema0100.TipoDocumentoType.TD04:
                         case KnownSchemas.Schema0100.TipoDocumentoType.TD05:
-                            return 2002;
+                            return PDITypes.Nota_di_variazione_emessa;
 
                         case KnownSchemas.Schema0100.TipoDocumentoType.TD01:
                         case KnownSchemas.Schema0100.TipoDocumentoType.TD02:
                         case KnownSchemas.Schema0100.TipoDocumentoType.TD03:
                         case KnownSchemas.Schema0100.TipoDocumentoType.TD06:
                         default:
-                            return 2001;
+                            return PDITypes.Fattura_emessa;
                     }
                 }
             }
@@ -74,8 +74,8 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
             {
                 if (isFepa)
                 {
-                    if (isLotto) return 1004;
-                    else return 1002;
+                    if (isLotto) return PDITypes.Lotto_fatturaPA_ricevuto;
+                    else return PDITypes.FatturaPA_ricevuta;
                 }
                 else
                 {
@@ -83,14 +83,14 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
                     {
                         case KnownSchemas.Schema0100.TipoDocumentoType.TD04:
                         case KnownSchemas.Schema0100.TipoDocumentoType.TD05:
-                            return 2004;
+                            return PDITypes.Nota_di_variazione_ricevuta;
 
                         case KnownSchemas.Schema0100.TipoDocumentoType.TD01:
                         case KnownSchemas.Schema0100.TipoDocumentoType.TD02:
                         case KnownSchemas.Schema0100.TipoDocumentoType.TD03:
                         case KnownSchemas.Schema0100.TipoDocumentoType.TD06:
                         default:
-                            return 2003;
+                            return PDITypes.Fattura_ricevuta;
                     }
                 }
             }
@@ -102,8 +102,8 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
             {
                 if (isFepa)
                 {
-                    if (!isLotto) return 1001;
-                    else return 1003;
+                    if (!isLotto) return PDITypes.FatturaPA_emessa;
+                    else return PDITypes.Lotto_fatturaPA_emesso;
                 }
                 else
                 {
@@ -111,13 +111,13 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
                     {
                         case KnownSchemas.Schema0101.TipoDocumentoType.TD04:
                         case KnownSchemas.Schema0101.TipoDocumentoType.TD05:
-                            return 2002;
+                            return PDITypes.Nota_di_variazione_emessa;
 
                         case KnownSchemas.Schema0101.TipoDocumentoType.TD01:
                         case KnownSchemas.Schema0101.TipoDocumentoType.TD02:
                         case KnownSchemas.Schema0101.TipoDocumentoType.TD03:
                         case KnownSchemas.Schema0101.TipoDocumentoType.TD06:
-                            return 2001;
+                            return PDITypes.Fattura_emessa;
                     }
                 }
             }
@@ -125,8 +125,8 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
             {
                 if (isFepa)
                 {
-                    if (!isLotto) return 1002;
-                    else return 1004;
+                    if (!isLotto) return PDITypes.FatturaPA_ricevuta;
+                    else return PDITypes.Lotto_fatturaPA_ricevuto;
                 }
                 else
                 {
@@ -134,13 +134,13 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
                     {
                         case KnownSchemas.Schema0101.TipoDocumentoType.TD04:
                         case KnownSchemas.Schema0101.TipoDocumentoType.TD05:
-                            return 2004;
+                            return PDITypes.Nota_di_variazione_ricevuta;
 
                         case KnownSchemas.Schema0101.TipoDocumentoType.TD01:
                         case KnownSchemas.Schema0101.TipoDocumentoType.TD02:
                         case KnownSchemas.Schema0101.TipoDocumentoType.TD03:
                         case KnownSchemas.Schema0101.TipoDocumentoType.TD06:
-                            return 2003;
+                            return PDITypes.Fattura_ricevuta;
                     }
                 }
             }
@@ -154,11 +154,11 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
             {
                 if (isFepa)
                 {
-                    if (isLotto) return 1003;
+                    if (isLotto) return PDITypes.Lotto_fatturaPA_emesso;
                     else
                     {
-                        if (emessoDaCessionario) return 1006;
-                        else return 1001;
+                        if (emessoDaCessionario) return PDITypes.Fattura_emessa_per_conto_di;
+                        else return PDITypes.FatturaPA_emessa;
                     }
                 }
                 else
@@ -167,14 +167,14 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
                     {
                         case KnownSchemas.Schema0121.TipoDocumentoType.TD04:
                         case KnownSchemas.Schema0121.TipoDocumentoType.TD05:
-                            return 2002;
+                            return PDITypes.Nota_di_variazione_emessa;
 
                         case KnownSchemas.Schema0121.TipoDocumentoType.TD01:
                         case KnownSchemas.Schema0121.TipoDocumentoType.TD02:
                         case KnownSchemas.Schema0121.TipoDocumentoType.TD03:
                         case KnownSchemas.Schema0121.TipoDocumentoType.TD06:
                         default:
-                            return 2001;
+                            return PDITypes.Fattura_emessa;
                     }
                 }
             }
@@ -182,8 +182,8 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
             {
                 if (isFepa)
                 {
-                    if (isLotto) return 1004;
-                    else return 1002;
+                    if (isLotto) return PDITypes.Lotto_fatturaPA_ricevuto;
+                    else return PDITypes.FatturaPA_ricevuta;
                 }
                 else
                 {
@@ -191,14 +191,14 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
                     {
                         case KnownSchemas.Schema0121.TipoDocumentoType.TD04:
                         case KnownSchemas.Schema0121.TipoDocumentoType.TD05:
-                            return 2004;
+                            return PDITypes.Nota_di_variazione_ricevuta;
 
                         case KnownSchemas.Schema0121.TipoDocumentoType.TD01:
                         case KnownSchemas.Schema0121.TipoDocumentoType.TD02:
                         case KnownSchemas.Schema0121.TipoDocumentoType.TD03:
                         case KnownSchemas.Schema0121.TipoDocumentoType.TD06:
                         default:
-                            return 2003;
+                            return PDITypes.Fattura_ricevuta;
                     }
                 }
             }
@@ -210,11 +210,11 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
             {
                 if (isFepa)
                 {
-                    if (isLotto) return 1003;
+                    if (isLotto) return PDITypes.Lotto_fatturaPA_emesso;
                     else
                     {
-                        if (emessoDaCessionario) return 1006;
-                        else return 1001;
+                        if (emessoDaCessionario) return PDITypes.Fattura_emessa_per_conto_di;
+                        else return PDITypes.FatturaPA_emessa;
                     }
                 }
                 else
@@ -222,11 +222,11 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
                     switch (tipoDocumentoType)
                     {
                         case KnownSchemas.SchemaFESem0101.TipoDocumentoType.TD01:
-                            return 2001;
+                            return PDITypes.Fattura_emessa;
 
                         case KnownSchemas.SchemaFESem0101.TipoDocumentoType.TD04:
                         case KnownSchemas.SchemaFESem0101.TipoDocumentoType.TD05:
-                            return 2002;
+                            return PDITypes.Nota_di_variazione_emessa;
                     }
                 }
             }
@@ -234,19 +234,19 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
             {
                 if (isFepa)
                 {
-                    if (isLotto) return 1004;
-                    else return 1002;
+                    if (isLotto) return PDITypes.Lotto_fatturaPA_ricevuto;
+                    else return PDITypes.FatturaPA_ricevuta;
                 }
                 else
                 {
                     switch (tipoDocumentoType)
                     {
                         case KnownSchemas.SchemaFESem0101.TipoDocumentoType.TD01:
-                            return 2003;
+                            return PDITypes.Fattura_ricevuta;
 
                         case KnownSchemas.SchemaFESem0101.TipoDocumentoType.TD04:
                         case KnownSchemas.SchemaFESem0101.TipoDocumentoType.TD05:
-                            return 2004;
+                            return PDITypes.Nota_di_variazione_ricevuta;
                     }
                 }
             }

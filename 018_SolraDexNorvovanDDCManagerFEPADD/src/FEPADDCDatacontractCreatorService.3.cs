@@ -38,51 +38,51 @@ namespace SolraDex.Norvovan.DDCManager.FEPA.DDCreator
 
             switch (typeofDocument)
             {
-                case 1001:
+                case PDITypes.FatturaPA_emessa:
 
                     disData.PdIBase = CreatePdI1001DC(sourceJob, metadataDocument);
                     FEPADatiAnagrafici = metadataDocument.FatturaElettronicaHeader.CedentePrestatore.DatiAnagrafici;
                     
                     break;
-                case 1003:
+                case PDITypes.Lotto_fatturaPA_emesso:
 
                     disData.PdIBase = CreatePdI1003DC(sourceJob, metadataDocument);
                     FEPADatiAnagrafici = metadataDocument.FatturaElettronicaHeader.CedentePrestatore.DatiAnagrafici;
                     break;
-                case 2001:
+                case PDITypes.Fattura_emessa:
 
                     disData.PdIBase = CreatePdI2001DC(sourceJob, metadataDocument);
                     FEPADatiAnagrafici = metadataDocument.FatturaElettronicaHeader.CedentePrestatore.DatiAnagrafici;
                     break;
-                case 2002:
+                case PDITypes.Nota_di_variazione_emessa:
 
                     disData.PdIBase = CreatePdI2002DC(sourceJob, metadataDocument);
                     FEPADatiAnagrafici = metadataDocument.FatturaElettronicaHeader.CedentePrestatore.DatiAnagrafici;
                     break;
-                case 1002:
+                case PDITypes.FatturaPA_ricevuta:
 
                     disData.PdIBase = CreatePdI1002DC(sourceJob, metadataDocument);
                     FEPADatiAnagrafici = metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici;
                     break;
-                case 2003:
+                case PDITypes.Fattura_ricevuta:
 
                     disData.PdIBase = CreatePdI2003DC(sourceJob, metadataDocument);
                     FEPADatiAnagrafici = metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici;
                     break;
-                case 2004:
+                case PDITypes.Nota_di_variazione_ricevuta:
 
                     disData.PdIBase = CreatePdI2004DC(sourceJob, metadataDocument);
                     FEPADatiAnagrafici = metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici;
                     break;
-                case 1006:
+                case PDITypes.Fattura_emessa_per_conto_di:
 
                     disData.PdIBase = CreatePdI1006DC(sourceJob, metadataDocument);
                     FEPADatiAnagrafici = metadataDocument.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici;
                     break;
 
-                case 1004:
+                case PDITypes.Lotto_fatturaPA_ricevuto:
                     break;
-                case 1005:
+                case PDITypes.Notifica_FatturaPA:
                     break;
             }
 
