@@ -580,6 +580,20 @@ INSERT INTO Object (IdClass, Title) VALUES (200, 'Fornitore di prova');";
                 CopyFieldPattern = new List<SolraDex.Norvovan.DDCManager.Common.ExportEngine.ExportFieldMappingDefBase>()
             });
             int inactive = Publication(Disabilitata, "A-1", -1, Tuple.Create("archivio.pdf", -1));
+            // a date attribute the panel set to a constant, in the document system's compact form with an afternoon hour
+            KnosStore.Execute(Store.Value, "INSERT INTO Class VALUES (400, 'CONTRATTI', 'Contratti', 1)");
+            var constantDate = Field("Data documento", "datetime_4", DestinationDataType.DateTime, "DataEmissione");
+            constantDate.IsConstantValue = true;
+            constantDate.ConstantValue = "20240315:153000";
+            exportConfig.MappedPubbTypes.Add(new SolraDex.Norvovan.DDCManager.Common.ExportEngine.ExportKnosToDbMappingConfig
+            {
+                Id = "contratti", IsActive = true, IsActiveCicle = true,
+                Source = new ExportPubblicationSource { IdClass = 400, ClassName = "CONTRATTI" },
+                Destination = new ExportToIndiceDaConservare { DataContractName = typeof(SolraDex.Norvovan.DDCManager.WCF.DDCSender.CscUpload.FileTransfer.PdI2001DC).FullName },
+                CopyFieldPattern = new List<SolraDex.Norvovan.DDCManager.Common.ExportEngine.ExportFieldMappingDefBase>
+                    { Constant("C-1", "NumeroFattura"), Constant("2024", "PeriodoImposta"), Constant("Cliente Spa", "SoggettoDestinatario.Denominazione"), constantDate }
+            });
+            int contract = Publication(400, "C-1", -1, Tuple.Create("contratto-C1.pdf", -1));
             int cancelled = Publication(Fatture, "E-5", -1, Tuple.Create("fattura-E5.pdf", -1));
             int inProgress = Publication(Fatture, "E-6", -1, Tuple.Create("fattura-E6.pdf", -1));
             try
@@ -604,6 +618,7 @@ INSERT INTO Object (IdClass, Title) VALUES (200, 'Fornitore di prova');";
                     Assert.Equal(-1L, obj(withoutFile)["TokenCS"]);
                     Assert.Contains("Elenco allegati estratto vuoto", errors(withoutFile));
                     Assert.Equal(0L, obj(notFlagged)["TokenCS"]);
+                    Assert.Contains(">" + new DateTime(2024, 3, 15, 15, 30, 0, DateTimeKind.Utc).ToLocalTime().ToString("yyyy-MM-ddTHH:mm:ss"), cs.Run("show", cs.Store, (-(int)(long)obj(contract)["TokenCS"]).ToString()));
 
                     RunEngine(SolraDex.Norvovan.DDCManager.DirectoryAnalizer.KnosAPI_PublicationWrongMappedAnalizerEngine.Current);
                     Assert.Contains("la tipologia non è tra quelle da trasferire", errors(unmapped));
@@ -633,6 +648,7 @@ INSERT INTO Object (IdClass, Title) VALUES (200, 'Fornitore di prova');";
             {
                 SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ExportEngine.CopyFromKnosToCCTMainConfiguration.TrySaveConfiguration(new SolraDex.Norvovan.DDCManager.KnosApi.DDCSender.ExportEngine.CopyFromKnosToCCTMainConfiguration());
                 KnosStore.Execute(Store.Value, "UPDATE Object SET TokenCS = 0 WHERE TokenCS = -1");
+                KnosStore.Execute(Store.Value, "DELETE FROM Class WHERE IdClass = 400");
             }
         }
 
