@@ -46,6 +46,17 @@ namespace Backend.Tests
             OfficeFixture.EnsureStarted();
             Assert.True(File.Exists(Path.Combine(OfficeFixture.SettingsFolder, "KNOS_SERVICE_REFERENCE_CONFIGURATION.xml")));
             Assert.Equal("NOT_PA", RemoteServerConfiguration.CurrentConfiguration.ServiceConfigurationId);
+            // the test modes auto-send to the test host, and a plain endpoint is the non-MTOM address of its MTOM pair
+            string autoSend = RemoteServerConfiguration.HTTP_ENDPOINT_ALBENIX_AUTOINVIO_API_V1;
+            Func<string, ModeConfiguration> mode = id => ModeConfigurationList.Modes.Single(m => m.ServiceConfigurationId == id);
+            Assert.Equal(mode(ModeConfigurationList.TEST_NOT_PA).GetEndPointAddress(autoSend).EndPointAddressUrl, mode(ModeConfigurationList.TEST_PA).GetEndPointAddress(autoSend).EndPointAddressUrl);
+            Assert.NotEqual(mode(ModeConfigurationList.PA).GetEndPointAddress(autoSend).EndPointAddressUrl, mode(ModeConfigurationList.TEST_PA).GetEndPointAddress(autoSend).EndPointAddressUrl);
+            foreach (var test in ModeConfigurationList.Modes.Where(m => ModeConfigurationList.IsTestConfiguration(m.ServiceConfigurationId)))
+            {
+                EndPointInfo plain = test.GetEndPointAddress("httpEndpoint_CSCServizioCS_Info"), mtom = test.GetEndPointAddress("httpMTOMEndpoint_CSCServizioCS_Info");
+                Assert.Equal(mtom.EndPointAddressUrl, plain.EndPointAddressUrl + "/mtom");
+                Assert.Equal(mtom.BindingName, plain.BindingName.Replace("Endpoint", "MTOMEndpoint"));
+            }
             string log = ReadShared(OfficeLog);
             Assert.Contains("Inizializzazione servizio di log completato", log);
             Assert.Contains("WorkFlowManagerService", log);
