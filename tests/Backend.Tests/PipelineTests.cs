@@ -280,6 +280,12 @@ namespace Backend.Tests
                 Assert.Single(Directory.GetFiles(P(folder, "ElaborationDone"), "righe" + ext + "_*.log"));
                 Assert.Empty(Directory.GetFiles(folder.DirectoryPath, "*.working"));
             }
+
+            // the recovery at the office's next start leaves the completed jobs' logs where they are
+            DirectoryAnalizerService.Current.tryToRecoverWorkingFilesToDo = true;
+            ProcessNow(csv);
+            Assert.Single(Directory.GetFiles(P(csv, "ElaborationDone"), "righe.csv_*.log"));
+            Assert.False(Directory.Exists(P(csv, "ElaborationDone", "ERRORS")));
         }
 
         /// <summary>A job as the pickup leaves it: index and attachment renamed .working, history begun.</summary>
@@ -320,6 +326,12 @@ namespace Backend.Tests
             Assert.Contains("<b>guasto.xml</b>", mail);
             Assert.Contains("SchemaSelector, Impossibile determinare lo schema del file", mail);
             Assert.Contains("<td>JOB_ERROR</td>", mail);
+
+            // the recovery at the office's next start leaves the failed job's log in ERRORS
+            DirectoryAnalizerService.Current.tryToRecoverWorkingFilesToDo = true;
+            ProcessNow(plain);
+            Assert.Single(Directory.GetFiles(P(plain, "ERRORS"), "guasto.xml_*.log"));
+            Assert.False(Directory.Exists(P(plain, "ERRORS", "ERRORS")));
         }
 
         [Fact]
