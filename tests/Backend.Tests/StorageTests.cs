@@ -62,7 +62,7 @@ namespace Backend.Tests
                 config.Save(Path.Combine(bin, exe + ".config"));
                 File.AppendAllText("/etc/hosts", "\n127.0.0.1 cs-test.provider.example\n");
                 DropTables();
-                Sql(File.ReadAllText(Path.Combine(RepoRoot(), "011_SolraDexNorvovanDDCManagerStorag", "src", "EmpyDB", "EmptyDB.mariadb.sql")));
+                Sql(File.ReadAllText(Path.Combine(RepoRoot(), "src", "SolraDex", "Norvovan", "DDCManager", "Storage", "EmpyDB", "EmptyDB.mariadb.sql")));
                 HostTests.WriteOfficeList(Code, "archivio", "#336699", "TEST_PA", Port);
                 host = HostTests.StartHost(Path.Combine(bin, exe));
                 offices = HostTests.Connect();
