@@ -341,6 +341,34 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void AdERejectionReceiptIsPreservedAsAReceipt()
+        {
+            string receipt = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><ns:RicevutaScarto versione=\"1.0\" xmlns:ns=\"http://ivaservizi.agenziaentrate.gov.it/docs/xsd/fattura/messaggi/v1.0\">" +
+                "<IdentificativoSdI>111222333</IdentificativoSdI><NomeFile>IT01234567890_00060.xml</NomeFile><Hash>0123456789abcdef0123456789abcdef0123456789abcdef0123456789abcdef</Hash>" +
+                "<DataOraRicezione>2026-03-16T10:20:30</DataOraRicezione><ListaErrori><Errore><Codice>00200</Codice><Descrizione>File non conforme al formato</Descrizione></Errore></ListaErrori>" +
+                "<MessageId>4444</MessageId></ns:RicevutaScarto>";
+            byte[] content = Encoding.UTF8.GetBytes(receipt);
+            var job = new JobUnit
+            {
+                JobMode = JobMode.UploadToCs, AcquiredFileName = "IT01234567890_00060_RS_001.xml", SourceMetadataPayLoad = content,
+                Metadata = Deserialize("IT01234567890_00060_RS_001.xml", content), JobIdentifier = new InMemoryJobIdentifier { JobId = Guid.NewGuid().ToString() }
+            };
+            job.Soggetti.SoggettoProduttore = new Soggetto { IdPaese = "IT", PartitaIVA = "01234567890", Denominazione = "Ufficio Conservatore Srl" };
+
+            Outcome outcome = SendInvoice(job);
+
+            Assert.True(outcome.Sent);
+            Assert.False(outcome.Error);
+            UploadTypedPdIInputDC stored = Stored(job.DestinationObjId);
+            var pdi = Assert.IsType<PdI1005DC>(stored.PdIBase);
+            Assert.Equal("111222333", pdi.CodiceSdi);
+            Assert.Equal(new DateTime(2026, 3, 16, 10, 20, 30), pdi.DataDocumento);
+            Assert.Equal("IT01234567890_00060", pdi.NomeFileOriginale);
+            Assert.Equal("Ufficio Conservatore Srl", stored.SoggettoTitolare.Denominazione);
+            Assert.Equal(content, StoredFile(job.DestinationObjId));
+        }
+
+        [Fact]
         public void InvoiceDroppedInAPreservationFolderIsSentAndFiled()
         {
             DirectoryConfig folder = WatchedFolder("conservazione");
