@@ -241,15 +241,20 @@ namespace Backend.Tests
         }
 
         /// <summary>"Process now" on a watched folder, as the control panel asks it; retried while a timer pass is running.</summary>
+        /// <summary>
+        /// Asks for a pass over the folder until the dropped file has left it: a pass answers OK and leaves the file
+        /// where it is when the server check before it fails (a pass of the timer may be in the middle of it), as a user
+        /// who asks again would see.
+        /// </summary>
         static void ProcessNow(string dir)
         {
             for (int i = 0; ; i++)
             {
                 var arg = new DirectoryWorkArg { DirectoryId = dir };
                 DirectoryWork_RequestEvent.RaiseEvent(arg);
-                if (arg.Result == "OK")
+                if (arg.Result == "OK" && Directory.GetFiles(dir).Length == 0)
                     return;
-                Assert.True(i < 200, "the directory pass did not run");
+                Assert.True(i < 600, "the directory pass did not run: " + arg.Result);
                 Thread.Sleep(100);
             }
         }
