@@ -240,11 +240,10 @@ namespace Backend.Tests
             WaitIdle(() => DirectoryFepaPassivoStatusSyncService.Current.IsWorking);
         }
 
-        /// <summary>"Process now" on a watched folder, as the control panel asks it; retried while a timer pass is running.</summary>
         /// <summary>
-        /// Asks for a pass over the folder until the dropped file has left it: a pass answers OK and leaves the file
-        /// where it is when the server check before it fails (a pass of the timer may be in the middle of it), as a user
-        /// who asks again would see.
+        /// "Process now" on a watched folder, as the control panel asks it, until the dropped file has left it: retried while a
+        /// timer pass is running, and again when a pass answers OK but leaves the file because its server check failed, as a
+        /// user who asks again would see.
         /// </summary>
         static void ProcessNow(string dir)
         {

@@ -150,9 +150,9 @@ namespace SolraDex.KnosDDCManager.KnosApi.DDCSender
 
                             if (!FileSystemHelper.SafeFileExist(singleAttach.FilePath))
                             {                                
-                                Common.Log.JobHistoryService.Current.AppendEventToJobHistory(false, obj.JobUnit, SERVICE_NAME, "Errore durante il salvataggio degli allegati", 
-                                    string.Format("Il file {0} non esiste ", singleAttach.FilePath));
                                 uploadErrorMessage = string.Format("Il file {0} non esiste ", singleAttach.FilePath);
+                                Common.Log.JobHistoryService.Current.AppendEventToJobHistory(false, obj.JobUnit, SERVICE_NAME, "Errore durante il salvataggio degli allegati", 
+                                    uploadErrorMessage);
                             }
                             else
                             {

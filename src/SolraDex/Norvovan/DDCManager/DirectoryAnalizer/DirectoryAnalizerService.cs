@@ -126,7 +126,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
                 return;
             obj.TestMessageResult = "OK";
 
-            if (obj == null || obj.DirectoryToTest == null)
+            if (obj.DirectoryToTest == null)
             {
                 obj.TestMessageResult = "Errore nei parametri da testare, configurazione non valida per il server.";
                 return;
