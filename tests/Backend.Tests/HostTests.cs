@@ -85,7 +85,7 @@ namespace Backend.Tests
         [Fact]
         public void HostStartsConfiguredOfficesServesTheOfficeListAndStopsOnSigterm()
         {
-            using (new ConfigRoot(new[] { AppDomainConfiguration.KNOS_APP_DOMAIN_CONFIGURATION + ".xml", Path.Combine("_LOG", "SolraDex.Knos.AppDomainEngineManager.log") }, "UFFICIO_A", "UFFICIO_B", "UFFICIO_C"))
+            using (new ConfigRoot(new[] { AppDomainConfiguration.KNOS_APP_DOMAIN_CONFIGURATION + ".xml", Path.Combine("_LOG", "SolraDex.Knos.AppDomainEngineManager.log") }, "UFFICIO_A", "UFFICIO_B", "UFFICIO_C", "UFFICIO_D"))
             {
                 WriteOfficeList("UFFICIO_A", "primo", "#112233", "NOT_PA", 410);
                 var host = StartHost();
@@ -131,6 +131,11 @@ namespace Backend.Tests
                     Assert.Contains(System.Xml.Linq.XDocument.Load(SettingsFile).Descendants().Where(e => e.Name.LocalName == "AppDomainConfig"),
                         e => e.Elements().Any(c => c.Name.LocalName == "Code" && c.Value == "UFFICIO_C") && e.Elements().Any(c => c.Name.LocalName == "AutoStartControlPanel" && c.Value == "false"));
                     Assert.Equal("OK", service.DeleteConfiguration("UFFICIO_C"));
+                    // an office whose start fails is not started
+                    service.AddAppDomainConfiguration(new AppDomainConfig { Code = "UFFICIO_D", Description = "quarto", OfficeHexColor = "#000000", ServiceConfigurationId = "SCONOSCIUTA", ServiceManagerChannelPort = 413 });
+                    Assert.ThrowsAny<FaultException>(() => service.StartAppDomain("UFFICIO_D"));
+                    Assert.Equal(AppDomainStatusReport.NON_AVVIATO, service.GetAppDomainStatus("UFFICIO_D").Message);
+                    Assert.Equal("OK", service.DeleteConfiguration("UFFICIO_D"));
                     Assert.DoesNotContain("UFFICIO_C", File.ReadAllText(SettingsFile));
                 }
                 finally

@@ -62,12 +62,21 @@ namespace SolraDex.Norvovan.DirectoryHelper.InstanceManager
 				createdDomain = AppDomain.CreateDomain(domain.Code);
 				currentKnownDomain.Add(createdDomain);
 
-				BootStrapperCommunicator commu = (BootStrapperCommunicator)createdDomain.CreateInstanceAndUnwrap(typeof(BootStrapperCommunicator).Assembly.FullName, typeof(BootStrapperCommunicator).FullName);
-				commu.Execute(domain.Code,
-					domain.ServiceManagerChannelPort,
-					domain.OfficeHexColor,
-					domain.Description,
-					domain.ServiceConfigurationId);
+				try
+				{
+					BootStrapperCommunicator commu = (BootStrapperCommunicator)createdDomain.CreateInstanceAndUnwrap(typeof(BootStrapperCommunicator).Assembly.FullName, typeof(BootStrapperCommunicator).FullName);
+					commu.Execute(domain.Code,
+						domain.ServiceManagerChannelPort,
+						domain.OfficeHexColor,
+						domain.Description,
+						domain.ServiceConfigurationId);
+				}
+				catch
+				{
+					currentKnownDomain.Remove(createdDomain);
+					AppDomain.Unload(createdDomain);
+					throw;
+				}
 			}
 
 			return GetAppDomainStatus(domain.Code);
@@ -116,7 +125,7 @@ namespace SolraDex.Norvovan.DirectoryHelper.InstanceManager
 			//avvia tutto all'avvio
 			if (AppDomainConfiguration.Current.DomainList != null)
 			{
-				foreach (AppDomainConfig tOfficeConfig in AppDomainConfiguration.Current.DomainList)
+				foreach (AppDomainConfig tOfficeConfig in AppDomainConfiguration.Current.DomainList.ToList())
 				{
 					StartAppDomain(tOfficeConfig.Code);
 				}
