@@ -197,6 +197,14 @@ namespace Backend.Tests
                     Assert.Contains(user, wrong);
                     Assert.Contains("Non è stato abilitato il servizio relativo al ciclo ATTIVO", service.TestKnosServiceConfiguration(new TestKnosServiceConfigurationRequest { TestToRun = TestToDo.All, TestingConfiguration = new KnosServiceConfiguration { IsSubstorageServiceConfigEnabled = false, IsFEPA_CicloAttivo_ServiceConfigEnabled = false, IsFEPA_CicloPassivo_ServiceConfigEnabled = false, IsHUBServiceConfigEnabled = false } }));
 
+                    // the mark of a finished setup cannot be written: the save answers the error
+                    string mark = Path.Combine(ConfigurationBaseClass.GetConfigurationBasePath(), KnosServiceConfiguration.CONFIG_DATA_FILENAME);
+                    string markText = File.ReadAllText(mark);
+                    File.Delete(mark);
+                    Directory.CreateDirectory(mark);
+                    try { Assert.ThrowsAny<FaultException>(() => service.SaveKnosServiceConfiguration(service.GetKnosServiceConfiguration())); }
+                    finally { Directory.Delete(mark); File.WriteAllText(mark, markText); }
+
                     var companies = service.GetCompanyList(new HubConfigurationCompanyListRequest { TempUsername = user, TempPassword = secret, TempCompanyRequested = studio });
                     Assert.Equal(new[] { studio }, companies.CompanyList.Select(c => c.CodiceFiscale).ToArray());
                 }

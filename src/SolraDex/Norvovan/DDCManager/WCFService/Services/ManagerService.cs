@@ -365,6 +365,7 @@ namespace SolraDex.Norvovan.DDCManager.WCFService.Services
             catch (Exception ex)
             {
                 LogService.Current.Error("Errore durante il salvataggio della configurazione dei servizi di Knos", ex);
+                throw ex;
             }
         }
 
@@ -690,6 +691,7 @@ namespace SolraDex.Norvovan.DDCManager.WCFService.Services
             catch (Exception ex)
             {
                 LogService.Current.Error("Errore durante il salvataggio della configurazione dei servizi di Knos", ex);
+                throw ex;
             }
         }
 
