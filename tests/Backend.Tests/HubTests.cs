@@ -247,6 +247,12 @@ namespace Backend.Tests
             AlbenixRegistryManagedUpdateRequest.RaiseEvent(new AlbenixRegistryManagedUpdateRequestArg());
             Assert.True(Directory.Exists(Path.Combine(studioDir, Studio + "-Studio Bianchi")));
             Assert.True(Directory.Exists(Path.Combine(studioDir, ClientCf + "-" + ClientName)));
+            // a folder of both flows whose job is no upload to the HUB gets no company folders
+            string both = Path.Combine(work, "both");
+            var config = DirectoryAnalizerConfiguration.Current;
+            config.Directories.Add(new DirectoryConfig { DirectoryPath = both, JobMode = JobMode.ALBENIXSyncro, HUBFlow = HUBFlow.Both, HUBOfficeCode = Studio });
+            DirectoryAnalizerConfiguration.TrySaveConfiguration(config);
+            Assert.False(Directory.Exists(Path.Combine(both, ClientCf + "-" + ClientName)));
 
             var wrongUser = new HubRegistryCompanyListRequestArg { TempUsername = User, TempPassword = "sbagliato" };
             HubRegistryCompanyListRequestEvent.RaiseEvent(wrongUser);

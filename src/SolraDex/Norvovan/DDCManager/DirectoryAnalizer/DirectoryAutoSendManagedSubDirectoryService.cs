@@ -79,7 +79,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
         {
             if (DirectoryAnalizerConfiguration.Current.Directories != null && DirectoryAnalizerConfiguration.Current.Directories.Count() > 0)
             {
-                var directoryConsumer = DirectoryAnalizerConfiguration.Current.Directories.Where(d => (d.JobMode == JobMode.UploadToHub && d.HUBFlow == HUBFlow.FromStudioToCompany) || d.HUBFlow == HUBFlow.Both);
+                var directoryConsumer = DirectoryAnalizerConfiguration.Current.Directories.Where(d => d.JobMode == JobMode.UploadToHub && (d.HUBFlow == HUBFlow.FromStudioToCompany || d.HUBFlow == HUBFlow.Both));
                 if (directoryConsumer != null && directoryConsumer.Count() > 0)
                 {
                     Common.Log.Log.I("Avvio sincronizzazione directory clienti dello studio" + DateTime.Now.ToString());
