@@ -511,6 +511,7 @@ namespace Backend.Tests
             Assert.True(invoice.IsIncluded("SoggettoTitolare.IdPaese", "SoggettoTitolare.IdPaese"));
             Assert.True(invoice.IsIncluded("Esercizio", "Esercizio"));
             Assert.Contains(invoice.MandatoryGroups, g => g.IncludedFields.Contains("SoggettoDestinazione.PartitaIVA"));
+            Assert.Equal(invoice.MandatoryGroups.Count, invoice.MandatoryGroups.Select(g => g.MandatoryGroupId).Distinct().Count());
 
             var other = PanelBiz.FileXmlToCCTConfigurationBiz.MandatoryInfoByType(SolraDex.Norvovan.DDCManager.KnownSchemas.IndicePdI_0100.PdIDocumentType.RC);
             Assert.True(other.IsIncluded("SoggettoTitolare.IdPaese", "SoggettoTitolare.IdPaese"));

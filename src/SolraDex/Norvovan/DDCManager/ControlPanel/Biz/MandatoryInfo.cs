@@ -24,9 +24,9 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.Biz
             if (group == null)
             {
                 group = new MandatoryGroup(fieldName);
+                MandatoryGroups.Add(group);
             }
             group.IncludedFields.Add(fieldName);
-            MandatoryGroups.Add(group);
         }
         public void AddField(string group, string fieldName)
         {
@@ -34,9 +34,9 @@ namespace SolraDex.Norvovan.DDCManager.ControlPanel.Biz
             if (theGroup == null)
             {
                 theGroup = new MandatoryGroup(group);
+                MandatoryGroups.Add(theGroup);
             }
             theGroup.IncludedFields.Add(fieldName);
-            MandatoryGroups.Add(theGroup);
         }
     }
 
