@@ -427,6 +427,10 @@ namespace Backend.Tests
 
             Assert.Equal(3, arg.Status);
             Assert.False(arg.HasError);
+
+            var unknown = new CCT_PDI_StatusInfoEventRequestArg { PdiToCheck = job.DestinationObjId + 1000 };
+            CCT_PDI_StatusInfoEventRequestEvent.RaiseEvent(unknown);
+            Assert.True(unknown.HasError);
         }
 
         [Fact]

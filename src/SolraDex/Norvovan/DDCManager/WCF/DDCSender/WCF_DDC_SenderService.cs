@@ -463,10 +463,12 @@ namespace SolraDex.Norvovan.DDCManager.WCF.DDCSender
                 catch (FaultException ex)
                 {
                     LogService.Current.Error("Errore durante la comunicazione con il servizio " + ex.Message, ex);
+                    obj.HasError = true;
                 }
                 catch (Exception ex)
                 {
                     LogService.Current.Error("Eccezione durante la richiesta dello stato del pdi ", ex);
+                    obj.HasError = true;
                 }
             }
 
