@@ -158,9 +158,9 @@ namespace SolraDex.Norvovan.DDCManager.WCF.FEPASender
             var endPointInfo = RemoteServerConfiguration.CurrentConfiguration.GetEndPointAddress("FEPA_httpEndpoint_IServizioFEPA");
 
 
-            ServizioFEAttivaClient serviceClient = new ServizioFEAttivaClient(
+            using (ServizioFEAttivaClient serviceClient = new ServizioFEAttivaClient(
                                                 endPointInfo.GetBinding(),
-                                                endPointInfo.GetEndPointAddress());
+                                                endPointInfo.GetEndPointAddress()))
             {
                 using (OperationContextScope scope = new OperationContextScope(serviceClient.InnerChannel))
                 {
@@ -227,9 +227,9 @@ namespace SolraDex.Norvovan.DDCManager.WCF.FEPASender
             var endPointInfo = RemoteServerConfiguration.CurrentConfiguration.GetEndPointAddress("FEPA_httpEndpoint_IServizioFEPA");
 
 
-            ServizioFEAttivaClient serviceClient = new ServizioFEAttivaClient(
+            using (ServizioFEAttivaClient serviceClient = new ServizioFEAttivaClient(
                                                 endPointInfo.GetBinding(),
-                                                endPointInfo.GetEndPointAddress());
+                                                endPointInfo.GetEndPointAddress()))
             {
                 using (OperationContextScope scope = new OperationContextScope(serviceClient.InnerChannel))
                 {
@@ -283,9 +283,9 @@ namespace SolraDex.Norvovan.DDCManager.WCF.FEPASender
 
             var endPointInfo = RemoteServerConfiguration.CurrentConfiguration.GetEndPointAddress("FEPA_httpMTOMEndpoint_IFileTransfer");
 
-            FileTransferClient serviceClient = new FileTransferClient(
+            using (FileTransferClient serviceClient = new FileTransferClient(
                                                 endPointInfo.GetBinding(),
-                                                endPointInfo.GetEndPointAddress());
+                                                endPointInfo.GetEndPointAddress()))
             {
                 using (OperationContextScope scope = new OperationContextScope(serviceClient.InnerChannel))
                 {
