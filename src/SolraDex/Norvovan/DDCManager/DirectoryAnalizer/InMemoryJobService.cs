@@ -83,8 +83,7 @@ namespace SolraDex.Norvovan.DDCManager.DirectoryAnalizer
             {
                 if (obj.JobUnit.JobIdentifier is InMemoryJobIdentifier)
                 {
-                    var jobId = obj.JobUnit.JobIdentifier as InMemoryJobIdentifier;
-                    MonitorService.Current.AddDirectoryActivity(Path.GetDirectoryName(jobId.JobId), ActivityResult.FAILURE);
+                    MonitorService.Current.AddDirectoryActivity(Path.GetDirectoryName(obj.JobUnit.AcquiredFileName), ActivityResult.FAILURE);
                     JobHistoryService.Current.AppendEventToJobHistory(
                         true,
                         obj.JobUnit,
