@@ -254,8 +254,9 @@ namespace SolraDex.KnosDDCManager.KnosApi.DDCSender
                 var searchResult = objSelector.GetPage(1);
                 if (searchResult.HasErrors)
                 {
-                    LogService.Current.Error("Errore durante l'invocazione delle informazioni da knos " + GetErrorText(searchResult));
-                    throw new Exception("Errore durante l'invocazione delle informazioni da knos " + GetErrorText(searchResult));
+                    string searchError = "Errore durante l'invocazione delle informazioni da knos " + GetErrorText(searchResult);
+                    LogService.Current.Error(searchError);
+                    throw new Exception(searchError);
                 }
 
                 objSelector.GetView();
